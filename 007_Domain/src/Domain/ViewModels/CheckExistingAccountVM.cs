@@ -1,0 +1,26 @@
+using Mobile.Shared.Domain.ViewModels;
+using Mobile.Shared.VelsaVio.Enums;
+
+namespace Domain.ViewModels
+{
+    /// <summary>
+    /// Entry choice between signing in to an existing account and starting new-user signup at the
+    /// email screen.
+    /// </summary>
+    public class CheckExistingAccountVM : ScreenViewModelBase
+    {
+        public CheckExistingAccountVM()
+        {
+        }
+
+        public void GoToExistingCustomer()
+        {
+            _navigationService.NavigateTo(ViewModelLocator.UserLoginVM);
+        }
+
+        public void GoToNewUser()
+        {
+            _navigationService.NavigateTo(ViewModelLocator.EmailVM);
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using Com.Lilarcor.Cheeseknife;
+using Domain;
+using Domain.ViewModels.BARE;
+using Droid.VelsaVio.Fragments;
+using Droid.VelsaVio.Helpers;
+using Infrastructure.Enums.BARE;
+using Android.Views;
+using Android.Widget;
+
+namespace Droid.App.Activities.BARE.WaterEvents
+{
+    /// <summary>
+    /// Choice screen for the kind of water event; each choice hands one WaterEventType to the view
+    /// model, which carries on from there.
+    /// </summary>
+    public class AddWaterEventFragment : BaseFragment
+    {
+        ViewGroup _view;
+
+        [InjectView(Resource.Id.promptTextView)]
+        readonly TextView promptTextView;
+
+        [InjectView(Resource.Id.dishesLayout)]
+        readonly LinearLayout dishesLayout;
+
+        [InjectView(Resource.Id.dishesTextView)]
+        readonly TextView dishesTextView;
+
+        [InjectView(Resource.Id.showerLayout)]
+        readonly LinearLayout showerLayout;
+
+        [InjectView(Resource.Id.showerTextView)]
+        readonly TextView showerTextView;
+
+        [InjectView(Resource.Id.otherLayout)]
+        readonly LinearLayout otherLayout;
+
+        [InjectView(Resource.Id.otherTextView)]
+        readonly TextView otherTextView;
+
+        public new AddWaterEventVM ViewModel
+        {
+            get { return base.ViewModel as AddWaterEventVM; }
+            set { base.ViewModel = value; }
+        }
+
+        /// <summary>
+        /// Cheeseknife has to inject the views before Localize writes text into them.
+        /// </summary>
+        protected override View SetupUI(LayoutInflater inflater)
+        {
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.add_water_event_fragment, null);
+            Cheeseknife.Inject(this, _view);
+
+            Localize();
+
+            return _view;
+        }
+
+        void Localize()
+        {
+            promptTextView.Text = Domain.Resource.WaterEventPrompt;
+            dishesTextView.Text = Domain.Resource.Dishes;
+            showerTextView.Text = Domain.Resource.Shower;
+            otherTextView.Text = Domain.Resource.Other;
+        }
+
+        protected override void SetupEventHandlers()
+        {
+            base.SetupEventHandlers();
+
+            // All three rows call the same method and differ only in the event type they pass.
+            dishesLayout.OnClick(this, (s, e) => { ViewModel.SetWaterEventTypeAndContinue(WaterEventType.Dishes); });
+            showerLayout.OnClick(this, (s, e) => { ViewModel.SetWaterEventTypeAndContinue(WaterEventType.Shower); });
+            otherLayout.OnClick(this, (s, e) => { ViewModel.SetWaterEventTypeAndContinue(WaterEventType.Other); });
+        }
+    }
+}

@@ -1,0 +1,206 @@
+using Android.Views;
+using Android.Widget;
+using AndroidX.RecyclerView.Widget;
+using Com.Lilarcor.Cheeseknife;
+using Domain;
+using Domain.Helpers;
+using Domain.Validation;
+using Domain.ViewModels;
+using Droid.App.Helpers;
+using Droid.VelsaVio;
+using Droid.VelsaVio.Fragments;
+using Droid.VelsaVio.Helpers;
+using System;
+using System.Threading.Tasks;
+
+namespace Droid.App.Activities.Notes
+{
+    /// <summary>
+    /// Lists the client's notes and offers an inline form that adds a new note at the top of the
+    /// list.
+    /// </summary>
+    public class NotesFragment : BaseFragment
+    {     
+        View _view;
+
+        NotesRecyclerAdapter _notesAdapter;
+
+        [InjectView(Resource.Id.titleTextView)]
+        TextView TitleTextView { get; set; }
+
+        [InjectView(Resource.Id.addButton)]
+        Button AddButton { get; set; }
+
+        [InjectView(Resource.Id.newDataLayout)]
+        LinearLayout NewDataLayout { get; set; }
+
+        [InjectView(Resource.Id.promptTextView)]
+        TextView PromptTextView { get; set; }
+
+        [InjectView(Resource.Id.noteEditText)]
+        EditText NoteEditText { get; set; }
+
+        [InjectView(Resource.Id.characterCountTextView)]
+        TextView CharacterCountTextView { get; set; }
+
+        [InjectView(Resource.Id.saveButton)]
+        Button SaveButton { get; set; }
+
+        [InjectView(Resource.Id.cancelButton)]
+        Button CancelButton { get; set; }
+
+        [InjectView(Resource.Id.bannerTextView)]
+        TextView BannerTextView { get; set; }
+
+        [InjectView(Resource.Id.notesRecyclerView)]
+        RecyclerView NotesRecyclerView { get; set; }
+
+        [InjectView(Resource.Id.noDataTextView)]
+        TextView NoDataTextView { get; set; }
+
+        public NotesVM ViewModel
+        {
+            get
+            {
+                return (NotesVM)base.ViewModel; 
+            }
+            set
+            {
+                base.ViewModel = value;
+            }
+        }
+
+        protected override void SetupBindings()
+        {
+            base.SetupBindings();
+
+            SetBinding(() => ViewModel.DataLoaded, () => {
+
+                // The adapter is created only once the data has loaded. Until then, _notesAdapter
+                // stays null.
+                if (ViewModel.DataLoaded)
+                {
+                    _notesAdapter = new NotesRecyclerAdapter(ViewModel);
+                    NotesRecyclerView.SetAdapter(_notesAdapter);
+
+                    NoDataTextView.Visibility = ViewModel.Data.Count > 0 ? Android.Views.ViewStates.Gone : Android.Views.ViewStates.Visible;
+                }
+            });
+
+            SetBinding(() => ViewModel.NewDataSaved, () => {
+
+                if (ViewModel.NewDataSaved)
+                {
+                    // This assumes SaveNewData put the new note at index 0 of Data. It also needs
+                    // DataLoaded to have fired first, because _notesAdapter is null until then.
+                    _notesAdapter.NotifyItemInserted(0);
+                    TearDownNewData();
+
+                    NoDataTextView.Visibility = Android.Views.ViewStates.Gone;
+                }
+            });
+
+            // The edit text and NewDataVM.Note.Value stay in sync in both directions, so clearing
+            // the text in TearDownNewData also clears the draft.
+            SetTwoWayBinding(() => NoteEditText.Text, () => NewDataVM.Note.Value);
+
+            SetBinding(() => NewDataVM.Note.Value, () => {
+                
+                if (NewDataVM.Note.IsValid)
+                {
+                    NoteEditText.ClearErrorHighlight();
+                }
+                else
+                {
+                    NoteEditText.ShowErrorHighlight();
+                }
+
+                CharacterCountTextView.Text = NewDataVM.NoteLengthStatus;
+            });
+        }
+
+        protected override void SetupEventHandlers()
+        {
+            base.SetupEventHandlers();
+
+            AddButton.OnClick(this, (sender, e) => {
+
+                SetUpNewData();
+            });
+
+            SaveButton.OnClick(this, async (sender, e) => {
+
+                await SaveNewData();
+            });
+
+            CancelButton.OnClick(this, (sender, e) => {
+
+                TearDownNewData();
+            });
+        }
+
+        void Localize()
+        {
+            TitleTextView.Text = Domain.Resource.Notes;
+            AddButton.Text = Domain.Resource.AddNote;
+            PromptTextView.Text = Domain.Resource.EnterNotesBelow;
+            SaveButton.Text = Domain.Resource.SaveNote;
+            CancelButton.Text = Domain.Resource.Cancel;
+            BannerTextView.Text = Domain.Resource.Notes;
+            NoDataTextView.Text = Domain.Resource.NoNotes;
+        }
+
+        /// <summary>
+        /// Holds the draft note while it is being typed. Starts from NoteVM.ClientInstance.
+        /// </summary>
+        public NoteVM NewDataVM { get; set; } = NoteVM.ClientInstance;
+
+        void SetUpNewData()
+        {
+            AddButton.Visibility = Android.Views.ViewStates.Gone;
+            NewDataLayout.Visibility = Android.Views.ViewStates.Visible;
+
+            NoteEditText.RequestFocus();
+            // Focus is requested first so the soft keyboard opens attached to the note field.
+            var inputMethodManager = (Android.Views.InputMethods.InputMethodManager)this.Context.GetSystemService(Android.Content.Context.InputMethodService);
+            inputMethodManager.ShowSoftInput(NoteEditText, 0);
+        }
+
+        async Task SaveNewData()
+        {
+            // Do validation.
+            bool isValid = NewDataVM.Note.RunValidation();
+
+            // If valid,
+            if (isValid)
+            {
+                // A copy of the draft is saved, so clearing the draft afterwards does not change
+                // the stored note.
+                await ViewModel.SaveNewData(new NoteVM(NewDataVM));
+            }
+            else
+            {
+                NoteEditText.ShowErrorHighlight();
+                // The feedback popup is shown with a value of 2000, together with the error
+                // highlight on the field.
+                await _hudService.ShowFeedbackPopup(Domain.Resource.NoEmptyNoteShort, 2000);
+            }
+        }
+
+        void TearDownNewData()
+        {
+            AddButton.Visibility = Android.Views.ViewStates.Visible;
+            NewDataLayout.Visibility = Android.Views.ViewStates.Gone;
+            // Clearing the text also resets the bound draft through the two-way binding.
+            NoteEditText.Text = string.Empty;
+
+            NoteEditText.ClearErrorHighlight();
+
+            NoteEditText.ClearFocus();
+            var inputMethodManager = (Android.Views.InputMethods.InputMethodManager)this.Context.GetSystemService(Android.Content.Context.InputMethodService);
+            // The keyboard is hidden using the field's window token, so this must run while the
+            // field is still attached.
+            inputMethodManager.HideSoftInputFromWindow(NoteEditText.WindowToken, 0);
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using Droid.VelsaVio.Presenters;
+using Domain;
+using Domain.Contracts;
+using Domain.ViewModels;
+
+namespace Droid.App.Activities.UserOnboarding
+{
+    /// <summary>
+    /// Portrait-only onboarding step for choosing a language, with no back button and no nav
+    /// drawer.
+    /// </summary>
+    [Activity(Label = "LanguageSettingsActivity", ScreenOrientation = ScreenOrientation.Portrait, Theme = "@style/SmartStartTheme")]
+    public class LanguageSettingsActivity : BaseToolbarActivity<LanguagueSettingsFragment, LanguageSettingsVM>
+    {
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            // This must be set before base.OnCreate, which builds the toolbar.
+            BackButtonEnabled = false;
+            base.OnCreate(savedInstanceState);
+
+            DisableMenuNavDrawer();
+        }
+    }
+}

@@ -1,0 +1,180 @@
+using System;
+
+using Android.Views;
+using Android.Widget;
+
+using Com.Lilarcor.Cheeseknife;
+using static Com.Lilarcor.Cheeseknife.Cheeseknife;
+using Refractored.Controls;
+
+using Domain;
+using Domain.ViewModels;
+
+using Droid.App.Utils;
+
+using System.Linq.Expressions;
+
+using Droid.VelsaVio.Fragments;
+using Droid.VelsaVio.Helpers;
+using Droid.VelsaVio.Utilities;
+
+using Android.Graphics;
+
+namespace Droid.App.Activities.UserOnboarding
+{
+	/// <summary>
+	/// Onboarding step where the user adds, replaces or rotates a profile photo, or skips it.
+	/// Visibility of every control is driven only by the two view model bindings below.
+	/// </summary>
+	public class ProfilePictureFragment : BaseFragment
+	{
+		#region Fields
+
+		private ViewGroup _view;
+
+        #endregion
+
+        #region Views
+
+        [InjectView(Resource.Id.titleTextView)]
+        private TextView TitleTextView { get; set; }
+
+        [InjectView(Resource.Id.profilePicLayout)]
+        private CircleImageView ProfilePictureImageView { get; set; }
+
+		[InjectView(Resource.Id.noProfilePicLayout)]
+		private ImageView NoProfilePictureImageView { get; set; }
+
+        [InjectView(Resource.Id.profilePictureUploadTextView)]
+        private TextView ProfilePictureDescriptionView { get; set; }
+
+        [InjectView(Resource.Id.professionalTextView)]
+        private TextView ProfessionalPictureDescriptionView { get; set; }
+
+        [InjectView(Resource.Id.rotateLeftButton)]
+		private ImageButton RotateLeftButton { get; set; }
+
+		[InjectView(Resource.Id.rotateRightButton)]
+		private ImageButton RotateRightButton { get; set; }
+
+		[InjectView(Resource.Id.takePhotoButton)]
+        private Button TakePhotoButton { get; set; }
+
+        [InjectView(Resource.Id.selectPhotoButton)]
+        private Button SelectPhotoButton { get; set; }
+
+        [InjectView(Resource.Id.continueButton)]
+        private Button ContinueButton { get; set; }
+
+        [InjectView(Resource.Id.skipButton)]
+        private Button SkipButton { get; set; }
+
+        #endregion
+
+        #region View Model
+
+        public ProfilePictureVM ViewModel
+        {
+            get { return (ProfilePictureVM)base.ViewModel; }
+            set { base.ViewModel = value; }
+        }
+
+        #endregion
+
+        #region Overridden Methods
+
+        protected override View SetupUI(LayoutInflater inflater)
+		{
+			// Inflated without a parent, so the layout's root layout params are ignored; the base
+			// fragment attaches the returned view.
+			_view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_profile_picture, null);
+			// Injection must run before Localize and before any binding or handler setup touches
+			// the view properties, which stay null until then.
+			Inject(this, _view);
+
+			Localize();
+
+			return _view;
+		}
+
+        private void Localize()
+        {
+            TitleTextView.Text = Resource.ProfilePicture;
+            ProfilePictureDescriptionView.Text = Resource.ProfilePictureUploadText;
+            ProfessionalPictureDescriptionView.Text = Resource.ProfessionalPictureDescription;
+            TakePhotoButton.Text = Resource.TakePhoto;
+            SelectPhotoButton.Text = Resource.SelectPhoto;
+            ContinueButton.Text = Resource.Continue;
+            SkipButton.Text = Resource.Skip;
+        }
+
+        protected override void SetupBindings()
+        {
+            base.SetupBindings();
+
+            // An existing photo hides the take, select and skip buttons, so the user cannot
+            // replace or skip it from this screen. The else branch does not restore the skip
+            // button.
+            SetBinding(() => ViewModel.ExistingProfilePictureString, () =>
+            {
+                if (!String.IsNullOrEmpty(ViewModel.ExistingProfilePictureString))
+                {
+                    ProfilePictureImageView.Visibility = ViewStates.Visible;
+                    NoProfilePictureImageView.Visibility = ViewStates.Gone;
+                    TakePhotoButton.Visibility = ViewStates.Gone;
+                    SelectPhotoButton.Visibility = ViewStates.Gone;
+                    ProfilePictureDescriptionView.Text = Resource.ProfilePictureUploadedText;
+                    ProfilePictureImageView.SetImageBitmap(PictureExtensions.DecodeStringImage(ViewModel.ExistingProfilePictureString));
+                    SkipButton.Visibility = ViewStates.Gone;
+                }
+                else
+                {
+                    ProfilePictureImageView.Visibility = ViewStates.Gone;
+                    NoProfilePictureImageView.Visibility = ViewStates.Visible;
+                    TakePhotoButton.Visibility = ViewStates.Visible;
+                    SelectPhotoButton.Visibility = ViewStates.Visible;
+                    ProfilePictureDescriptionView.Text = Resource.ProfilePictureUploadText;
+                }
+            });
+
+            // A new photo only counts as loaded if the stream is still readable. A closed or
+            // consumed stream falls back to the placeholder and hides the rotate buttons.
+            SetBinding(() => ViewModel.NewProfilePictureStream, () =>
+            {
+                if (ViewModel.NewProfilePictureStream != null && ViewModel.NewProfilePictureStream.CanRead)
+                {
+                    ProfilePictureImageView.Visibility = ViewStates.Visible;
+                    NoProfilePictureImageView.Visibility = ViewStates.Gone;
+                    // Decoding reads the stream to its end, so the same stream cannot be decoded
+                    // again here without being reset first.
+                    ProfilePictureImageView.SetImageBitmap(BitmapFactory.DecodeStream(ViewModel.NewProfilePictureStream));
+                    SkipButton.Visibility = ViewStates.Gone;
+                    RotateLeftButton.Visibility = ViewStates.Visible;
+                    RotateRightButton.Visibility = ViewStates.Visible;
+                }
+                else
+                {
+                    ProfilePictureImageView.Visibility = ViewStates.Gone;
+                    NoProfilePictureImageView.Visibility = ViewStates.Visible;
+                    RotateLeftButton.Visibility = ViewStates.Gone;
+                    RotateRightButton.Visibility = ViewStates.Gone;
+                }
+            });
+        }
+
+        protected override void SetupEventHandlers()
+        {
+            base.SetupEventHandlers();
+
+            // Left rotation passes false and right rotation passes true.
+            RotateLeftButton.OnClick(this, (sender, e) => ViewModel.RotateImage(false));
+            RotateRightButton.OnClick(this, (sender, e) => ViewModel.RotateImage(true));
+            ContinueButton.OnClick(this, (sender, e) => ViewModel.Continue());
+            TakePhotoButton.OnClick(this, (sender, e) => ViewModel.TakePhoto());
+            SelectPhotoButton.OnClick(this, (sender, e) => ViewModel.SelectPhoto());
+            SkipButton.OnClick(this, (sender, e) => ViewModel.Skip());
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using Infrastructure.Enums;
+using VelsaVio.Interfaces;
+using Unity;
+using Mobile.Shared.VelsaVio.IoC;
+
+namespace Shared.Infrastructure.Repositories
+{
+	public class RepositoryBase
+	{
+		protected readonly IAppConfig _appConfig;
+
+		public RepositoryBase()
+		{
+			// The config is resolved from the container once per repository instance, so it must
+			// be registered before any repository is constructed.
+			_appConfig = IocContainer.GetContainer().Resolve<IAppConfig>();
+		}
+
+		public ApiExceptionCode? GetApiExceptionCodeFromApi(int? responseCode)
+		{
+			// Null and zero both mean no error code and give null; any other value is cast even if
+			// the enum does not define it.
+			return responseCode != null && responseCode != 0
+				? (ApiExceptionCode) Enum.ToObject(typeof(ApiExceptionCode), responseCode.Value)
+				: (ApiExceptionCode?) null;
+		}
+
+		#region Headers
+
+		protected static readonly string authorization = "Authorization";
+		/// <summary>
+		/// The trailing space separates the scheme from the token, so "ClientPortal " plus "abc"
+		/// yields "ClientPortal abc".
+		/// </summary>
+		protected static readonly string clientPortal = "ClientPortal ";
+		protected static readonly string shared = "Shared";
+
+		#endregion
+	}
+}

@@ -1,0 +1,13 @@
+namespace Mobile.Shared.VelsaVio.Enums
+{
+    /// <summary>
+    /// Severity passed to ILogger.Log; INFO is the default there.
+    /// </summary>
+    public enum LogType
+    {
+        WARNING,
+        ERROR,
+        INFO,
+        SUCCESS
+    }
+}
