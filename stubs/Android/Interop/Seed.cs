@@ -1,0 +1,46 @@
+// Stand-in for Android: the core of Java.Lang.Object and the Android.Runtime/Java.Interop types
+// that every other stand-in type rests on. The JNI dispatch itself lives beside this file.
+using System;
+
+namespace Android.Runtime
+{
+    public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1, TransferGlobalRef = 2 }
+
+    public interface IJavaObject : IDisposable
+    {
+        IntPtr Handle { get; }
+    }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
+    public sealed class RegisterAttribute : Attribute
+    {
+        public RegisterAttribute(string name) { Name = name; }
+        public RegisterAttribute(string name, string signature, string connector) { Name = name; Signature = signature; Connector = connector; }
+        public string Name { get; }
+        public string Signature { get; set; }
+        public string Connector { get; set; }
+        public bool DoNotGenerateAcw { get; set; }
+        public int ApiSince { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
+    public sealed class GeneratedEnumAttribute : Attribute { }
+}
+
+namespace Java.Interop
+{
+    public interface IJavaPeerable : IDisposable { }
+}
+
+namespace Java.Lang
+{
+    // Partial: the JNI members (JniPeerMembers, GetObject<T>, SetHandle, ...) are in Interop/.
+    public partial class Object : Android.Runtime.IJavaObject, Java.Interop.IJavaPeerable
+    {
+        public Object() { }
+        public Object(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) { Handle = handle; }
+        public IntPtr Handle { get; protected set; }
+        public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
+        protected virtual void Dispose(bool disposing) { }
+    }
+}
