@@ -77,7 +77,7 @@ namespace Droid.VelsaVio.OSServices
             return false;
         }
 
-        public void Configure(DialogType key, Type dialogType)
+        public void Configure(DialogType key, Type dialogType = null)
         {
             lock (_dialogsByKey)
             {

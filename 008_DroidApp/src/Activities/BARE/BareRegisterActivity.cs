@@ -15,7 +15,7 @@ namespace Droid.App.Activities.BARE
     /// </summary>
     [Activity(Label = "BareRegisterActivity", Theme = "@style/SmartStartTheme",
         ScreenOrientation = ScreenOrientation.Portrait)]
-    public class BareRegisterActivity : Droid.VelsaVio.Activities.BaseToolbarActivity<BareRegisterFragment, BareDeviceActivationVM>
+    public class BareRegisterActivity : BaseToolbarActivity<BareRegisterFragment, BareDeviceActivationVM>
     {
         protected override void OnCreate(Android.OS.Bundle savedInstanceState)
         {
