@@ -6,6 +6,8 @@ namespace Infrastructure.Network
 	/// <see cref="HandleAndRethrow"/>: Catch any <see cref="NetworkRequestException"/>'s, handle them for the current project/platform, then rethrow them
 	/// <br></br>
 	/// <see cref="HandleAndWrap"/>: Catch any <see cref="NetworkRequestException"/>'s, handle them for the current project/platform, then wrap them in a <see cref="BaseResponse{T}"/> with status = error
+	/// <br></br>
+	/// <see cref="Silent"/>: Catch any <see cref="NetworkRequestException"/>'s and wrap them in a <see cref="BaseResponse{T}"/> with status = error, without handling them
 	/// 
 	/// </summary>
 	public enum NetworkRequestErrorFlow
@@ -20,6 +22,11 @@ namespace Infrastructure.Network
 		/// <summary>
 		/// Failures come back as a response with an error status instead of being thrown.
 		/// </summary>
-		HandleAndWrap = 2
+		HandleAndWrap = 2,
+
+		/// <summary>
+		/// Failures come back as a response with an error status, and nothing is shown.
+		/// </summary>
+		Silent = 3
 	}
 }

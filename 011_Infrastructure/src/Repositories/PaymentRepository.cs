@@ -1,6 +1,5 @@
 using Infrastructure.DTOs;
 using Infrastructure.Enums;
-using Infrastructure.Exceptions;
 using Infrastructure.Network;
 using Infrastructure.Network.Interfaces;
 using Mobile.Shared.VelsaVio.IoC;
@@ -9,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Unity;
-using Xamarin.Essentials;
 
 namespace Infrastructure.Repositories
 {

@@ -1,5 +1,6 @@
 using Infrastructure.Enums;
 using System;
+using VelsaVio.Enums;
 
 namespace Infrastructure.DTOs.LROM
 {

@@ -1,4 +1,4 @@
-using Infrastructure.Enums;
+using VelsaVio.Enums;
 
 namespace Domain.Models.LROM
 {

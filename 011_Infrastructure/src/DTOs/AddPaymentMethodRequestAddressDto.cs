@@ -1,0 +1,15 @@
+namespace Infrastructure.DTOs
+{
+    /// <summary>
+    /// Billing address of a new payment method.
+    /// </summary>
+    public class AddPaymentMethodRequestAddressDto
+    {
+        public string StreetAddress1 { get; set; }
+        public string StreetAddress2 { get; set; }
+        public string City { get; set; }
+        public string State { get; set; }
+        public string Country { get; set; }
+        public string PostalCode { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Infrastructure.DTOs
+{
+    /// <summary>
+    /// A kind of document; EnumType is a DocumentTypes value.
+    /// </summary>
+    public class DocumentTypeDto
+    {
+        public string Type { get; set; }
+        public int EnumType { get; set; }
+    }
+}

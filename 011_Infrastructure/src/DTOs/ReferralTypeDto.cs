@@ -1,0 +1,16 @@
+namespace Infrastructure.DTOs
+{
+    /// <summary>
+    /// A way a customer can be referred, with the fields it asks for.
+    /// </summary>
+    public class ReferralTypeDto
+    {
+        public string Id { get; set; }
+        public string Type { get; set; }
+        public string DisplayType { get; set; }
+        public string DisplayField1 { get; set; }
+        public string DisplayField2 { get; set; }
+        public bool DisplayField1Required { get; set; }
+        public bool DisplayField2Required { get; set; }
+    }
+}

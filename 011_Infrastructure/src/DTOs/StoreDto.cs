@@ -1,0 +1,13 @@
+using System;
+
+namespace Infrastructure.DTOs
+{
+    /// <summary>
+    /// A store.
+    /// </summary>
+    public class StoreDto
+    {
+        public Guid Id { get; set; }
+        public string NameLegal { get; set; }
+    }
+}

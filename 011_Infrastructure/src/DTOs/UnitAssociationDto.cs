@@ -1,0 +1,10 @@
+namespace Infrastructure.DTOs
+{
+    /// <summary>
+    /// A unit fitted to an account.
+    /// </summary>
+    public class UnitAssociationDto
+    {
+        public UnitDto Unit { get; set; }
+    }
+}
