@@ -10,6 +10,7 @@ namespace VelsaVio.Interfaces
         String ClientPortalEnvironmentURL { get; }
         String ServiceAppEnvironmentURL { get; }
         String SharedEnvironmentUrl { get; }
+        String LoggingEndpoint { get; }
         String ForgotPasswordUrl { get; }
         String BareController { get; }
         String CustomerController { get; }

@@ -1,5 +1,7 @@
 using System;
 using Infrastructure.Enums;
+using Infrastructure.Network;
+using Infrastructure.Network.Interfaces;
 using VelsaVio.Interfaces;
 using Unity;
 using Mobile.Shared.VelsaVio.IoC;
@@ -24,6 +26,19 @@ namespace Shared.Infrastructure.Repositories
 			return responseCode != null && responseCode != 0
 				? (ApiExceptionCode) Enum.ToObject(typeof(ApiExceptionCode), responseCode.Value)
 				: (ApiExceptionCode?) null;
+		}
+
+		/// <summary>
+		/// A new session with the method set and, when an auth header is given, the portal auth
+		/// header added.
+		/// </summary>
+		protected static INetworkSession NewSession(NetworkingMethod method, string authHeader = null)
+		{
+			var network = IocContainer.GetContainer().Resolve<INetworkSession>();
+			if (authHeader != null)
+				network.addHeader(authorization, clientPortal + authHeader);
+			network.setMethod(method);
+			return network;
 		}
 
 		#region Headers
