@@ -32,28 +32,28 @@ namespace Domain
             {
                 case ApiExceptionCode.Success:
                     return Resource.Success;
-                case ApiExceptionCode.EmailUnavailable:
+                case ApiExceptionCode.ClientPortalEmailUnavailable:
                     return Resource.EmailUnavailable;
-                case ApiExceptionCode.UserNotValidated:
+                case ApiExceptionCode.ClientPortalEmailNotVerified:
                     return Resource.EmailNotVerified;
-                case ApiExceptionCode.TokenNotFound:
+                case ApiExceptionCode.ClientPortalTokenNotFound:
                     return Resource.TokenNotFound;
-                case ApiExceptionCode.TokenExpired:
+                case ApiExceptionCode.ClientPortalTokenExpired:
                     return Resource.TokenExpired;
-                case ApiExceptionCode.RegistrationNotFound:
+                case ApiExceptionCode.ClientPortalUserNotFound:
                 // Both codes share one message, so the customer sees the same authorization
                 // failure for either.
-                case ApiExceptionCode.NotAnonUser:
+                case ApiExceptionCode.ClientPortalNotAnonUser:
                     return Resource.AuthorizationFailed;
-                case ApiExceptionCode.CustomerNotFound:
+                case ApiExceptionCode.ClientPortalCustomerNotFound:
                     return Resource.CustomerNotFound;
-                case ApiExceptionCode.CustomerLinkFailure:
+                case ApiExceptionCode.ClientPortalCustomerLinkFailure:
                     return Resource.CustomerLinkFailure;
                 case ApiExceptionCode.DocumentUploadFailure:
                     return Resource.DocumentUploadFailure;
-                case ApiExceptionCode.LinkVehicleFailureVINDoesNotExist:
+                case ApiExceptionCode.ClientPortalVinNotFound:
                     return Resource.VinNotFound;
-                case ApiExceptionCode.NoDefaultStore:
+                case ApiExceptionCode.ClientPortalNoDefaultStore:
                     return Resource.NoDefaultStore;
                 case ApiExceptionCode.AddPaymentMethodInvalidError:
                     return Resource.AddPaymentMethodInvalidError;
@@ -298,8 +298,8 @@ namespace Domain
         public static bool IsTransientPaymentFailure(this ServiceResponseException ex)
         {
             var isTransient =
-                ex.ApiExceptionCode == ApiExceptionCode.PaymentUnexpectedFailure ||
-                ex.ApiExceptionCode == ApiExceptionCode.PaymentIssuerDeclined ||
+                ex.ApiExceptionCode == ApiExceptionCode.PaymentFailed ||
+                ex.ApiExceptionCode == ApiExceptionCode.PaymentDeclined ||
                 ex.ApiExceptionCode == ApiExceptionCode.PaymentProcessorDeclined;
             return isTransient;
         }

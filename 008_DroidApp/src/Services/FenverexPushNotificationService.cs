@@ -112,7 +112,7 @@ namespace Droid.App.Services
 
                 var mobileDeviceRequest = new MobileDeviceRequest()
                 {
-                    MobileDeviceType = MobileDevicePlatform.Android,
+                    MobileDeviceType = MobileDevicePlatform.ANDROID,
                     CustomerId = customerId.ToString(),
                     DeviceToken = ChannelId,
                     UaAppKey = AppKey,

@@ -200,13 +200,13 @@ namespace Droid.App.Services
         FenverexDialogService ConfigureDialogs()
         {
             var dialogService = new FenverexDialogService();
-            dialogService.Configure(DialogType.Sample, typeof(SampleDialog));
+            dialogService.Configure(DialogType.SampleDialog, typeof(SampleDialog));
             // ConfirmationMessage is configured with no activity type, unlike the other dialog
             // types.
             dialogService.Configure(DialogType.ConfirmationMessage);
-            dialogService.Configure(DialogType.BreathCheckDeviceSerialDialog, typeof(BreathCheckDeviceSerialDialog));
-            dialogService.Configure(DialogType.BareDeviceAddressDialog, typeof(BareDeviceAddressDialog));
-            dialogService.Configure(DialogType.LocalityDialog, typeof(AddressLocalityDialog));
+            dialogService.Configure(DialogType.BreathCheckDeviceSerialNumberDialog, typeof(BreathCheckDeviceSerialDialog));
+            dialogService.Configure(DialogType.BareDeviceAddressNumberDialog, typeof(BareDeviceAddressDialog));
+            dialogService.Configure(DialogType.AddressLocalityDialog, typeof(AddressLocalityDialog));
             return dialogService;
         }
 

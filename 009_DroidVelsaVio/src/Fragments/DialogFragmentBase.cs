@@ -54,7 +54,7 @@ namespace Droid.VelsaVio.Fragments
             }
             catch (Exception ex)
             {
-                _logger.Log(ex, logType: Mobile.Shared.VelsaVio.Enums.LogType.Error);
+                _logger.Log(ex, logType: Mobile.Shared.VelsaVio.Enums.LogType.ERROR);
             }
             return view;
         }
@@ -78,7 +78,7 @@ namespace Droid.VelsaVio.Fragments
             }
             catch (Exception ex)
             {
-                _logger.Log(ex, logType: Mobile.Shared.VelsaVio.Enums.LogType.Error);
+                _logger.Log(ex, logType: Mobile.Shared.VelsaVio.Enums.LogType.ERROR);
             }
         }
 
@@ -93,7 +93,7 @@ namespace Droid.VelsaVio.Fragments
             }
             catch (Exception ex)
             {
-                _logger.Log(ex, logType: Mobile.Shared.VelsaVio.Enums.LogType.Error);
+                _logger.Log(ex, logType: Mobile.Shared.VelsaVio.Enums.LogType.ERROR);
             }
         }
 
@@ -110,7 +110,7 @@ namespace Droid.VelsaVio.Fragments
             }
             catch (Exception ex)
             {
-                _logger.Log(ex, logType: Mobile.Shared.VelsaVio.Enums.LogType.Error);
+                _logger.Log(ex, logType: Mobile.Shared.VelsaVio.Enums.LogType.ERROR);
             }
         }
         #endregion

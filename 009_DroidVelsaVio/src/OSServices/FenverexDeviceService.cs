@@ -11,7 +11,7 @@ namespace Droid.VelsaVio.OSServices
 	{
 		public MobileDevicePlatform GetCurrentDevicePlatform()
 		{
-			return MobileDevicePlatform.Android;
+			return MobileDevicePlatform.ANDROID;
 		}
 
 		public string GetAppId()

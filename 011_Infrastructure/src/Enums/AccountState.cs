@@ -12,7 +12,8 @@ namespace Infrastructure.Enums
         NotEnrolled = 5,
         NoLockoutDate = 6,
 		LockoutAlreadyExtended = 7,
-        LockoutDateIsToday = 8
+        LockoutDateIsToday = 8,
+        Locked = 9
 
 
     }

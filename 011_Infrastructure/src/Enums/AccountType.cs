@@ -12,5 +12,18 @@ namespace Infrastructure.Enums
 		NoInstallSet = 4, // An account that has no device assigned & installdate in the past
 		BadAccountId = 5, // An account that is trying to use the mobile app with the incorrect account number.
 		Removed = 6, //A valid account tied to a device that has been returned
+		Bare = 7,
+		BareInstalled = 8,
+		Device = 9,
+		DeviceAdapter = 10,
+		DeviceUser = 11,
+		Lease = 12,
+		Loj = 13,
+		LojRemoved = 14,
+		Lom = 15,
+		LomInstalled = 16,
+		RRD = 17,
+		StudentDriver = 18,
+		VeiwOnly = 19,
 	}
 }

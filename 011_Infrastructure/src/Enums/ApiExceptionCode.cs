@@ -10,6 +10,7 @@ namespace Infrastructure.Enums
 		Error = 1,
 		BadParameters = 2,
 		AuthorizationFailed = 3,
+		RealmError = 4,
 
 		DocumentUploadFailure = 100,
 
@@ -21,6 +22,8 @@ namespace Infrastructure.Enums
 		DeletePaymentMethodUsedForAutoPay = 205,
 		DeleteOnlyPaymentMethodForLrom = 206,
 		AddPaymentMethodDuplicateError = 207,
+		DuplicateTransaction = 208,
+		PaymentProcessorDeclined = 209,
 
 		/// <summary>
 		/// Each group leaves room to add codes within its range.
@@ -54,6 +57,8 @@ namespace Infrastructure.Enums
 		ClientPortalEmailMismatch = 2017,
 		ClientPortalUserNotFound = 2018,
 		ClientPortalUserAlreadyExists = 2019,
+		ClientPortalNotAnonUser = 2020,
+		ClientPortalOnboardingStatusFetchError = 2021,
 
 		AccountHasReferenceCodeWithPromocode = 3000,
 		InvalidPromoCode = 3001,		

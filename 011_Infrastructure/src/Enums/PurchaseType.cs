@@ -20,6 +20,7 @@ namespace Infrastructure.Enums
 		/// This value was added after the rest and still needs to keep its number.
 		/// </summary>
 		ViolationLockoutReset = 8,
+		Daytimelights = 9,
 
 	}
 }

@@ -83,7 +83,7 @@ namespace Domain.Helpers
                 else
                 {
                     _isInitialized = false;
-                    _hudService.ShowAlert(ServiceCodeResolver.ToErrorString(ApiExceptionCode.OnboardingStatusFetchError), Resource.Ok, () =>
+                    _hudService.ShowAlert(ServiceCodeResolver.ToErrorString(ApiExceptionCode.ClientPortalOnboardingStatusFetchError), Resource.Ok, () =>
                     {
                         _navigationService.NavigateTo(ViewModelLocator.MainMenu);
                     });

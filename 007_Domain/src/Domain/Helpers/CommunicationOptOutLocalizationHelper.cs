@@ -11,7 +11,7 @@ namespace Domain.Helpers
 		{
 			switch (type)
 			{
-				case OptOutType.Newsletter:
+				case OptOutType.Newsletters:
 					return Resource.Newsletters;
 				case OptOutType.SpecialOffers:
 					return Resource.SpecialOffers;

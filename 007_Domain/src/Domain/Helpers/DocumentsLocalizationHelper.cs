@@ -85,7 +85,7 @@ namespace Domain.Helpers
                     return Resource.WADOLComplianceReview;
                 case DocumentTypes.IIDMonitoringReport:
                     return Resource.IIDMonitoringReport;
-                case DocumentTypes.Unknown:
+                case DocumentTypes.UnknownType:
 					return Resource.UnknownType;
                 case DocumentTypes.PBTReports:
 					return Resource.PBTReports;
@@ -95,13 +95,13 @@ namespace Domain.Helpers
 					return Resource.MedicalDocuments;
                 case DocumentTypes.RepairReceipt:
                     return Resource.RepairReceipt;
-                case DocumentTypes.DMVLetter:
+                case DocumentTypes.DMVLetters:
                     return Resource.DMVLetter;
                 case DocumentTypes.CourtDocuments:
                     return Resource.CourtDocuments;
                 case DocumentTypes.CameraAcknowledgmentForm:
                     return Resource.CameraAcknowledgmentForm;
-                case DocumentTypes.TrainingAcknowledgement:
+                case DocumentTypes.TrainingAcknowledgment:
                     return Resource.TrainingAcknowledgement;
                 case DocumentTypes.PictureID:
                     return Resource.PictureID;

@@ -183,7 +183,7 @@ namespace Domain.Services
 
                 // Only ID, Application and Letter types are kept, and all the other types are
                 // onboarding types.
-                var documentTypes = dbTypes.Where(x => x.EnumType == DocumentTypes.ID || x.EnumType == DocumentTypes.Application || x.EnumType == DocumentTypes.Letter).ToList();
+                var documentTypes = dbTypes.Where(x => x.EnumType == DocumentTypes.PictureID || x.EnumType == DocumentTypes.AppForIIDRestrictedDL || x.EnumType == DocumentTypes.DMVLetters).ToList();
                 var mappedTypes = Mapper.Map<List<Models.DocumentType>>(documentTypes);
 
                 return new DataServiceResponse<List<Models.DocumentType>>(documentTypesResult.ResponseCode, mappedTypes);

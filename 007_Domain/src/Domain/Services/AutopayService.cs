@@ -170,7 +170,7 @@ namespace Domain.Services
                 else
                 {
                     return new DataServiceResponse<AutopayEnrollmentEligibility>(ApiExceptionCode.Success,
-                   isEligible ? AutopayEnrollmentEligibility.Eligible : AutopayEnrollmentEligibility.Ineligible);
+                   isEligible ? AutopayEnrollmentEligibility.NotEnrolledButEligible : AutopayEnrollmentEligibility.NotEnrolledNotEligible);
                 }
             }
             catch (Exception ex)

@@ -58,7 +58,7 @@ namespace Domain.Services
             }
             catch (Exception ex)
             {
-                _logger.Log(ex, LogType.Error);
+                _logger.Log(ex, LogType.ERROR);
                 return new ServiceResponse(ex);
             }
         }

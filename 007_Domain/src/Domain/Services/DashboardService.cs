@@ -62,7 +62,7 @@ namespace Domain.Services
                     // the refresh writes the new list to Realm and reports it only through
                     // updateSummaries. Its errors are caught inside and never reach this caller.
                     var ignore = FetchAccountSummaries();
-                    return new DataServiceResponse<IEnumerable<AccountSummary>>(ApiExceptionCode.NoError, renSummaries);
+                    return new DataServiceResponse<IEnumerable<AccountSummary>>(ApiExceptionCode.Success, renSummaries);
                 }
 
                 // With no cache the caller waits for the server; updateSummaries is also invoked
@@ -82,7 +82,7 @@ namespace Domain.Services
                     var response = await _dashboardRepository.GetAccountSummaries(customerId, onlyActive, authHeader, new NetworkRequestSettings
                     {
                         AllowRetries = true,
-                        ErrorFlow = NetworkRequestErrorFlow.Show,
+                        ErrorFlow = NetworkRequestErrorFlow.HandleAndWrap,
                         ErrorMessage = Resource.ErrorGettingAccountSummaries
                     });
 
@@ -126,7 +126,7 @@ namespace Domain.Services
                 var uaResponse = await _ssiDeviceService.GetAllUnitAssociations(_as.AccountId);
                 // Only the first Bluetooth communication unit is used; if none exists the serial
                 // stays null. A null Data in the response throws here and fails the whole list.
-                var bleUnitAssociation = uaResponse.Data.ToList().Where(ua => ua.Unit.UnitType == UnitType.Comm_Bluetooth).FirstOrDefault();
+                var bleUnitAssociation = uaResponse.Data.ToList().Where(ua => ua.Unit.UnitType == UnitType.Bluetooth).FirstOrDefault();
                 _as.BluetoothModuleSerialNumber = bleUnitAssociation?.Unit.SerialNumber;
             }
 
@@ -187,7 +187,7 @@ namespace Domain.Services
                     value = Resource.MakeAPayment;
                     break;
             }
-            return new DataServiceResponse<string>(ApiExceptionCode.NoError, value);
+            return new DataServiceResponse<string>(ApiExceptionCode.Success, value);
         }
 
         private async Task<DataServiceResponse<(DateTime WindowStart, TestWindowType WindowType)?>> GetNextTestWindow(Guid vehicleProgramId) {
@@ -199,11 +199,11 @@ namespace Domain.Services
                     if (checkSetting.ShowNextTest) {
                         var checkinwindow = await _checkInService.GetNextTestWindow(vehicleProgramId).DataAsync();
                         if (checkinwindow != null) {
-                            return new DataServiceResponse<(DateTime WindowStart, TestWindowType WindowType)?>(ApiExceptionCode.NoError, (checkinwindow.WindowStart, checkinwindow.WindowType));
+                            return new DataServiceResponse<(DateTime WindowStart, TestWindowType WindowType)?>(ApiExceptionCode.Success, (checkinwindow.WindowStart, checkinwindow.WindowType));
                         }
                     }
                 }
-                return new DataServiceResponse<(DateTime WindowStart, TestWindowType WindowType)?>(ApiExceptionCode.NoError);
+                return new DataServiceResponse<(DateTime WindowStart, TestWindowType WindowType)?>(ApiExceptionCode.Success);
             } catch (Exception e) {
                 return new DataServiceResponse<(DateTime WindowStart, TestWindowType WindowType)?>(e);
             }
@@ -223,7 +223,7 @@ namespace Domain.Services
                 // Only accounts with CanMakePayment are kept; onlyActive defaults to false here,
                 // so inactive accounts that can still pay are included.
                 var paymentSummaries = summaries.Where(a => a.CanMakePayment).ToList();
-                return new DataServiceResponse<List<AccountSummary>>(ApiExceptionCode.NoError, paymentSummaries);
+                return new DataServiceResponse<List<AccountSummary>>(ApiExceptionCode.Success, paymentSummaries);
             }
             catch (Exception ex)
             {
@@ -238,7 +238,7 @@ namespace Domain.Services
                 InvalidateAccountSummaryCache(customerId);
                 var summaries = (await GetAccountSummaryByCustomer(customerId, true)).DataOrThrow;
                 var activeSummaries = summaries.ToList();
-                return new DataServiceResponse<List<AccountSummary>>(ApiExceptionCode.NoError, activeSummaries);
+                return new DataServiceResponse<List<AccountSummary>>(ApiExceptionCode.Success, activeSummaries);
             }
             catch (Exception ex)
             {
@@ -250,7 +250,7 @@ namespace Domain.Services
         public Task<DataServiceResponse<IEnumerable<EventSummary>>> GetEventSummaryByCustomer(Guid customerId, DateTime from, DateTime to, Action<IEnumerable<EventSummary>> updateEventSummaries = null)
         {
             // Always succeeds with an empty list and never calls the server or the callback.
-            return Task.FromResult<DataServiceResponse<IEnumerable<EventSummary>>>(new DataServiceResponse<IEnumerable<EventSummary>>(ApiExceptionCode.NoError, Enumerable.Empty<EventSummary>()));
+            return Task.FromResult<DataServiceResponse<IEnumerable<EventSummary>>>(new DataServiceResponse<IEnumerable<EventSummary>>(ApiExceptionCode.Success, Enumerable.Empty<EventSummary>()));
         }
 
 
@@ -281,7 +281,7 @@ namespace Domain.Services
                 // As with account summaries, the cached dashboard returns at once, and the refresh
                 // reports only through onUpdated.
                 var ignore = FetchDashboardInfo();
-                return new DataServiceResponse<Dashboard>(ApiExceptionCode.NoError, realmDashboardInfo);
+                return new DataServiceResponse<Dashboard>(ApiExceptionCode.Success, realmDashboardInfo);
             }
 
             return await FetchDashboardInfo();
@@ -294,7 +294,7 @@ namespace Domain.Services
                             new NetworkRequestSettings
                             {
                                 AllowRetries = true,
-                                ErrorFlow = NetworkRequestErrorFlow.Show,
+                                ErrorFlow = NetworkRequestErrorFlow.HandleAndWrap,
                                 ErrorMessage = Resource.ErrorOccurredContactCustomerService
                             });
 
@@ -321,7 +321,7 @@ namespace Domain.Services
                         if (item.DeviceType == DeviceType.SSI)
                         {
                             var uaResponse = await _ssiDeviceService.GetAllUnitAssociations(item.AccountId);
-                            var bleUnitAssociation = uaResponse.Data.ToList().Where(ua => ua.Unit.UnitType == UnitType.Comm_Bluetooth).FirstOrDefault();
+                            var bleUnitAssociation = uaResponse.Data.ToList().Where(ua => ua.Unit.UnitType == UnitType.Bluetooth).FirstOrDefault();
                             item.BluetoothModuleSerialNumber = bleUnitAssociation?.Unit.SerialNumber;
                         }
                         

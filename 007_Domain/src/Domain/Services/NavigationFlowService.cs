@@ -151,7 +151,7 @@ namespace Domain.Services
 			// Log Login
 			await _customerService.CaptureLoginInformation(new CaptureLoginInformation()
 			{
-				Application = Application.FleetManager,
+				Application = Application.ClientPortal,
 				ApplicationPlatform = ApplicationPlatformHelper.ToApplicationPlatform(this._deviceService.GetCurrentDevicePlatform()),
 				CustomerId = customerId,
 				LoginTime = System.DateTimeOffset.Now
@@ -161,8 +161,8 @@ namespace Domain.Services
 			var request = new Domain.Models.LROM.MobileDeviceRequest()
 			{
 				MobileDeviceType = DeviceInfo.Platform == DevicePlatform.Android
-					? Infrastructure.Enums.MobileDevicePlatform.Android
-					: Infrastructure.Enums.MobileDevicePlatform.Ios,
+					? VelsaVio.Enums.MobileDevicePlatform.ANDROID
+					: VelsaVio.Enums.MobileDevicePlatform.IOS,
 				CustomerId = customerId.ToString(),
 				DeviceToken = this._pushService.ChannelId,
 				UaAppKey = this._pushService.AppKey,

@@ -242,7 +242,7 @@ namespace Domain.Services
                     // to.
                     if (!refresh)
                     {
-                        return new DataServiceResponse<Domain.Models.Customer>(ApiExceptionCode.None, customer);
+                        return new DataServiceResponse<Domain.Models.Customer>(ApiExceptionCode.Success, customer);
                     }
                     else
                     {
@@ -367,7 +367,7 @@ namespace Domain.Services
                     accounts.Add(type, vehicleProgramId);
                 }
 
-                return new DataServiceResponse<Dictionary<AccountType, string>>(ApiExceptionCode.None, accounts);
+                return new DataServiceResponse<Dictionary<AccountType, string>>(ApiExceptionCode.Success, accounts);
             }
             catch (Exception ex)
             {

@@ -116,7 +116,7 @@ namespace Domain.Services
                 var networkSettings = new NetworkRequestSettings
                 {
                     AllowRetries = true,
-                    ErrorFlow = NetworkRequestErrorFlow.ReturnToUser,
+                    ErrorFlow = NetworkRequestErrorFlow.Silent,
                     ErrorMessage = Resource.ErrorOccurredContactCustomerService
                 };
 
@@ -140,13 +140,13 @@ namespace Domain.Services
                 // Items whose purchase type matches none of these branches are dropped.
                 foreach (var item in purchaseItemsDtos)
                 {
-                    if (item.PurchaseType == PurchaseType.OpenSession)
+                    if (item.PurchaseType == PurchaseType.TimeExtension)
                         extensionPurchaseItemsDtos.Add(item);
-                    else if (item.PurchaseType == PurchaseType.CloseSession)
+                    else if (item.PurchaseType == PurchaseType.UnlockCode)
                         codePurchaseItemsDtos.Add(item);
                     else if (item.PurchaseType == PurchaseType.ViolationLockoutReset)
                         violationLockoutResetItemsDtos.Add(item);
-                    else if (item.PurchaseType == PurchaseType.Autopay || item.PurchaseType == PurchaseType.Recurring)
+                    else if (item.PurchaseType == PurchaseType.PartialBalance || item.PurchaseType == PurchaseType.FullBalance)
                         balancePurchaseItemsDtos.Add(item);
                     else if (item.PurchaseType == PurchaseType.PhysicalItem)
                         physicalPurchaseItemsDtos.Add(item);
@@ -170,7 +170,7 @@ namespace Domain.Services
                 {
                     TimeInterval = TimeInterval.None,
                     Description = Resource.None,
-                    PurchaseType = PurchaseType.OpenSession
+                    PurchaseType = PurchaseType.TimeExtension
                 });
 
                 availablePurchaseItems.extensions.AddRange(Mapper.Map<List<PurchaseItem>>(extensionPurchaseItemsDtos));
@@ -194,7 +194,7 @@ namespace Domain.Services
                 var networkSettings = new NetworkRequestSettings
                 {
                     AllowRetries = true,
-                    ErrorFlow = NetworkRequestErrorFlow.ReturnToUser,
+                    ErrorFlow = NetworkRequestErrorFlow.Silent,
                     ErrorMessage = Resource.ErrorOccurredContactCustomerService
                 };
 
@@ -311,7 +311,7 @@ namespace Domain.Services
             try
             {
                 if (purchaseItems == null)
-                    return new DataServiceResponse<List<PurchaseItem>>(ApiExceptionCode.None, null);
+                    return new DataServiceResponse<List<PurchaseItem>>(ApiExceptionCode.Success, null);
 
                 var response = await _paymentRepository.InflatePurchaseItems(vehicleProgramId, 
                     purchaseItems.Select(p => Mapper.Map<PurchaseItemDto>(p)),
@@ -346,7 +346,7 @@ namespace Domain.Services
                 instructions.Add((2, "Using the keypad on your device, press the pound key (#) and then the number zero(0). The display will now read, \"Enter Code\""));
                 instructions.Add((3, "Enter the code below then press the pound key (#). The display should now read \"UNLOCK.\""));
 
-                return new DataServiceResponse<List<(int, string)>>(ApiExceptionCode.None, instructions);
+                return new DataServiceResponse<List<(int, string)>>(ApiExceptionCode.Success, instructions);
             }
             catch (Exception e)
             {

@@ -31,7 +31,7 @@ namespace Domain.Services
             try
             {
                 var filePath = Path.Combine(ApplicationRelativePath, fileName);
-                return new DataServiceResponse<bool>(ApiExceptionCode.None, File.Exists(filePath));
+                return new DataServiceResponse<bool>(ApiExceptionCode.Success, File.Exists(filePath));
             }
             catch(Exception ex)
             {
@@ -52,12 +52,12 @@ namespace Domain.Services
                 // DataOrThrow throws when the existence check failed, and the catch turns that
                 // into an error response.
                 if (!FileExists(fileName).DataOrThrow)
-                    return new DataServiceResponse<string>(ApiExceptionCode.None, null);
+                    return new DataServiceResponse<string>(ApiExceptionCode.Success, null);
 
                 var filePath = Path.Combine(ApplicationRelativePath, fileName);
                 var contents = File.ReadAllText(filePath);
 
-                return new DataServiceResponse<string>(ApiExceptionCode.None, contents);
+                return new DataServiceResponse<string>(ApiExceptionCode.Success, contents);
             }
             catch (Exception ex)
             {

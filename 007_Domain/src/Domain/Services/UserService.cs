@@ -40,7 +40,7 @@ namespace Domain.Services
                 NetworkRequestSettings settings = new NetworkRequestSettings()
                 {
                     AllowRetries = true,
-                    ErrorFlow = NetworkRequestErrorFlow.Continue,
+                    ErrorFlow = NetworkRequestErrorFlow.Silent,
                     ErrorMessage = Resource.ErrorGettingUser
                 };
                 BaseResponse<UserDTO> resp = await _userRepository.GetUser(customerId, authHeader, settings);
@@ -201,13 +201,13 @@ namespace Domain.Services
                 // passed through as a plain code.
                 switch (response.ResponseCode)
                 {
-                    case ApiExceptionCode.RegistrationEmailUnavailable:
+                    case ApiExceptionCode.ClientPortalEmailUnavailable:
                         throw new RegistrationEmailUnavailableException();
-                    case ApiExceptionCode.RegistrationCustomerLinkException:
+                    case ApiExceptionCode.ClientPortalCustomerLinkFailure:
                         throw new RegistrationCustomerLinkException();
-                    case ApiExceptionCode.CustomerSearchReturnedMoreThanOneCustomer:
+                    case ApiExceptionCode.ClientPortalCustomerSearchReturnedMoreThanOneCustomer:
                         throw new CustomerSearchReturnedMoreThanOneCustomerException();
-                    case ApiExceptionCode.CustomerSearchReturnedNoCustomers:
+                    case ApiExceptionCode.ClientPortalCustomerSearchReturnedNoCustomers:
                         throw new CustomerSearchReturnedNoCustomersException();
                     default:
                         return new ServiceResponse(response.ResponseCode);
@@ -228,17 +228,17 @@ namespace Domain.Services
                 // portal-user-exists codes that apply only to existing customers.
                 switch (response.ResponseCode)
                 {
-                    case ApiExceptionCode.RegistrationEmailUnavailable:
+                    case ApiExceptionCode.ClientPortalEmailUnavailable:
                         throw new RegistrationEmailUnavailableException();
-                    case ApiExceptionCode.RegistrationCustomerLinkException:
+                    case ApiExceptionCode.ClientPortalCustomerLinkFailure:
                         throw new RegistrationCustomerLinkException();
-                    case ApiExceptionCode.RegistrationExistingEmailMatch:
+                    case ApiExceptionCode.ClientPortalExistingEmailNotMatchNewEmail:
                         throw new RegistrationExistingEmailMatchException();
-                    case ApiExceptionCode.CustomerSearchReturnedMoreThanOneCustomer:
+                    case ApiExceptionCode.ClientPortalCustomerSearchReturnedMoreThanOneCustomer:
                         throw new CustomerSearchReturnedMoreThanOneCustomerException();
-                    case ApiExceptionCode.CustomerSearchReturnedNoCustomers:
+                    case ApiExceptionCode.ClientPortalCustomerSearchReturnedNoCustomers:
                         throw new CustomerSearchReturnedNoCustomersException();
-                    case ApiExceptionCode.RegistrationClientPortalUserAlreadyExists:
+                    case ApiExceptionCode.ClientPortalUserAlreadyExists:
                         throw new RegistrationClientPortalUserAlreadyExistsException();
                     default:
                         return new ServiceResponse(response.ResponseCode);
@@ -258,17 +258,17 @@ namespace Domain.Services
                 // Same code-to-exception mapping as the with-device variant.
                 switch (response.ResponseCode)
                 {
-                    case ApiExceptionCode.RegistrationEmailUnavailable:
+                    case ApiExceptionCode.ClientPortalEmailUnavailable:
                         throw new RegistrationEmailUnavailableException();
-                    case ApiExceptionCode.RegistrationCustomerLinkException:
+                    case ApiExceptionCode.ClientPortalCustomerLinkFailure:
                         throw new RegistrationCustomerLinkException();
-                    case ApiExceptionCode.RegistrationExistingEmailMatch:
+                    case ApiExceptionCode.ClientPortalExistingEmailNotMatchNewEmail:
                         throw new RegistrationExistingEmailMatchException();
-                    case ApiExceptionCode.CustomerSearchReturnedMoreThanOneCustomer:
+                    case ApiExceptionCode.ClientPortalCustomerSearchReturnedMoreThanOneCustomer:
                         throw new CustomerSearchReturnedMoreThanOneCustomerException();
-                    case ApiExceptionCode.CustomerSearchReturnedNoCustomers:
+                    case ApiExceptionCode.ClientPortalCustomerSearchReturnedNoCustomers:
                         throw new CustomerSearchReturnedNoCustomersException();
-                    case ApiExceptionCode.RegistrationClientPortalUserAlreadyExists:
+                    case ApiExceptionCode.ClientPortalUserAlreadyExists:
                         throw new RegistrationClientPortalUserAlreadyExistsException();
                     default:
                         return new ServiceResponse(response.ResponseCode);
@@ -318,9 +318,9 @@ namespace Domain.Services
                 // answers are fetched again rather than served from cache.
                 if (Guid.TryParse(cachedVPId, out var cachedId))
                 {
-                    // Cache hits report ApiExceptionCode.Nothing because no request was made and
+                    // Cache hits report ApiExceptionCode.Success because no request was made and
                     // there is no server code to pass on.
-                    return new DataServiceResponse<Guid?>(ApiExceptionCode.Nothing, cachedId);
+                    return new DataServiceResponse<Guid?>(ApiExceptionCode.Success, cachedId);
                 }
 
                 // Only reached on a cache miss; a failed request returns before anything is
@@ -367,7 +367,7 @@ namespace Domain.Services
                 // five-minute lifetime set when it was stored.
                 if (cachedTestConfig != null)
                 {
-                    return new DataServiceResponse<TestConfig>(ApiExceptionCode.Nothing, cachedTestConfig);
+                    return new DataServiceResponse<TestConfig>(ApiExceptionCode.Success, cachedTestConfig);
                 }
 
                 BaseResponse<TestConfigDto> response = await _userRepository.GetLROMTestConfig(lromVehicleProgramId.ToString(), authHeader);

@@ -155,7 +155,7 @@ namespace Domain.ViewModels
         public bool ShouldShowViewAccountSummary => IsBare && 
             AccountSummary.Installed && 
             !AccountSummary.Removed;
-        public bool IsBare => AccountSummary.DeviceType == DeviceType.BareDevice;
+        public bool IsBare => AccountSummary.DeviceType == DeviceType.BARE;
         public bool IsLrom => AccountSummary.DeviceType == DeviceType.LROM;
         #endregion
 
@@ -214,7 +214,7 @@ namespace Domain.ViewModels
                 // random window replaces it with the Random text.
                 ShouldShowNextTestDate = true;
 
-                if (nextTestWindowType == TestWindowType.Random)
+                if (nextTestWindowType == TestWindowType.LROM_RANDOM)
                 {
                     NextTestDate = Resource.Random;
                 }
@@ -295,7 +295,7 @@ namespace Domain.ViewModels
                         ShouldShowNextTestDate = AccountSummary.NextTestDate != null;
                         // Random windows show the Random text instead of the formatted date from
                         // ProcessDates.
-                        if (AccountSummary.NextTestWindowType == TestWindowType.Random)
+                        if (AccountSummary.NextTestWindowType == TestWindowType.LROM_RANDOM)
                         {
                             NextTestDate = Resource.Random;
                         }
@@ -360,7 +360,7 @@ namespace Domain.ViewModels
                         AccountId = AccountSummary.AccountId
                     });
             }
-            else if(AccountSummary.DeviceType == DeviceType.BareDevice)
+            else if(AccountSummary.DeviceType == DeviceType.BARE)
             {
                 _navigationService.NavigateTo(
                     ViewModelLocator.BareRefrenceCodeViewModel,

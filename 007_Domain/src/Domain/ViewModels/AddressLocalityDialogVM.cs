@@ -20,7 +20,7 @@ namespace Domain.ViewModels
         public Action OnLocalitySelected { get; set; }
         public List<Locality> LocalitiesList { get; set; }
 
-        public AddressLocalityDialogVM(List<Locality> localitiesList) : base(DialogType.CenterMediumHeight)
+        public AddressLocalityDialogVM(List<Locality> localitiesList) : base(DialogType.AddressLocalityDialog)
         {
             LocalitiesList = localitiesList;
         }

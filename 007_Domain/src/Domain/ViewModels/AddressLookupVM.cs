@@ -207,7 +207,7 @@ namespace Domain.ViewModels
             };
             MainThread.BeginInvokeOnMainThread(() =>
             {
-                _dialogService.OpenDialog(DialogType.GenericCancel, addressLocalityDialog);
+                _dialogService.OpenDialog(DialogType.AddressLocalityDialog, addressLocalityDialog);
             });
         }
     }

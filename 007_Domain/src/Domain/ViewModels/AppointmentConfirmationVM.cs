@@ -230,7 +230,7 @@ namespace Domain.ViewModels
             {
                 switch (ex.ApiExceptionCode)
                 {
-                    case ApiExceptionCode.PaymentNotValid:
+                    case ApiExceptionCode.PaymentInvalid:
                         ShowInvalidPaymentMessage();
                         break;
                     case ApiExceptionCode.PaymentDeclined:

@@ -377,11 +377,11 @@ namespace Domain.ViewModels
                 {
                     switch (ex.ApiExceptionCode)
                     {
-                        case ApiExceptionCode.invalidPaymentMethod:
+                        case ApiExceptionCode.PaymentInvalid:
                             ShowInvalidPaymentMessage();
                             break;
 
-                        case ApiExceptionCode.paymentDeclined:
+                        case ApiExceptionCode.PaymentDeclined:
                             ShowPaymentDeclinedMessage();
                             break;
 

@@ -123,7 +123,7 @@ namespace Domain.ViewModels
                 {
                     // A PasswordsMatch code is shown with the auth-failure text rather than the
                     // generic mapping from ServiceCodeResolver.
-                    if (response.ApiResponseCode == ApiExceptionCode.PasswordsMatch)
+                    if (response.ApiResponseCode == ApiExceptionCode.ClientPortalUpdatePasswordFailure)
                     {
                         ErrorMessage = Resource.ChangePasswordAuthFailure;
                     }

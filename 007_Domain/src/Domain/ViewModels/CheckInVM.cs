@@ -197,7 +197,7 @@ namespace Domain.ViewModels
                 logger.Info("final recognition result - prompting user to try again");
                 // Restarts listening on the same phrase. The phrase index is not advanced here.
                 RetryKeyPhrase();
-                MainThread.BeginInvokeOnMainThread(() => { _hudService.ShowFeedbackPopup(Resource.RetryKeyPhrase,NEW_PHRASE_DELAY, Mobile.Shared.VelsaVio.Interfaces.IFenverexHudSeverity.Info); });
+                MainThread.BeginInvokeOnMainThread(() => { _hudService.ShowFeedbackPopup(Resource.RetryKeyPhrase,NEW_PHRASE_DELAY, Mobile.Shared.VelsaVio.Interfaces.IFenverexHudSeverity.Warning); });
             }
 
             RaisePropertyChanged(() => CurrentSpeechMatch);
@@ -224,7 +224,7 @@ namespace Domain.ViewModels
                 // so KeyPhrase and KeyPhraseAttempted stay on the same index.
                 Test.KeyPhraseAttempted = Test.KeyPhrases[++_currentAttemptIndex];
 
-                if (DeviceService.GetCurrentDevicePlatform() == MobileDevicePlatform.Android && IsLastKeyPhraseAttempt)
+                if (DeviceService.GetCurrentDevicePlatform() == MobileDevicePlatform.ANDROID && IsLastKeyPhraseAttempt)
                 {
                     HandledAndroidCase();
                 }

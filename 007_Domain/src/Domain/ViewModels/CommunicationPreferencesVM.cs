@@ -92,7 +92,7 @@ namespace Domain.ViewModels
 
                 // A failed step-complete call still advances: the alert callback navigates, and so
                 // does the line below, so navigation can be requested twice.
-                if (onboardingResponse.ApiResponseCode != Infrastructure.Enums.ApiExceptionCode.None)
+                if (onboardingResponse.ApiResponseCode != Infrastructure.Enums.ApiExceptionCode.Success)
                 {
                     _hudService.ShowAlert(Resource.UnknownError, Resource.Ok, () =>
                     {

@@ -279,7 +279,7 @@ namespace Domain.ViewModels
             }
             catch (Exception e)
             {
-                _logger.Log(e, LogType.Error);
+                _logger.Log(e, LogType.ERROR);
 
                 _hudService.ShowAlert(Resource.Error, Resource.Ok, () => _navigationService.NavigateTo(ViewModelLocator.Login));
             }

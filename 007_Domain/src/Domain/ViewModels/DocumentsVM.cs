@@ -230,7 +230,7 @@ namespace Domain.ViewModels
                     PendingDocumentName = file.Item1;
                     // A simple substring check: any name containing "pdf" counts as a PDF, and
                     // everything else counts as an image.
-                    PendingDocumentType = file.Item1.Contains(PDF_EXTENSION) ? FileType.Pdf : FileType.Image;
+                    PendingDocumentType = file.Item1.Contains(PDF_EXTENSION) ? FileType.PDF : FileType.Image;
                 }
                 catch
                 {

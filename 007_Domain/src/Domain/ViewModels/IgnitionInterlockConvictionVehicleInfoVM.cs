@@ -21,7 +21,7 @@ namespace Domain.ViewModels
     /// </summary>
     public class IgnitionInterlockConvictionVehicleInfoVM : ConvictionSetupVM
     {
-        public override DeviceType DeviceType => DeviceType.Install;
+        public override DeviceType DeviceType => DeviceType.IID;
 
         /// <summary>
         /// VIN carries no validation, unlike color and plate, so it may be empty.

@@ -56,9 +56,9 @@ namespace Domain.ViewModels
         internal TestState TestState { get; set; }
         public TestWindow TestWindow => TestState?.TestWindow;
 
-        public bool IsOptionalTest => TestWindow?.WindowType == TestWindowType.OPTIONAL;
+        public bool IsOptionalTest => TestWindow?.WindowType == TestWindowType.LROM_OUT_OF_WINDOW;
 
-        public bool IsBracTest => TestWindow?.TestType == TestType.BREATH_CHECK;
+        public bool IsBracTest => TestWindow?.TestType == TestType.BRAC;
 
         public bool IsCheckInTest => TestWindow?.TestType == TestType.CHECK_IN;
 

@@ -113,7 +113,7 @@ namespace Domain.ViewModels
                         new Shared.Domain.Models.UserOnboardingStatus { LanguageSettingsComplete = true },
                         await _secureStorageService.GetCustomerEmail());
 
-                    if (setStepsCompleteResult.ApiResponseCode != ApiExceptionCode.OK)
+                    if (setStepsCompleteResult.ApiResponseCode != ApiExceptionCode.Success)
                     {
                         _hudService.ShowAlert(Resource.UnknownError, Resource.Ok, () =>
                         {

@@ -154,7 +154,7 @@ namespace Domain.ViewModels
                     _hudService.Dismiss();
                     // An unverified e-mail is reported as info and remembers the address so the
                     // resend button can use it.
-                    if (authRequest.ApiResponseCode == ApiExceptionCode.EmailNotVerified)
+                    if (authRequest.ApiResponseCode == ApiExceptionCode.ClientPortalEmailNotVerified)
                     {
                         _unverifiedEmail = userName;
                         Message = LoginPageParams.LoginPageMessage.MakeInfoMesage(authRequest.ApiResponseCode.ToErrorString());
@@ -206,7 +206,7 @@ namespace Domain.ViewModels
                     return;
                 }
 
-                if (response.ApiResponseCode == ApiExceptionCode.VerifyTokenExpired)
+                if (response.ApiResponseCode == ApiExceptionCode.ClientPortalTokenExpired)
                 {
                     // An expired token triggers a fresh e-mail, but the error message is still
                     // shown.

@@ -355,8 +355,8 @@ namespace Domain.ViewModels
                 // MakePaymentInstructionsMessage reads it that way.
                 IsPaymentDisabledForSelectedAccount = (ExtensionPurchaseItems?.Count == 1 && ExtensionPurchaseItems.Single()?.PurchaseItemId == Guid.Empty) || (SelectedAccount.DeviceType != DeviceType.Phone && !SelectedAccount.PaidLockoutDate.HasValue);
 
-                PartialBalancePurchaseItem = availablePurchaseitemsForAccount.balances.SingleOrDefault(i => i.PurchaseType == PurchaseType.AccountBalance);
-                FullBalancePurchaseItem = availablePurchaseitemsForAccount.balances.SingleOrDefault(i => i.PurchaseType == PurchaseType.AccountBalanceFull);
+                PartialBalancePurchaseItem = availablePurchaseitemsForAccount.balances.SingleOrDefault(i => i.PurchaseType == PurchaseType.PartialBalance);
+                FullBalancePurchaseItem = availablePurchaseitemsForAccount.balances.SingleOrDefault(i => i.PurchaseType == PurchaseType.FullBalance);
                 RaisePropertyChangedOnMainThread(nameof(HasBalancePurchaseItems));
 
                 // An unpaid balance is prefilled only when a balance item exists to pay it.

@@ -49,7 +49,7 @@ namespace Domain.ViewModels
             return AsyncHelper.Await(() => IsLoggedInAsync());
         }
 
-        public MenuVM() : base(Mobile.Shared.VelsaVio.Enums.DialogType.TopLeft)
+        public MenuVM() : base(Mobile.Shared.VelsaVio.Enums.DialogType.SideBarMenu)
         {
             // Services are resolved from the container here instead of injected, because the base
             // dialog is built through a parameterless constructor.
@@ -194,9 +194,9 @@ namespace Domain.ViewModels
                 var testWindow = await _checkInService.GetCurrentTestWindow(LromAccountId.Value).DataAsync();
                 // A current window of another test type is replaced with an out-of-window
                 // calibration test, so the test page always gets a window of the requested type.
-                if (testWindow == null || testWindow.TestType != TestType.BreathAlcoholCalibration)
+                if (testWindow == null || testWindow.TestType != TestType.BRAC)
                 {
-                    testWindow = TestWindow.CreateOutOfWindow(LromAccountId.Value, TestType.BreathAlcoholCalibration);
+                    testWindow = TestWindow.CreateOutOfWindow(LromAccountId.Value, TestType.BRAC);
                 }
 
                 _navigationService.NavigateTo(ViewModelLocator.LROMTest, testWindow);
@@ -211,9 +211,9 @@ namespace Domain.ViewModels
             {
                 var testWindow = await _checkInService.GetCurrentTestWindow(LromAccountId.Value).DataAsync();
                 // Same rule as the calibration test, but for check-in.
-                if (testWindow == null || testWindow.TestType != TestType.CheckIn)
+                if (testWindow == null || testWindow.TestType != TestType.CHECK_IN)
                 {
-                    testWindow = TestWindow.CreateOutOfWindow(LromAccountId.Value, TestType.CheckIn);
+                    testWindow = TestWindow.CreateOutOfWindow(LromAccountId.Value, TestType.CHECK_IN);
                 }
 
                 _navigationService.NavigateTo(ViewModelLocator.LROMTest, testWindow);

@@ -59,7 +59,7 @@ namespace Domain.ViewModels
             // Removed accounts are ignored, so a customer whose only LROM account was removed may
             // onboard again; with several, the first listed wins.
             var lromAccountId = accounts.Where(a => a.DeviceType == DeviceType.LROM && !a.Removed).Select(a => (Guid?)a.AccountId).FirstOrDefault();
-            var bareAccountId = accounts.Where(a => a.DeviceType == DeviceType.BareSkin && !a.Removed).Select(a => (Guid?)a.AccountId).FirstOrDefault();
+            var bareAccountId = accounts.Where(a => a.DeviceType == DeviceType.BARE && !a.Removed).Select(a => (Guid?)a.AccountId).FirstOrDefault();
             // LromAccountId keeps its default Guid.Empty when no LROM account exists, and payment
             // and store navigation pass that value on.
             if (lromAccountId != null)
@@ -83,12 +83,12 @@ namespace Domain.ViewModels
 
         public void GoToInHomeSetup()
         {
-            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.InHome);
+            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.INHOM);
         }
 
         public void GoToInterlockSetup()
         {
-            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.Interlock);
+            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.IID);
         }
 
         public void GoToLROMSetup()
@@ -98,7 +98,7 @@ namespace Domain.ViewModels
 
 	    public void GoToBareSetup()
 	    {
-		    AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.BareSkin);
+		    AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.BARE);
 	    }
 
         public void GoToPayment()

@@ -135,7 +135,7 @@ namespace Domain.ViewModels
                 // NewDataSaved.
                 Data.Insert(InsertIndex, newData);
 
-                _hudService.ShowFeedbackPopup(Resource.AddNoteSuccessShort, 2000, IFenverexHudSeverity.Default);
+                _hudService.ShowFeedbackPopup(Resource.AddNoteSuccessShort, 2000, IFenverexHudSeverity.Success);
                 NewDataSaved = true;
             }
             catch (Exception exception)
@@ -222,7 +222,7 @@ namespace Domain.ViewModels
         {
             get
             {
-                if (Type == NoteType.CustomerNote)
+                if (Type == NoteType.Client)
                 {
                     return Resource.MyNote;
                 }
@@ -262,7 +262,7 @@ namespace Domain.ViewModels
                 return new NoteVM()
                 {
                     Date = DateTime.Now,
-                    Type = NoteType.CustomerNote,
+                    Type = NoteType.Client,
                     New = true
                 };
             }

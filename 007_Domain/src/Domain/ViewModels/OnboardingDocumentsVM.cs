@@ -85,9 +85,9 @@ namespace Domain.ViewModels
                     // Documents, in list order, so the view must list the two groups in that same
                     // order.
                     if (section == 0)
-                        Documents.Where(d => d.Required).ToArray()[row].DocumentList.Add((file.bytes, (file.fileName.ToUpper().Contains(".PDF")) ? (int)FileType.PDF : (int)FileType.Photo, file.fileName));
+                        Documents.Where(d => d.Required).ToArray()[row].DocumentList.Add((file.bytes, (file.fileName.ToUpper().Contains(".PDF")) ? (int)FileType.PDF : (int)FileType.Image, file.fileName));
                     else
-                        Documents.Where(d => !d.Required).ToArray()[row].DocumentList.Add((file.bytes, (file.fileName.ToUpper().Contains(".PDF")) ? (int)FileType.PDF : (int)FileType.Photo, file.fileName));
+                        Documents.Where(d => !d.Required).ToArray()[row].DocumentList.Add((file.bytes, (file.fileName.ToUpper().Contains(".PDF")) ? (int)FileType.PDF : (int)FileType.Image, file.fileName));
 
                     RaisePropertyChanged(nameof(Documents));
                 }
@@ -110,9 +110,9 @@ namespace Domain.ViewModels
         public void SaveDocument(int row, int section, (string name, byte[] bytes) doc)
         {
             if (section == 0)
-                Documents.Where(d => d.Required).ToArray()[row].DocumentList.Add((doc.bytes, (doc.name.ToUpper().Contains(".PDF")) ? (int)FileType.PDF : (int)FileType.Photo, doc.name));
+                Documents.Where(d => d.Required).ToArray()[row].DocumentList.Add((doc.bytes, (doc.name.ToUpper().Contains(".PDF")) ? (int)FileType.PDF : (int)FileType.Image, doc.name));
             else
-                Documents.Where(d => !d.Required).ToArray()[row].DocumentList.Add((doc.bytes, (doc.name.ToUpper().Contains(".PDF")) ? (int)FileType.PDF : (int)FileType.Photo, doc.name));
+                Documents.Where(d => !d.Required).ToArray()[row].DocumentList.Add((doc.bytes, (doc.name.ToUpper().Contains(".PDF")) ? (int)FileType.PDF : (int)FileType.Image, doc.name));
 
             RaisePropertyChanged(nameof(Documents));
         }
@@ -134,9 +134,9 @@ namespace Domain.ViewModels
                         string file1 = myUri.Segments.LastOrDefault();
                         var bytes = ReadFully(file.GetStream());
                         if (section == 0)
-                            Documents.Where(d => d.Required).ToArray()[row].DocumentList.Add((bytes, (int)FileType.Photo, file1));
+                            Documents.Where(d => d.Required).ToArray()[row].DocumentList.Add((bytes, (int)FileType.Image, file1));
                         else
-                            Documents.Where(d => !d.Required).ToArray()[row].DocumentList.Add((bytes, (int)FileType.Photo, file1));
+                            Documents.Where(d => !d.Required).ToArray()[row].DocumentList.Add((bytes, (int)FileType.Image, file1));
                         RaisePropertyChanged(nameof(Documents));
                     }
                 }

@@ -375,12 +375,12 @@ namespace Domain.ViewModels
             {
                 switch (ex.ApiExceptionCode)
                 {
-                    case ApiExceptionCode.DuplicateTransactionException:
+                    case ApiExceptionCode.DuplicateTransaction:
                         //the user has clicked so fast, the transaction is retry 
                         //but it was refused because of rate limiting.
                         ShowInvalidPaymentMessage();
                         break;
-                    case ApiExceptionCode.PaymentDeclinedException:
+                    case ApiExceptionCode.PaymentDeclined:
                         ShowPaymentDeclinedMessage();
                         break;
                     default:

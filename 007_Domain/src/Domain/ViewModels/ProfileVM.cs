@@ -355,7 +355,7 @@ namespace Domain.ViewModels
                         _onboardingService.InvalidateCachedCustomer();
                         _navigationService.NavigateTo(ViewModelLocator.MyProfilePage);
                     }
-                    else if (editCustomerResponse.ApiResponseCode == ApiExceptionCode.UserExists)
+                    else if (editCustomerResponse.ApiResponseCode == ApiExceptionCode.ClientPortalUserAlreadyExists)
                     {
                         _hudService.ShowAlert(Resource.EmailUnavailable, Resource.Ok);
                     }

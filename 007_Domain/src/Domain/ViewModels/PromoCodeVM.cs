@@ -94,12 +94,12 @@ namespace Domain.ViewModels
                     Error = "";
                     Success = Resource.PromoCodeAccepted;
                 }
-                else if (serviceResponse.ApiResponseCode == ApiExceptionCode.AccountHasRefCodePromoApplied)
+                else if (serviceResponse.ApiResponseCode == ApiExceptionCode.AccountHasReferenceCodeWithPromocode)
                 {
                     Error = Resource.AccountHasReferenceCodePromo;
                     Success = "";
                 }
-                else if (serviceResponse.ApiResponseCode == ApiExceptionCode.InvalidAccountPromoId)
+                else if (serviceResponse.ApiResponseCode == ApiExceptionCode.InvalidPromoCode)
                 {
                     Error = Resource.InvalidPromoCode;
                     Success = "";

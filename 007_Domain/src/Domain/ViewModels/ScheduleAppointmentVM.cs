@@ -224,7 +224,7 @@ namespace Domain.ViewModels
                 return;
             }
 
-            if (CommunicationPreference == CommunicationPreference.Unspecified)
+            if (CommunicationPreference == CommunicationPreference.None)
             {
                 _hudService.ShowAlert(Resource.SelectCommunicationPreference, Resource.Ok, null);
                 return;

@@ -112,7 +112,7 @@ namespace Domain.ViewModels
 
                     if (response.Successful == false)
                     {
-                        _logger.Log(response.exception ?? new Exception(response.ApiResponseCode.ToErrorString()), LogType.Warning);
+                        _logger.Log(response.exception ?? new Exception(response.ApiResponseCode.ToErrorString()), LogType.WARNING);
                     }
                     else
                     {

@@ -44,7 +44,7 @@ namespace Domain.ViewModels
             {
                 case TestType.CHECK_IN:
                     return IocContainer.GetContainer().Resolve<CheckInInstructionsVM>();
-                case TestType.BREATH_CHECK:
+                case TestType.BRAC:
                     return IocContainer.GetContainer().Resolve<BrACCheckInInstructionsVM>();
                 default:
                     return IocContainer.GetContainer().Resolve<BrACCheckInInstructionsVM>();
@@ -57,7 +57,7 @@ namespace Domain.ViewModels
             {
                 case TestType.CHECK_IN:
                     return IocContainer.GetContainer().Resolve<CheckInVM>();
-                case TestType.BREATH_CHECK:
+                case TestType.BRAC:
                     return IocContainer.GetContainer().Resolve<BrACCheckInVM>();
                 default:
                     return IocContainer.GetContainer().Resolve<BrACCheckInVM>();
@@ -70,7 +70,7 @@ namespace Domain.ViewModels
             {
                 case TestType.CHECK_IN:
                     return IocContainer.GetContainer().Resolve<CheckInCompleteVM>();
-                case TestType.BREATH_CHECK:
+                case TestType.BRAC:
                     return IocContainer.GetContainer().Resolve<BrACCheckInCompleteVM>();
                 default:
                     return IocContainer.GetContainer().Resolve<BrACCheckInCompleteVM>();

@@ -177,7 +177,7 @@ namespace VelsaVio.Services
                        $"<strong>Name : </strong>{customer.FirstName} {customer.LastName}<br/>"+
                        $"<strong>Email : </strong>{customer.EmailAddress}<br/></p>"+
                        $"<p><strong>Is there anything we can do to improve?</strong><br/>{result}<br/></p>"+
-                       $"<p><strong>Device Type : </strong>{(_deviceService.GetCurrentDevicePlatform() == MobileDevicePlatform.iOS ? "iOS" : "Android")}<br/>"+
+                       $"<p><strong>Device Type : </strong>{(_deviceService.GetCurrentDevicePlatform() == MobileDevicePlatform.IOS ? "iOS" : "Android")}<br/>"+
                        $"<strong>App Name : </strong>{_deviceService.GetAppName()}<br/>"+
                        $"<strong>App Version : </strong>{_deviceService.GetAppVersion()}<br/>"+
                        $"<strong>App Build : </strong>{_deviceService.GetAppBuild()}<br/></p>";
@@ -191,7 +191,7 @@ namespace VelsaVio.Services
             }
             else
             {
-                _hudService.ShowFeedbackPopup(Resource.Error, 1000, IFenverexHudSeverity.Failure);
+                _hudService.ShowFeedbackPopup(Resource.Error, 1000, IFenverexHudSeverity.Warning);
             }
         }
 

@@ -440,7 +440,7 @@ namespace Droid.App.Activities.Payment
 				// The challenge code and option inputs stay hidden until the user answers "yes" to
 				// being in lockout.
 				UnlockCodeNeededLayout.Visibility = ViewStates.Gone;
-				if (ViewModel.SelectedAccount.DeviceType == DeviceType.Lrom)
+				if (ViewModel.SelectedAccount.DeviceType == DeviceType.LROM)
 				{
 					UnlockCodeHeaderLayout.Visibility = ViewStates.Visible;
 					UnlockCodeContentLayout.Visibility = ViewStates.Visible;
@@ -598,7 +598,7 @@ namespace Droid.App.Activities.Payment
 				// Rebuilding the adapter always returns the spinner to the prompt. Any earlier
 				// unlock code choice shown on screen is dropped here.
 				UnlockCodeOptionFormField.FormField.SetSelection(0);
-				if (ViewModel.SelectedAccount != null && ViewModel.SelectedAccount.DeviceType == DeviceType.Lrom)
+				if (ViewModel.SelectedAccount != null && ViewModel.SelectedAccount.DeviceType == DeviceType.LROM)
 				{
 					YesNoUnlockCodeNeededLayout.Visibility = ViewStates.Visible;
 					UnlockCodeInelligibleTextView.Visibility = ViewStates.Gone;
@@ -614,7 +614,7 @@ namespace Droid.App.Activities.Payment
 				// With no codes on offer, any earlier selection is cleared so that no code can be
 				// carried into the order.
 				ViewModel.SelectedUnlockCodeItem = null;
-				if (ViewModel.SelectedAccount != null && ViewModel.SelectedAccount.DeviceType == DeviceType.Lrom)
+				if (ViewModel.SelectedAccount != null && ViewModel.SelectedAccount.DeviceType == DeviceType.LROM)
 				{
 					YesNoUnlockCodeNeededLayout.Visibility = ViewStates.Gone;
 					

@@ -9,6 +9,10 @@ namespace Infrastructure.Enums.BARE
 		HandSanitizer = 1,
 		ColognePerfume = 2,
 		GeneralCleaner = 3,
-		Other = 4
+		Other = 4,
+		Alcohol = 5,
+		Smoke = 6,
+		Cannabis = 7,
+		Vape = 8
 	}
 }

@@ -7,6 +7,9 @@ namespace Infrastructure.Enums.BARE
 		/// </summary>
 		Dishes = 1,
 		Showering,
-		Other
+		Other,
+		Drink,
+		Flush,
+		Teeth
 	}
 }

@@ -125,7 +125,7 @@ namespace Domain.Services.Interfaces
 
                     return diagnosticLogEntryList;
                 });
-                return new DataServiceResponse<List<DiagnosticLogEntry>>(ApiExceptionCode.Nothing, logEntries);
+                return new DataServiceResponse<List<DiagnosticLogEntry>>(ApiExceptionCode.Success, logEntries);
             }
             catch (Exception e)
             {

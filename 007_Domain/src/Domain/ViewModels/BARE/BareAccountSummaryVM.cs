@@ -54,7 +54,7 @@ namespace Domain.ViewModels.BARE
             get
             {
                 if (_accountSummary != null &&
-                    _accountSummary.UserInteractionStatus == UserInteractionStatus.Enabled)
+                    _accountSummary.UserInteractionStatus == UserInteractionStatus.WearingDevice)
                 {
                     return true;
                 }
@@ -140,8 +140,8 @@ namespace Domain.ViewModels.BARE
             _hudService.Show();
             // Toggles the wear state: worn logs Left, not worn logs Applied.
             UserEvent userEvent = IsWearingDevice
-                ? UserEvent.Left
-                : UserEvent.Applied;
+                ? UserEvent.TakeDeviceOff
+                : UserEvent.PutDeviceOn;
             // If this call throws, the HUD is never dismissed, because Dismiss is not in a finally
             // block.
             var logEventResponse = await _bareService.LogUserEvent(AccountSummary.AccountId, userEvent);

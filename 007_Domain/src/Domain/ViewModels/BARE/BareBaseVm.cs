@@ -156,7 +156,7 @@ namespace Domain.ViewModels.BARE
         {
             // Every device error is logged, tracked in App Center, and ends with a return to the
             // dashboard.
-            _logger.Log(error, Mobile.Shared.VelsaVio.Enums.LogType.Error);
+            _logger.Log(error, Mobile.Shared.VelsaVio.Enums.LogType.ERROR);
 
             if (error.Type == BareErrorType.BatteryLow)
             {

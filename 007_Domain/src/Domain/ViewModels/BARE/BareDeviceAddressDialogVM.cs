@@ -65,7 +65,7 @@ namespace Domain.ViewModels.BARE
         /// Opens as a one-button dialog. The scanned list is created here so bindings and
         /// OnDiscovered never see null.
         /// </summary>
-        public BareDeviceAddressDialogVM() : base(DialogType.Dialog1Button)
+        public BareDeviceAddressDialogVM() : base(DialogType.BareDeviceAddressNumberDialog)
         {
             ScannedBareDevices = new List<string>();
         }

@@ -30,7 +30,7 @@ namespace Domain.ViewModels.BARE
                 {
                     case ContaminantType.HandSanitizer:
                         return Resource.HandSanitizer;
-                    case ContaminantType.Perfume:
+                    case ContaminantType.ColognePerfume:
                         return Resource.ColognePerfume;
                     case ContaminantType.GeneralCleaner:
                         return Resource.GeneralCleaner;

@@ -29,7 +29,7 @@ namespace Domain.ViewModels.BARE
                 {
                     case WaterEventType.Dishes:
                         return Resource.Dishes;
-                    case WaterEventType.Shower:
+                    case WaterEventType.Showering:
                         return Resource.Shower;
                     case WaterEventType.Other:
                         return Resource.Other;

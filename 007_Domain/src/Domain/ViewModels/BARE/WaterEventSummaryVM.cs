@@ -46,7 +46,7 @@ namespace Domain.ViewModels.BARE
                 {
                      case WaterEventType.Dishes:
                         return Resource.Dishes;
-                     case WaterEventType.Shower:
+                     case WaterEventType.Showering:
                         return Resource.Shower;
                     default: return Resource.Other;
                 }

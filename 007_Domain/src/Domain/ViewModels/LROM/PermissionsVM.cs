@@ -164,10 +164,10 @@ namespace Domain.ViewModels.LROM
 
             // Bluetooth and write are only required for regulatory tests. A null TestWindow makes
             // both false.
-            IsBluetoothNeeded = TestWindow?.TestType == Infrastructure.Enums.TestType.LROM_REGULATORY;
+            IsBluetoothNeeded = TestWindow?.TestType == Infrastructure.Enums.TestType.BRAC;
             RaisePropertyChangedOnMainThread(nameof(IsBluetoothNeeded));
 
-            IsWriteNeeded = TestWindow?.TestType == Infrastructure.Enums.TestType.LROM_REGULATORY;
+            IsWriteNeeded = TestWindow?.TestType == Infrastructure.Enums.TestType.BRAC;
             RaisePropertyChangedOnMainThread(nameof(IsWriteNeeded));
 
             // The timer starts before the permission prompts so the countdown keeps running while
@@ -205,7 +205,7 @@ namespace Domain.ViewModels.LROM
 
             // Bluetooth is requested only for regulatory tests, matching IsBluetoothNeeded. Unlike
             // the TestWindow?. checks in ViewAppearing, this dereferences TestWindow directly.
-            if (TestWindow.TestType == Infrastructure.Enums.TestType.LROM_REGULATORY)
+            if (TestWindow.TestType == Infrastructure.Enums.TestType.BRAC)
             {
                 await RequestBluetooth();
             }
@@ -346,7 +346,7 @@ namespace Domain.ViewModels.LROM
         {
             UpdatePermissions();
 
-            if(TestWindow.TestType == Infrastructure.Enums.TestType.LROM_REGULATORY)
+            if(TestWindow.TestType == Infrastructure.Enums.TestType.BRAC)
             {
                 _navigationService.NavigateTo(ViewModelLocator.LROM_ALCOHOL_REQUEST, TestState);
             }

@@ -225,7 +225,7 @@ namespace Domain.ViewModels.Store
             {
                 switch (ioex.ApiExceptionCode)
                 {
-                    case ApiExceptionCode.PaymentNotApproved:
+                    case ApiExceptionCode.PaymentInvalid:
                         ShowInvalidPaymentMessage();
                         break;
                     case ApiExceptionCode.PaymentDeclined:

@@ -66,8 +66,8 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
 
             // Each whole row, not just its label, responds to taps, so the description text is
             // clickable too.
-            lessThanLayout.OnClick(this, (sender, e) => ViewModel.SetDrinkVolume(DrinkVolume.TwelvozOrLess));
-            moreThanLayout.OnClick(this, (sender, e) => ViewModel.SetDrinkVolume(DrinkVolume.MoreThanTwelveoz));
+            lessThanLayout.OnClick(this, (sender, e) => ViewModel.SetDrinkVolume(DrinkVolume.TWELVE_OUNCES_OR_LESS));
+            moreThanLayout.OnClick(this, (sender, e) => ViewModel.SetDrinkVolume(DrinkVolume.GREATER_THAN_TWELVE_OUNCES));
         }
     }
 }

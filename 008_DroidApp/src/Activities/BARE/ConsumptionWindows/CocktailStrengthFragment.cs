@@ -65,8 +65,8 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
 
             // The whole row takes the tap. The values passed are the Cocktail_Single and
             // Cocktail_Double strengths.
-            singleLayout.OnClick(this, (sender, e) => ViewModel.SetDrinkStrength(DrinkStrength.Cocktail_Single));
-            doubleLayout.OnClick(this, (sender, e) => ViewModel.SetDrinkStrength(DrinkStrength.Cocktail_Double));
+            singleLayout.OnClick(this, (sender, e) => ViewModel.SetDrinkStrength(DrinkStrength.Single));
+            doubleLayout.OnClick(this, (sender, e) => ViewModel.SetDrinkStrength(DrinkStrength.Double));
         }
     }
 }

@@ -192,19 +192,19 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
                 case DrinkTypes.Beer:
                     switch (ViewModel.Request.DrinkStrength)
                     {
-                        case DrinkStrength.Low:
+                        case DrinkStrength.LowABV:
                             drinkIntensityImageView.SetImageResource(Resource.Drawable.low_abv);
                             drinkIntensityTextView.Text = Domain.Resource.LowABV;
                             drinkIntensityDescriptionTextView.Text = Domain.Resource.LowABVDescription;
                             break;
 
-                        case DrinkStrength.Medium:
+                        case DrinkStrength.MediumABV:
                             drinkIntensityImageView.SetImageResource(Resource.Drawable.medium_abv);
                             drinkIntensityTextView.Text = Domain.Resource.MediumABV;
                             drinkIntensityDescriptionTextView.Text = Domain.Resource.MediumABVDescription;
                             break;
 
-                        case DrinkStrength.High:
+                        case DrinkStrength.HighABV:
                             drinkIntensityImageView.SetImageResource(Resource.Drawable.high_abv);
                             drinkIntensityTextView.Text = Domain.Resource.HighABV;
                             drinkIntensityDescriptionTextView.Text = Domain.Resource.HighABVDescription;
@@ -265,13 +265,13 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
             {
                 switch (ViewModel.Request.DrinkVolume)
                 {
-                    case DrinkVolume.Beer12ozOrLess:
+                    case DrinkVolume.TWELVE_OUNCES_OR_LESS:
                         drinkAmountImageView.SetImageResource(Resource.Drawable.beer_12oz_or_less);
                         drinkAmountTextView.Text = Domain.Resource.TwelveozOrLess;
                         drinkAmountDescriptionTextView.Text = Domain.Resource.TwelveozOrLessDescription;
                         break;
 
-                    case DrinkVolume.Beer12ozOrMore:
+                    case DrinkVolume.GREATER_THAN_TWELVE_OUNCES:
                         drinkAmountImageView.SetImageResource(Resource.Drawable.beer_12oz_or_more);
                         drinkAmountTextView.Text = Domain.Resource.MoreThanTwelveoz;
                         drinkAmountDescriptionTextView.Text = Domain.Resource.MoreThanTwelveozDescription;

@@ -64,8 +64,8 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
 
             // These taps record the same Cocktail_Single and Cocktail_Double strength values as
             // the cocktail picker, so stored events for the two types share these strength values.
-            singleLayout.OnClick(this, (sender, e) => ViewModel.SetDrinkStrength(DrinkStrength.Cocktail_Single));
-            doubleLayout.OnClick(this, (sender, e) => ViewModel.SetDrinkStrength(DrinkStrength.Cocktail_Double));
+            singleLayout.OnClick(this, (sender, e) => ViewModel.SetDrinkStrength(DrinkStrength.Single));
+            doubleLayout.OnClick(this, (sender, e) => ViewModel.SetDrinkStrength(DrinkStrength.Double));
         }
     }
 }

@@ -78,7 +78,7 @@ namespace Droid.App.Activities.BARE.ContaminationEvents
 
             generalCleanerLayout.OnClick(this, new System.EventHandler((ender, e) =>
             {
-                ViewModel.SetContaminantTypeAndContinue(ContaminantType.GeneralCleaners);
+                ViewModel.SetContaminantTypeAndContinue(ContaminantType.GeneralCleaner);
             }));
             otherLayout.OnClick(this, new System.EventHandler((ender, e) =>
             {

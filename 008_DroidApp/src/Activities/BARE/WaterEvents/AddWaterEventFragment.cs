@@ -71,7 +71,7 @@ namespace Droid.App.Activities.BARE.WaterEvents
 
             // All three rows call the same method and differ only in the event type they pass.
             dishesLayout.OnClick(this, (s, e) => { ViewModel.SetWaterEventTypeAndContinue(WaterEventType.Dishes); });
-            showerLayout.OnClick(this, (s, e) => { ViewModel.SetWaterEventTypeAndContinue(WaterEventType.Shower); });
+            showerLayout.OnClick(this, (s, e) => { ViewModel.SetWaterEventTypeAndContinue(WaterEventType.Showering); });
             otherLayout.OnClick(this, (s, e) => { ViewModel.SetWaterEventTypeAndContinue(WaterEventType.Other); });
         }
     }

@@ -49,8 +49,8 @@ namespace Domain.ViewModels.BARE.ConsumptionWindows
             // Picking a type resets volume and strength to Undefined. Those calls do not navigate,
             // because both skip navigation for Undefined.
             Request.DrinkType = (int)type;
-            SetDrinkVolume(DrinkVolume.Undefined);
-            SetDrinkStrength(DrinkStrength.Undefined);
+            SetDrinkVolume(DrinkVolume.NA);
+            SetDrinkStrength(DrinkStrength.NA);
             // Page flows: Beer goes strength, then volume, then summary. Cocktail goes volume,
             // then summary. Wine goes straight to summary. Liquor goes strength, then summary.
             switch (type)
@@ -64,7 +64,7 @@ namespace Domain.ViewModels.BARE.ConsumptionWindows
                 case DrinkTypes.Wine:
                     _navigationService.NavigateTo(ViewModelLocator.BARE_ConsumptionEventSummary, ConsumptionEventParam);
                     break;
-                case DrinkTypes.Liquor:
+                case DrinkTypes.HardLiquor:
                     _navigationService.NavigateTo(ViewModelLocator.BARE_ConsumptionEventLiquorStrengthChoice, ConsumptionEventParam);
                     break;
                 // Other types are stored, but the user stays on the current page.
@@ -75,7 +75,7 @@ namespace Domain.ViewModels.BARE.ConsumptionWindows
         public void SetDrinkStrength(DrinkStrength strength)
         {
             Request.DrinkStrength = (int)strength;
-            if (strength != DrinkStrength.Undefined)
+            if (strength != DrinkStrength.NA)
             {
                 // The stored drink type picks the next page. Types not listed here stay on the
                 // current page.
@@ -86,7 +86,7 @@ namespace Domain.ViewModels.BARE.ConsumptionWindows
                         _navigationService.NavigateTo(ViewModelLocator.BARE_ConsumptionEventBeerVolumeChoice, ConsumptionEventParam);
                         break;
                     case DrinkTypes.Cocktail:
-                    case DrinkTypes.Liquor:
+                    case DrinkTypes.HardLiquor:
                         //go to the summary
                         _navigationService.NavigateTo(ViewModelLocator.BARE_ConsumptionEventSummary, ConsumptionEventParam);
                         break;
@@ -99,7 +99,7 @@ namespace Domain.ViewModels.BARE.ConsumptionWindows
         {
             Request.DrinkVolume = (int)volume;
             // Any defined volume ends the flow at the summary, whatever the drink type.
-            if (volume != DrinkVolume.Undefined)
+            if (volume != DrinkVolume.NA)
             {
                 _navigationService.NavigateTo(ViewModelLocator.BARE_ConsumptionEventSummary, ConsumptionEventParam);
             }

@@ -107,7 +107,7 @@ namespace Domain.ViewModels.BARE.ConsumptionWindows
                         await _hudService.ShowFeedbackPopup(
                                      Resource.Success,
                                      RESULT_FEEDBACK_TIMEOUT,
-                                     IFenverexHudSeverity.Normal
+                                     IFenverexHudSeverity.Success
                                  );
 
                         GoBackToConsumptionWindowSummary();

@@ -37,7 +37,7 @@ namespace Mobile.Shared.Domain.ViewModels
         public bool IsScanning { get; set; } = false;
         public bool IsAlerting { get; set; } = false;
 
-        public BreathCheckDeviceSerialDialogVM(TestWindow testWindow) : base(DialogType.Standard)
+        public BreathCheckDeviceSerialDialogVM(TestWindow testWindow) : base(DialogType.BreathCheckDeviceSerialNumberDialog)
         {
             _testWindow = testWindow;
         }

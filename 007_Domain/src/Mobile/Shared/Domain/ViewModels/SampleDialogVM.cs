@@ -9,7 +9,7 @@ namespace Mobile.Shared.Domain.ViewModels
     /// </summary>
     public class SampleDialogVM : DialogViewModelBase
     {
-        public SampleDialogVM() : base(DialogType.Rewards)
+        public SampleDialogVM() : base(DialogType.SampleDialog)
         {
             
         }

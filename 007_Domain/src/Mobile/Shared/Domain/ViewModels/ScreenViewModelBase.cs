@@ -53,13 +53,13 @@ namespace Mobile.Shared.Domain.ViewModels
                 {
                     if (response.exception != null)
                     {
-                        _logger.Log(response.exception, LogType.Error);
+                        _logger.Log(response.exception, LogType.ERROR);
                     }
                     else
                     {
                         // With no exception to log, the API response code is wrapped so the
                         // failure is still recorded.
-                        _logger.Log(new ServiceResponseException(response.ApiResponseCode), LogType.Error);
+                        _logger.Log(new ServiceResponseException(response.ApiResponseCode), LogType.ERROR);
                     }
                 }
             }
@@ -218,7 +218,7 @@ namespace Mobile.Shared.Domain.ViewModels
             catch (Exception e)
             {
                 // Any Shiny failure falls back to the Xamarin.Essentials check.
-                _logger.Log( e, LogType.Error);
+                _logger.Log( e, LogType.ERROR);
 
                 return await CheckLocationLegacy(requestIfNeeded);
             }
@@ -248,7 +248,7 @@ namespace Mobile.Shared.Domain.ViewModels
             }
             catch (FeatureNotEnabledException fneEx)
             {
-                _logger.Log(fneEx, LogType.Error);
+                _logger.Log(fneEx, LogType.ERROR);
             }
             catch (Exception)
             {

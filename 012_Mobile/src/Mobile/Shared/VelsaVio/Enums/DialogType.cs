@@ -9,6 +9,7 @@ namespace Mobile.Shared.VelsaVio.Enums
         SideBarMenu,
         BreathCheckDeviceSerialNumberDialog,
         BareDeviceAddressNumberDialog,
-        AddressLocalityDialog
+        AddressLocalityDialog,
+        ConfirmationMessage
     }
 }

@@ -8,6 +8,10 @@ namespace Mobile.Shared.VelsaVio.Enums
         WARNING,
         ERROR,
         INFO,
-        SUCCESS
+        SUCCESS,
+        /// <summary>
+        /// An exception the code caught and dealt with, logged for the record.
+        /// </summary>
+        Handled
     }
 }

@@ -29,9 +29,10 @@ namespace Mobile.Shared.VelsaVio.Interfaces
         void Dismiss();
 
         /// <summary>
-        /// Returns a Task, so the caller can await the popup; the timeout is in milliseconds.
+        /// Returns a Task, so the caller can await the popup; the duration is in milliseconds, 2000
+        /// unless given.
         /// </summary>
-        Task ShowFeedbackPopup(PSColor background, PSColor fontColor, string imagePath, String message, Int32 timeoutMilliseconds);
+        Task ShowFeedbackPopup(PSColor backgroundColor, PSColor popupColor, string imageName, String feedbackText, Int32 duration = 2000);
 
         Task ShowFeedbackPopup(String message, Int32 timeoutMilliseconds, IFenverexHudSeverity severity);
 
@@ -44,14 +45,14 @@ namespace Mobile.Shared.VelsaVio.Interfaces
         void ShowAlert(String message, String positiveLabel, String neutralLabel, String negativeLabel, Action positiveCallback, Action neutralCallback, Action negativeCallback);
 
         /// <summary>
-        /// Two buttons, positive and negative.
+        /// Two buttons, positive and negative; the negative button may have no callback.
         /// </summary>
-        void ShowAlert(String message, String positiveLabel, String negativeLabel, Action positiveCallback, Action negativeCallback);
+        void ShowAlert(String message, String positiveLabel, String negativeLabel, Action yesAction, Action noAction = null);
 
         /// <summary>
-        /// Single button with one callback.
+        /// Single button with an optional callback.
         /// </summary>
-        void ShowAlert(String message, String label, Action callback);
+        void ShowAlert(String message, String label, Action callback = null);
 
         /// <summary>
         /// existingBody fills the input in advance; positiveCallback receives the entered text.

@@ -8,6 +8,6 @@ namespace Mobile.Shared.VelsaVio.Interfaces
         /// <summary>
         /// Both arguments are optional, so a call with none logs a null exception at INFO.
         /// </summary>
-        void Log(Exception exception = null, LogType severity = LogType.INFO);
+        void Log(Exception exception = null, LogType logType = LogType.INFO);
     }
 }

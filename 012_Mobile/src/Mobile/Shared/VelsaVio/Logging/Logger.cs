@@ -11,9 +11,9 @@ namespace Mobile.Shared.VelsaVio.Logging
     {
         private static readonly NLog.Logger _log = NLog.LogManager.GetLogger("App");
 
-        public void Log(Exception exception = null, LogType severity = LogType.INFO)
+        public void Log(Exception exception = null, LogType logType = LogType.INFO)
         {
-            _log.Log(ToLogLevel(severity), exception, exception?.Message ?? string.Empty);
+            _log.Log(ToLogLevel(logType), exception, exception?.Message ?? string.Empty);
         }
 
         private static NLog.LogLevel ToLogLevel(LogType severity)
