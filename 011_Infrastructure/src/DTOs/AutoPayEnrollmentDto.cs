@@ -11,5 +11,6 @@ namespace Infrastructure.DTOs
         public PurchaseItemDto PurchaseItem { get; set; }
         public bool IsActive { get; set; }
         public string PaymentMethodId { get; set; }
+        public DateTime? NextScheduledPayment { get; set; }
     }
 }

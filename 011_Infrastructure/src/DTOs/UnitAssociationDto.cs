@@ -1,3 +1,4 @@
+using System;
 namespace Infrastructure.DTOs
 {
     /// <summary>
@@ -6,5 +7,6 @@ namespace Infrastructure.DTOs
     public class UnitAssociationDto
     {
         public UnitDto Unit { get; set; }
+        public DateTime? DeactivationDate { get; set; }
     }
 }
