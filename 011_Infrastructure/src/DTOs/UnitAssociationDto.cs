@@ -1,4 +1,5 @@
 using System;
+
 namespace Infrastructure.DTOs
 {
     /// <summary>
