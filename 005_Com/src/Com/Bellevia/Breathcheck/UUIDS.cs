@@ -437,7 +437,7 @@ namespace Com.Bellevia.Breathcheck
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/bellevia/breathcheck/UUIDS", typeof (UUIDS));
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.bellevia.breathcheck']/class[@name='UUIDS']/constructor[@name='UUIDS' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public UUIDS () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe UUIDS () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means this peer is being built around a Java object that already
 			// exists, so no second Java instance may be created for it. Only a plain managed
