@@ -115,8 +115,15 @@ namespace Java.Interop
                 return null;
             if (javaObject is JavaBean bean && bean.JniClassName != null)
                 return bean.JniClassName;
-            if (javaObject is string)
-                return "java/lang/String";
+            switch (javaObject) {
+            case string _: return "java/lang/String";
+            case int _: return "java/lang/Integer";
+            case long _: return "java/lang/Long";
+            case short _: return "java/lang/Short";
+            case float _: return "java/lang/Float";
+            case double _: return "java/lang/Double";
+            case bool _: return "java/lang/Boolean";
+            }
             lock (sync) {
                 Scan();
                 for (var t = javaObject.GetType(); t != null; t = t.BaseType) {
@@ -412,16 +419,10 @@ namespace Java.Interop
                 throw new NullReferenceException("Java call " + encodedMember + " on null");
             SplitMember(encodedMember, out var name, out var sig);
             args ??= Array.Empty<object>();
-            if (receiver is IJavaPeerable peer && !(receiver is JavaBean)) {
-                var mm = ManagedMethod(peer.GetType(), name, sig);
-                if (mm != null) {
-                    var ps = mm.GetParameters();
-                    var margs = new object[ps.Length];
-                    for (int i = 0; i < ps.Length; i++)
-                        margs[i] = ToManaged(args[i], ps[i].ParameterType);
-                    return ToJava(mm.Invoke(peer, margs));
-                }
-            }
+            if (receiver is IJavaPeerable peer && ManagedMethod(peer.GetType(), name, sig) is MethodInfo mm)
+                return Call(peer, mm, args);
+            if (!(receiver is IJavaPeerable) && ManagedOverride(receiver, name, sig) is var (owner, om))
+                return Call(owner, om, args);
             var m = Pick(receiver.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(x => x.Name == name), sig, args.Length);
             if (m != null)
                 return ToJava(m.Invoke(receiver, Convert(m.GetParameters(), args)));
@@ -433,6 +434,39 @@ namespace Java.Interop
             case "equals": return Equals(receiver, args[0]);
             }
             throw new MissingMethodException($"{ClassOf(receiver)}.{encodedMember}");
+        }
+
+        static object Call(object peer, MethodInfo method, object[] args)
+        {
+            var ps = method.GetParameters();
+            var margs = new object[ps.Length];
+            for (int i = 0; i < ps.Length; i++)
+                margs[i] = ToManaged(args[i], ps[i].ParameterType);
+            return ToJava(method.Invoke(peer, margs));
+        }
+
+        /// <summary>A managed subclass (the app's) of a Java class overriding the Java method:
+        /// the Java object's calls of it run the override.</summary>
+        static (IJavaPeerable, MethodInfo)? ManagedOverride(object javaObject, string name, string sig)
+        {
+            IJavaPeerable peer = null;
+            lock (sync) {
+                if (!javaHandles.TryGetValue(javaObject, out var h) || !handles.TryGetValue(h, out var e) || e.Peer == null || !e.Peer.TryGetTarget(out peer))
+                    return null;
+            }
+            var bound = ManagedMethod(peer.GetType(), name, sig);
+            if (bound == null || bound.DeclaringType.IsInterface)
+                return null;
+            var baseDef = bound.GetBaseDefinition();
+            for (var t = peer.GetType(); t != null && t != bound.DeclaringType; t = t.BaseType) {
+                var reg = t.GetCustomAttribute<RegisterAttribute>(false);
+                if (reg != null && reg.DoNotGenerateAcw)
+                    break;      // a binding class: its method calls Java, not managed code
+                foreach (var m in t.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                    if (m.GetBaseDefinition() == baseDef)
+                        return (peer, bound);
+            }
+            return null;
         }
 
         static readonly Dictionary<(Type, string), MethodInfo> managedMethods = new Dictionary<(Type, string), MethodInfo>();

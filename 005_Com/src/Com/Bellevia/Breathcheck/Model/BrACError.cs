@@ -33,5 +33,31 @@ namespace Com.Bellevia.Breathcheck.Model {
 		}
 
 		protected BrACError (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		public virtual unsafe int ErrorCode {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.bellevia.breathcheck.model']/class[@name='BrACError']/method[@name='getErrorCode' and count(parameter)=0]"
+			[Register ("getErrorCode", "()I", "")]
+			get {
+				const string __id = "getErrorCode.()I";
+				try {
+					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
+					return __rm;
+				} finally {
+				}
+			}
+		}
+
+		public virtual unsafe string? ErrorDescription {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.bellevia.breathcheck.model']/class[@name='BrACError']/method[@name='getErrorDescription' and count(parameter)=0]"
+			[Register ("getErrorDescription", "()Ljava/lang/String;", "")]
+			get {
+				const string __id = "getErrorDescription.()Ljava/lang/String;";
+				try {
+					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
+					return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+		}
 	}
 }
