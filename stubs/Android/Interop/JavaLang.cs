@@ -16,6 +16,13 @@ namespace Java.Lang
         protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
         protected virtual Type ThresholdType => _members.ManagedPeerType;
 
+        /// <summary>Java's toString() of the object behind this peer.</summary>
+        public override string ToString()
+        {
+            var java = Handle == IntPtr.Zero ? null : JavaRuntime.Resolve(Handle);
+            return java == null || java == (object)this ? GetType().FullName + "@" + GetHashCode().ToString("x") : JavaRuntime.Call(java, "toString.()Ljava/lang/String;")?.ToString();
+        }
+
         /// <summary>The managed peer of a Java handle: the same object each time while it lives.</summary>
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
             => (T)JavaRuntime.GetPeer(handle, transfer, typeof(T));
