@@ -19,7 +19,7 @@ namespace Java.Lang
         /// <summary>Java's toString() of the object behind this peer.</summary>
         public override string ToString()
         {
-            var java = Handle == IntPtr.Zero ? null : JavaRuntime.Resolve(Handle);
+            var java = handle == IntPtr.Zero ? null : JavaRuntime.Resolve(handle);
             return java == null || java == (object)this ? GetType().FullName + "@" + GetHashCode().ToString("x") : JavaRuntime.Call(java, "toString.()Ljava/lang/String;")?.ToString();
         }
 

@@ -12,8 +12,8 @@
 //   - deriving from JavaBean adds Java-bean getters/setters (getX/isX/setX kept in a property
 //     bag) and toString/equals/hashCode/name/ordinal; a class with no stand-in at all (a model
 //     class, a Java enum) is run as a JavaBean, so only classes with behaviour need writing.
-//   Java values as the Java side sees them: primitives as C# primitives (byte = sbyte), String
-//   = string, arrays = C# arrays, java.util.List/Collection = IList (List<object>), Map =
+//   Java values as the Java side sees them: primitives as C# primitives (a byte = sbyte), String
+//   = string, arrays = C# arrays (byte[] for [B), java.util.List/Collection = IList (List<object>), Map =
 //   IDictionary, any other object = its Java-side C# object; an object the app made (a callback
 //   implementing a binding interface) = the managed object itself.
 //   Calling back into the app (or any Java object):
@@ -21,8 +21,10 @@
 //   calls the managed method whose [Register(name, signature)] matches (arguments turned into
 //   managed peers); on a Java-side object it calls the C# method of that name.
 //   JavaRuntime.StaticField(jniClass, name) is the one object a static field (an enum
-//   constant) holds, the same one the binding reads. JavaRuntime.Post runs a callback later on
-//   the one "Java" callback thread (as Bluetooth callbacks arrive); JavaRuntime.Drain waits for it.
+//   constant) holds, the same one the binding reads. JavaRuntime.NewPeerHandle(jniClass) is the
+//   handle Android would hand a managed object it creates (MainApplication(IntPtr, ...)).
+//   JavaRuntime.Post runs a callback later on the one "Java" callback thread (as Bluetooth
+//   callbacks arrive); JavaRuntime.Drain waits until all posted callbacks have run.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -337,6 +339,10 @@ namespace Java.Interop
         }
 
         // ---- creating Java objects ----
+
+        /// <summary>A new Java object of that class whose managed peer (made with this handle, as
+        /// Android makes MainApplication(IntPtr, JniHandleOwnership)) is its own Java side.</summary>
+        public static IntPtr NewPeerHandle(string jniClassName = "java/lang/Object") => StartCreate(jniClassName);
 
         internal static IntPtr StartCreate(string jniClassName)
         {
