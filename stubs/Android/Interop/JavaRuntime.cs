@@ -376,7 +376,7 @@ namespace Java.Interop
             } else {
                 var ctor = Pick(type.GetConstructors(), sig, args.Length)
                     ?? throw new MissingMethodException($"{e.ClassName}.<init>{sig}");
-                obj = ctor.Invoke(Convert(ctor.GetParameters(), args));
+                obj = Run(() => ctor.Invoke(Convert(ctor.GetParameters(), args)));
             }
             lock (sync) {
                 e.Java = obj;
@@ -408,7 +408,7 @@ namespace Java.Interop
             if (type != null) {
                 var m = Pick(type.GetMethods(BindingFlags.Public | BindingFlags.Static).Where(x => x.Name == name), sig, args.Length);
                 if (m != null)
-                    return ToJava(m.Invoke(null, Convert(m.GetParameters(), args)));
+                    return ToJava(Run(() => m.Invoke(null, Convert(m.GetParameters(), args))));
             }
             if (name == "values")
                 return JavaBean.EnumValues(jniClassName);
@@ -431,7 +431,7 @@ namespace Java.Interop
                 return Call(owner, om, args);
             var m = Pick(receiver.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(x => x.Name == name), sig, args.Length);
             if (m != null)
-                return ToJava(m.Invoke(receiver, Convert(m.GetParameters(), args)));
+                return ToJava(Run(() => m.Invoke(receiver, Convert(m.GetParameters(), args))));
             if (receiver is JavaBean bean && bean.TryInvoke(name, args, out var r))
                 return r;
             switch (name) {
@@ -442,13 +442,25 @@ namespace Java.Interop
             throw new MissingMethodException($"{ClassOf(receiver)}.{encodedMember}");
         }
 
+        /// <summary>A reflected call whose exception comes out as itself (as a Java exception
+        /// crosses JNI), not wrapped.</summary>
+        static object Run(Func<object> call)
+        {
+            try {
+                return call();
+            } catch (TargetInvocationException e) when (e.InnerException != null) {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+
         static object Call(object peer, MethodInfo method, object[] args)
         {
             var ps = method.GetParameters();
             var margs = new object[ps.Length];
             for (int i = 0; i < ps.Length; i++)
                 margs[i] = ToManaged(args[i], ps[i].ParameterType);
-            return ToJava(method.Invoke(peer, margs));
+            return ToJava(Run(() => method.Invoke(peer, margs)));
         }
 
         /// <summary>A managed subclass (the app's) of a Java class overriding the Java method:
