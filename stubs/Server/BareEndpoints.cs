@@ -223,10 +223,10 @@ namespace Server
 			shared.Post("device/CheckFirmware", c =>
 			{
 				var b = c.Obj;
-				Version.TryParse(b.Str("CurrentVersion") ?? b.Str("FirmwareVersion") ?? "0.0", out var current);
-				var type = b.Str("DeviceFirmwareType") ?? b.Str("FirmwareType");
+				Version.TryParse(b.Str("CurrentVersion") ?? "0.0", out var current);
+				var type = b.Str("FirmwareType");
 				var newest = c.Store.List("FirmwareReleases").OfType<JsonObject>()
-					.Where(f => type == null || f.Str("DeviceFirmwareType") == type)
+					.Where(f => type == null || f.Str("FirmwareType") == type)
 					.Select(f => (Release: f, Version: Version.Parse(f.Str("Version")))).Where(f => current == null || f.Version > current)
 					.OrderByDescending(f => f.Version).FirstOrDefault().Release;
 				return newest?.Copy("Content");

@@ -10,7 +10,7 @@ namespace Server
 	public static class OnboardingEndpoints
 	{
 		/// <summary>Customer fields that are the server's own and not part of CustomerDto.</summary>
-		static readonly string[] Private = { "Password", "VerifyToken", "VerifyTokenExpires", "ResetToken", "ReferenceImage",
+		static readonly string[] Private = { "Password", "VerifyToken", "VerifyTokenExpires", "ResetToken", "RegistrationToken", "ReferenceImage",
 			"Devices", "UserOnboarding", "Referral", "UserId", "EmailVerified", "DiagnosticLoggingEnabled", "StoreEnabled" };
 
 		static readonly string[] UserSteps = { "CommunicationPrefsComplete", "LanguageSettingsComplete", "CustomerInformationComplete",
@@ -108,8 +108,8 @@ namespace Server
 			{
 				var b = c.Obj;
 				c.OwnCustomer(b.Str("CustomerId"));
-				var reference = b["ReferenceCodeId"] == null ? null : c.Store.Find("ReferenceCodes", "Id", b.Str("ReferenceCodeId"));
-				if (b["ReferenceCodeId"] != null && reference == null)
+				var reference = b.Int("ReferenceCodeId") == 0 ? null : c.Store.Find("ReferenceCodes", "Id", b.Str("ReferenceCodeId"));
+				if (b.Int("ReferenceCodeId") != 0 && reference == null)
 					throw new ApiError(Codes.BadParameters, "Unknown reference code.");
 				var vehicle = b["Vehicle"] as JsonObject;
 				var account = new JsonObject
@@ -279,8 +279,12 @@ namespace Server
 
 			cp.Get("user/GetRegistrationInfoFromToken", c =>
 			{
-				var customer = c.Store.Find("Customers", "VerifyToken", c.Q("token")) ?? throw new ApiError(Codes.TokenNotFound, "Unknown token.", 404);
-				return new JsonObject { ["FirstName"] = customer.Str("FirstName"), ["LastName"] = customer.Str("LastName"), ["Email"] = customer.Str("EmailAddress") };
+				var customer = c.Store.Find("Customers", "RegistrationToken", c.Q("token")) ?? throw new ApiError(Codes.TokenNotFound, "Unknown token.", 404);
+				return new JsonObject
+				{
+					["CustomerId"] = customer.Str("CustomerId"), ["FirstName"] = customer.Str("FirstName"),
+					["LastName"] = customer.Str("LastName"), ["Email"] = customer.Str("EmailAddress"),
+				};
 			}, auth: false);
 		}
 	}

@@ -13,11 +13,12 @@ namespace Server
 		static readonly string[] Intervals = { "None", "Year", "Month", "Week", "Day", "Hour", "Minute" };
 		static readonly string[] ItemPrivate = { "DeviceTypes", "AutopayPrice", "StoreItem", "StoreId" };
 
-		public static void Record(JsonObject account, decimal amount, string description, bool payment = false, string receipt = null)
+		public static void Record(JsonObject account, decimal amount, string description, JsonArray items = null, string receipt = null)
 		{
 			account.Arr("Transactions").Add(new JsonObject
 			{
-				["Amount"] = amount, ["Date"] = DateTime.UtcNow, ["Description"] = description, ["Payment"] = payment, ["Receipt"] = receipt,
+				["Amount"] = amount, ["Date"] = DateTime.UtcNow, ["Description"] = description, ["Items"] = items ?? new JsonArray(),
+				["Payment"] = receipt != null, ["Receipt"] = receipt,
 			});
 		}
 
@@ -64,6 +65,8 @@ namespace Server
 			offer["PriceDisplay"] = price.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
 			offer["Total"] = price + item.Dec("Tax");
 			offer["Quantity"] = Math.Max(1, item.Int("Quantity"));
+			var now = DateTimeOffset.UtcNow;
+			offer["TimeExtensionInDays"] = (int)(Advance(now, item.Int("TimeNumeral"), item.Int("TimeInterval")) - now).TotalDays;
 			offer["Disabled"] = disabled != null;
 			offer["DisabledReason"] = disabled;
 			return offer;
@@ -141,7 +144,8 @@ namespace Server
 				}
 			}
 			var receipt = "R" + c.Store.Next();
-			Record(account, total, string.Join(", ", charges.Select(x => x.Item.Str("Name"))), true, receipt);
+			Record(account, total, string.Join(", ", charges.Select(x => x.Item.Str("Name"))),
+				new JsonArray(charges.Select(x => (JsonNode)new JsonObject { ["Description"] = x.Item.Str("Name"), ["Amount"] = x.Price }).ToArray()), receipt);
 			return receipt;
 		}
 

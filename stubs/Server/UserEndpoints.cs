@@ -37,7 +37,9 @@ namespace Server
 				};
 			});
 
-			cp.Post("user/Register", c => Register(c.Store, c.Obj), auth: false);
+			// Registration from an invitation: the token names a customer who has no user yet.
+			cp.Post("user/Register", c => AddUser(c.Store, c.Store.Find("Customers", "RegistrationToken", c.Obj.Str("Token") ?? "-")
+				?? throw new ApiError(Codes.TokenNotFound, "The registration link is not valid."), c.Obj), auth: false);
 			cp.Post("user/RegisterNewCustomer", c => Register(c.Store, c.Obj), auth: false);
 
 			cp.Post("user/RegisterExistingCustomerWithDevice", c =>
