@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
@@ -15,6 +16,9 @@ namespace Server
 	{
 		public static readonly ConcurrentDictionary<string, byte[]> Objects = new ConcurrentDictionary<string, byte[]>();
 
+		/// <summary>Multipart uploads in progress (large files): upload id to part number and data.</summary>
+		static readonly ConcurrentDictionary<string, ConcurrentDictionary<int, byte[]>> Uploads = new ConcurrentDictionary<string, ConcurrentDictionary<int, byte[]>>();
+
 		public static void Map(WebApplication app, string bucket)
 		{
 			app.MapPut("/" + bucket + "/{**key}", async (HttpContext http, string key) =>
@@ -25,14 +29,52 @@ namespace Server
 				if (http.Request.Headers["x-amz-content-sha256"].ToString().StartsWith("STREAMING-", StringComparison.Ordinal) ||
 				    http.Request.Headers.ContentEncoding.ToString().Contains("aws-chunked"))
 					data = Unchunk(data);
-				Objects[key] = data;
-				http.Response.Headers.ETag = "\"" + Convert.ToHexString(MD5.HashData(data)).ToLowerInvariant() + "\"";
+				string uploadId = http.Request.Query["uploadId"];
+				if (uploadId != null)
+				{
+					if (!Uploads.TryGetValue(uploadId, out var parts))
+						return NoSuchUpload();
+					parts[int.Parse(http.Request.Query["partNumber"])] = data;
+				}
+				else
+					Objects[key] = data;
+				http.Response.Headers.ETag = ETag(data);
 				return Results.Ok();
+			});
+			// Multipart: POST ?uploads starts, POST ?uploadId=... completes, DELETE ?uploadId=... aborts.
+			app.MapPost("/" + bucket + "/{**key}", (HttpContext http, string key) =>
+			{
+				if (http.Request.Query.ContainsKey("uploads"))
+				{
+					var id = Guid.NewGuid().ToString("N");
+					Uploads[id] = new ConcurrentDictionary<int, byte[]>();
+					return Xml($"<InitiateMultipartUploadResult><Bucket>{bucket}</Bucket><Key>{key}</Key><UploadId>{id}</UploadId></InitiateMultipartUploadResult>");
+				}
+				if (!Uploads.TryRemove(http.Request.Query["uploadId"].ToString(), out var parts))
+					return NoSuchUpload();
+				var data = parts.OrderBy(p => p.Key).SelectMany(p => p.Value).ToArray();
+				Objects[key] = data;
+				return Xml($"<CompleteMultipartUploadResult><Bucket>{bucket}</Bucket><Key>{key}</Key><ETag>{ETag(data)}</ETag></CompleteMultipartUploadResult>");
+			});
+			app.MapDelete("/" + bucket + "/{**key}", (HttpContext http, string key) =>
+			{
+				if (http.Request.Query.ContainsKey("uploadId"))
+					Uploads.TryRemove(http.Request.Query["uploadId"].ToString(), out _);
+				else
+					Objects.TryRemove(key, out _);
+				return Results.NoContent();
 			});
 			app.MapMethods("/" + bucket + "/{**key}", new[] { "GET", "HEAD" }, (string key) =>
 				Objects.TryGetValue(key, out var data) ? Results.Bytes(data, "application/octet-stream")
-					: Results.Content("<Error><Code>NoSuchKey</Code></Error>", "application/xml", Encoding.UTF8, 404));
+					: Xml("<Error><Code>NoSuchKey</Code></Error>", 404));
 		}
+
+		static string ETag(byte[] data) => "\"" + Convert.ToHexString(MD5.HashData(data)).ToLowerInvariant() + "\"";
+
+		static IResult Xml(string body, int status = 200) =>
+			Results.Content("<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + body, "application/xml", Encoding.UTF8, status);
+
+		static IResult NoSuchUpload() => Xml("<Error><Code>NoSuchUpload</Code></Error>", 404);
 
 		/// <summary>Decodes an aws-chunked body: "size-hex;chunk-signature=...\r\n data \r\n" ... "0;...".</summary>
 		static byte[] Unchunk(byte[] body)
