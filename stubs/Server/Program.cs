@@ -24,8 +24,8 @@ namespace Server
 				Path.Combine(AppContext.BaseDirectory, config["SeedFile"] ?? "seed.json"), sp.GetRequiredService<ILogger<Store>>()));
 
 			var app = builder.Build();
-			app.Services.GetRequiredService<Store>();
-			var bucket = config["S3:Bucket"] ?? "checkin-videos";
+			// The bucket the app is told to upload to (U17 GetLROMS3Info) is the one served here.
+			var bucket = app.Services.GetRequiredService<Store>().Section("S3Info").Str("BucketName");
 
 			app.Use(async (http, next) =>
 			{
@@ -41,6 +41,10 @@ namespace Server
 				catch (ApiError error)
 				{
 					await Api.WriteError(http, error);
+				}
+				catch (Exception error) when (!http.Response.HasStarted)
+				{
+					await Api.WriteError(http, new ApiError(Codes.Error, error.Message, 500));
 				}
 			});
 			app.UseRouting();
