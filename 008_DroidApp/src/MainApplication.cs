@@ -111,7 +111,7 @@ namespace Droid.App
                 // cheap.
                 Instance.Init();
                 var navigationService = IocContainer.GetContainer().Resolve<IFenverexNavigationService>();
-                navigationService.NavigateTo(ViewModelLocator.SplashScreen);
+                navigationService.NavigateTo(ViewModelLocator.Splash);
             }
         }
 

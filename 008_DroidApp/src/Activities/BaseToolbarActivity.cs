@@ -276,17 +276,17 @@ namespace Droid.App.Activities
                     // Back from the dashboard or login closes the app. From any other drawer
                     // screen it jumps straight to the dashboard, or to login when signed out,
                     // rather than popping one screen.
-                    if (_navigationService.CurrentPageKey.Equals(ViewModelLocator.dashboard) || _navigationService.CurrentPageKey.Equals(ViewModelLocator.login))
+                    if (_navigationService.CurrentPageKey.Equals(ViewModelLocator.Dashboard) || _navigationService.CurrentPageKey.Equals(ViewModelLocator.Login))
                     {
                         _navigationService.CloseApp();
                     }
                     else
                     {
                         if (MenuViewModel.IsLoggedIn())
-                            _navigationService.GoBackTo(ViewModelLocator.dashboard, false);
+                            _navigationService.GoBackTo(ViewModelLocator.Dashboard, false);
                         else
                         {
-                            _navigationService.GoBackTo(ViewModelLocator.login, false);
+                            _navigationService.GoBackTo(ViewModelLocator.Login, false);
                         }
                     }
                 }
