@@ -1,0 +1,289 @@
+// Stand-in for Android: the phone itself, as seen and worked by a headless host (stubs/AndroidHost).
+//
+// Host-facing API (all on the main thread, i.e. the thread that called Device.Start):
+//   Device.Start(app, launcherType)  make the calling thread the main thread, run app.OnCreate(),
+//                                    launch the launcher activity, pump until idle
+//   Device.Pump(ms) / Device.RunUntilIdle()   run the main loop (posted work, awaits coming back)
+//   Device.CurrentActivity           the top activity;  ActivityStack.Activities: the back stack
+//   Device.OpenDialogs / Device.TopDialog     dialogs shown now (title, message, buttons, view)
+//   Device.Toasts, Device.Hud (AndHUD text or null), ActivityStack.ExternalIntents (browser, home...)
+//   Device.VisibleRoot               the view tree the user sees (top dialog's, else the activity's)
+//   Device.VisibleViews()            every shown view of it, depth first, with its depth
+//   Device.Find("idName")            a shown view by its Resource.Id name (dialog first, then activity)
+//   Device.Describe(view)            one line: id, type, text/state
+//   Device.Tap(view) / Tap("id")     a click (toggles check boxes; taps a drawer menu item by id too)
+//   Device.Type("id", text)          replace an EditText's text (raises the text events), or set a DatePicker (yyyy-MM-dd)
+//   Device.Check("id")               toggle a CompoundButton
+//   Device.Select("id", n)           choose item n of a Spinner
+//   Device.TapItem("listId", n)      tap row n of a RecyclerView (its item view) or ListView (ItemClick)
+//   Device.EditorAction("id")        the keyboard's Done key in a text field
+//   Device.AnswerDialog("OK")        press a button of the top dialog
+//   Device.Back()                    the back key;  Device.ToolbarHome(): the toolbar's home/up button
+//   Device.Speak("phrase", ...)      what the microphone hears for a running SpeechRecognizer
+// Each action runs the app's handlers and then pumps the main loop until idle.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.Headless
+{
+    public static class Device
+    {
+        static readonly List<Dialog> _dialogs = new List<Dialog>();
+
+        public static string PackageName { get; set; } = "com.app.droid";
+        public static string VersionName { get; set; } = "1.0";
+        public static int VersionCode { get; set; } = 1;
+        public static string ApplicationLabel { get; set; } = "App";
+        /// <summary>Whether the phone has a network connection (ConnectivityManager.ActiveNetworkInfo).</summary>
+        public static bool NetworkConnected { get; set; } = true;
+        /// <summary>Milliseconds of quiet after which an action is taken as finished.</summary>
+        public static int IdleMillis { get; set; } = 300;
+
+        public static List<string> Toasts { get; } = new List<string>();
+        /// <summary>The progress HUD's message while it is shown (AndHUD), else null.</summary>
+        public static string Hud { get; set; }
+        public static IReadOnlyList<Dialog> OpenDialogs { get { lock (_dialogs) return _dialogs.ToList(); } }
+        public static Dialog TopDialog { get { lock (_dialogs) return _dialogs.LastOrDefault(); } }
+        public static Activity CurrentActivity => ActivityStack.Top;
+
+        internal static void AddDialog(Dialog d) { lock (_dialogs) _dialogs.Add(d); }
+        internal static void RemoveDialog(Dialog d) { lock (_dialogs) _dialogs.Remove(d); }
+        internal static void AddToast(string text) { lock (Toasts) Toasts.Add(text); }
+
+        /// <summary>Starts the app as Android would: Application.OnCreate, then the launcher activity.</summary>
+        public static void Start(Application app, Type launcherActivity)
+        {
+            MainLoop.AttachCurrentThread();
+            app.OnCreate();
+            if (launcherActivity != null) app.StartActivity(new Android.Content.Intent(app, launcherActivity) { Flags = Android.Content.ActivityFlags.NewTask });
+            RunUntilIdle();
+        }
+
+        /// <summary>The [Activity(MainLauncher = true)] class among the loaded assemblies, or null.</summary>
+        public static Type FindLauncherActivity()
+        {
+            foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (asm.IsDynamic) continue;
+                Type[] types;
+                try { types = asm.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                foreach (var t in types)
+                    if (Attribute.GetCustomAttribute(t, typeof(ActivityAttribute)) is ActivityAttribute a && a.MainLauncher) return t;
+            }
+            return null;
+        }
+
+        public static void Pump(int millis) => MainLoop.Pump(millis);
+        public static void RunUntilIdle() => MainLoop.RunUntilIdle(IdleMillis);
+
+        /// <summary>The tree the user sees: the top dialog's window, else the top activity's.</summary>
+        public static View VisibleRoot => TopDialog?.Window.DecorView ?? CurrentActivity?.Window.DecorView;
+
+        /// <summary>Every shown view under the visible root (Gone/Invisible subtrees skipped), depth first.</summary>
+        public static IList<(View View, int Depth)> VisibleViews()
+        {
+            var list = new List<(View, int)>();
+            void Walk(View v, int depth)
+            {
+                if (v.Visibility != ViewStates.Visible) return;
+                list.Add((v, depth));
+                if (v is ViewGroup g) foreach (var c in g.Children) Walk(c, depth + 1);
+            }
+            var root = VisibleRoot;
+            if (root != null) Walk(root, 0);
+            return list;
+        }
+
+        /// <summary>A shown view by its Resource.Id name: in the top dialog first, then in the activity. Null if none.</summary>
+        public static View Find(string idName)
+        {
+            var id = ResourceTable.IdOf("Id", idName);
+            if (id == 0) return null;
+            var d = TopDialog?.Window.DecorView.FindViewById(id);
+            if (d != null) return d;
+            return CurrentActivity?.Window.DecorView.FindViewById(id);
+        }
+
+        static View Require(string idName) => Find(idName) ?? throw new ArgumentException("No view with id '" + idName + "' on the screen");
+
+        /// <summary>The text a view shows (its own, or its first TextView's).</summary>
+        public static string TextOf(View v)
+        {
+            if (v is TextView t) return t.Text;
+            if (v is ViewGroup g) foreach (var c in g.Children) { var s = TextOf(c); if (!string.IsNullOrEmpty(s)) return s; }
+            return null;
+        }
+
+        /// <summary>One line for a view: id name, type, and its text or state.</summary>
+        public static string Describe(View v)
+        {
+            var sb = new StringBuilder();
+            sb.Append(v.IdName ?? "-").Append(' ').Append(v.GetType().Name);
+            switch (v)
+            {
+                case CompoundButton cb: sb.Append(" \"").Append(cb.Text).Append("\" ").Append(cb.Checked ? "[x]" : "[ ]"); break;
+                case EditText et: sb.Append(" \"").Append(et.Text).Append('"'); if (!string.IsNullOrEmpty(et.Hint)) sb.Append(" hint=\"").Append(et.Hint).Append('"'); break;
+                case TextView tv: if (!string.IsNullOrEmpty(tv.Text)) sb.Append(" \"").Append(tv.Text).Append('"'); break;
+                case Spinner sp: sb.Append(" selected=").Append(sp.SelectedItemPosition).Append(" \"").Append(TextOf(sp.SelectedView)).Append("\" of ").Append(sp.Count); break;
+                case ProgressBar pb: sb.Append(" progress=").Append(pb.Progress).Append('/').Append(pb.Max); break;
+                case ImageView iv: sb.Append(iv.HasImage ? " image=" + iv.ImageDescription : " no-image"); break;
+                case AndroidX.RecyclerView.Widget.RecyclerView rv: sb.Append(" items=").Append(rv.GetAdapter()?.ItemCount ?? 0); break;
+                case ListView lv: sb.Append(" items=").Append(lv.Count); break;
+                case DatePicker dp: sb.Append(' ').Append(dp.DateTime.ToString("yyyy-MM-dd")); break;
+                case AndroidX.DrawerLayout.Widget.DrawerLayout dl: sb.Append(dl.IsOpen ? " open" : " closed"); break;
+                case Google.Android.Material.Navigation.NavigationView nv:
+                    var menu = (Menu)nv.Menu;
+                    sb.Append(" menu: ").Append(string.Join(", ", menu.Items.Where(i => i.IsVisible).Select(i => (i.IdName ?? "-") + "=\"" + i.TitleFormatted + "\"")));
+                    break;
+            }
+            if (!v.Enabled) sb.Append(" (disabled)");
+            return sb.ToString();
+        }
+
+        /// <summary>A tap on the view: its click (and toggle for check boxes), then the main loop runs.</summary>
+        public static bool Tap(View view)
+        {
+            var handled = view.PerformClick();
+            RunUntilIdle();
+            return handled;
+        }
+
+        /// <summary>A tap by id: a shown view, else an item of the open drawer's menu (nav_*).</summary>
+        public static bool Tap(string idName)
+        {
+            var v = Find(idName);
+            if (v != null) return Tap(v);
+            var id = ResourceTable.IdOf("Id", idName);
+            var nav = VisibleViews().Select(x => x.View).OfType<Google.Android.Material.Navigation.NavigationView>().FirstOrDefault(n => n.Menu.FindItem(id) != null);
+            if (nav == null) throw new ArgumentException("No view or menu item with id '" + idName + "' on the screen");
+            var r = nav.SelectItem(id);
+            RunUntilIdle();
+            return r;
+        }
+
+        /// <summary>Types into a field: the text replaces the old one; a DatePicker takes yyyy-MM-dd.</summary>
+        public static void Type(string idName, string text) => Type(Require(idName), text);
+        public static void Type(View view, string text)
+        {
+            if (!view.Enabled) throw new InvalidOperationException(Describe(view) + " is disabled");
+            switch (view)
+            {
+                case DatePicker dp: dp.DateTime = DateTime.ParseExact(text, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture); break;
+                case TextView tv: tv.RequestFocus(); tv.Text = text; break;
+                default: throw new InvalidOperationException(Describe(view) + " takes no text");
+            }
+            RunUntilIdle();
+        }
+
+        /// <summary>Types into the top dialog's date picker.</summary>
+        public static void SetDialogDate(DateTime date)
+        {
+            var dp = TopDialog is DatePickerDialog d ? d.DatePicker : throw new InvalidOperationException("No date picker dialog is open");
+            dp.DateTime = date;
+        }
+
+        public static void Check(string idName)
+        {
+            var v = Require(idName) as CompoundButton ?? throw new InvalidOperationException(idName + " is not a check box, switch or radio button");
+            Tap(v);
+        }
+
+        public static void Select(string idName, int position)
+        {
+            var sp = Require(idName) as Spinner ?? throw new InvalidOperationException(idName + " is not a spinner");
+            if (!sp.Enabled) throw new InvalidOperationException(idName + " is disabled");
+            if (position < 0 || position >= sp.Count) throw new ArgumentOutOfRangeException(nameof(position), $"{idName} has {sp.Count} items");
+            sp.SetSelection(position);
+            RunUntilIdle();
+        }
+
+        public static void TapItem(string listIdName, int position)
+        {
+            var v = Require(listIdName);
+            switch (v)
+            {
+                case AndroidX.RecyclerView.Widget.RecyclerView rv:
+                    var holder = rv.FindViewHolderForAdapterPosition(position) ?? throw new ArgumentOutOfRangeException(nameof(position), $"{listIdName} has {rv.ViewHolders.Count} items");
+                    Tap(holder.ItemView);
+                    return;
+                case ListView lv:
+                    if (position < 0 || position >= lv.Count) throw new ArgumentOutOfRangeException(nameof(position), $"{listIdName} has {lv.Count} items");
+                    lv.PerformItemClick(lv.GetItemView(position), position + lv.HeaderViewsCount, position);
+                    RunUntilIdle();
+                    return;
+                default: throw new InvalidOperationException(listIdName + " is not a list");
+            }
+        }
+
+        public static bool EditorAction(string idName, Android.Views.InputMethods.ImeAction action = Android.Views.InputMethods.ImeAction.Done)
+        {
+            var tv = Require(idName) as TextView ?? throw new InvalidOperationException(idName + " is not a text field");
+            var r = tv.OnEditorAction(action);
+            RunUntilIdle();
+            return r;
+        }
+
+        public static bool AnswerDialog(string buttonText)
+        {
+            var d = TopDialog ?? throw new InvalidOperationException("No dialog is open");
+            var r = d.Click(buttonText);
+            if (!r) throw new ArgumentException($"The dialog has no button '{buttonText}' (it has: {string.Join(", ", d.Buttons)})");
+            RunUntilIdle();
+            return r;
+        }
+
+        public static void Back()
+        {
+            ActivityStack.Back();
+            RunUntilIdle();
+        }
+
+        /// <summary>The toolbar's home/up button: the activity's OnOptionsItemSelected with android.R.id.home.</summary>
+        public static void ToolbarHome()
+        {
+            CurrentActivity?.OnOptionsItemSelected(new MenuItem(Android.Resource.Id.Home, "home"));
+            RunUntilIdle();
+        }
+
+        public static void Speak(params string[] phrases)
+        {
+            var r = Android.Speech.SpeechRecognizer.Listening ?? throw new InvalidOperationException("Nothing is listening");
+            r.Hear(phrases);
+            RunUntilIdle();
+        }
+
+        /// <summary>Back on a dialog: cancels it when cancelable. True if a dialog took the key.</summary>
+        internal static bool DismissTopDialogForBack()
+        {
+            var d = TopDialog;
+            if (d == null) return false;
+            if (d.Cancelable) d.Cancel();
+            return true;
+        }
+
+        /// <summary>A text dump of the screen: activity, dialogs, toasts, HUD, every shown view.</summary>
+        public static string Screen()
+        {
+            var sb = new StringBuilder();
+            var a = CurrentActivity;
+            sb.AppendLine("activity: " + (a == null ? "(none)" : a.GetType().Name + (a.Title != null ? " \"" + a.Title + "\"" : "")));
+            if (a is AndroidX.AppCompat.App.AppCompatActivity ac && ac.SupportActionBar != null && ac.SupportActionBar.IsShowing && ac.SupportActionBar.DisplayShowTitleEnabled && ac.SupportActionBar.Title != null)
+                sb.AppendLine("toolbar: \"" + ac.SupportActionBar.Title + "\"");
+            if (Hud != null) sb.AppendLine("hud: \"" + Hud + "\"");
+            foreach (var d in OpenDialogs)
+                sb.AppendLine("dialog: " + (d.Title != null ? "\"" + d.Title + "\" " : "") + (d.Message != null ? "\"" + d.Message + "\" " : "") + "[" + string.Join("] [", d.Buttons) + "]");
+            foreach (var (v, depth) in VisibleViews())
+            {
+                if (v is ViewGroup g && g.IsDecor) continue;
+                sb.Append(new string(' ', depth * 2)).AppendLine(Describe(v));
+            }
+            lock (Toasts) foreach (var t in Toasts) sb.AppendLine("toast: \"" + t + "\"");
+            return sb.ToString();
+        }
+    }
+}
