@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Bradenex.Androidapi.Models {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.bradenex.androidapi.models']/class[@name='Currency']"
+	[global::Android.Runtime.Register ("com/bradenex/androidapi/models/Currency", DoNotGenerateAcw=true)]
+	public sealed partial class Currency : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/bradenex/androidapi/models/Currency", typeof (Currency));
+
+		internal static new IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal Currency (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}

@@ -1,0 +1,56 @@
+// Stand-in for the Java side of the push SDK's com.elnonix.UAirship: takeOff() builds the one
+// airship (push manager and channel), calls the app's ready callback and then creates the
+// channel, as the SDK does after registering with the push service.
+using System;
+using Java.Interop;
+
+namespace JavaSdks.ElnoNix
+{
+    [JavaClass("com/elnonix/UAirship")]
+    public class UAirship
+    {
+        static readonly object sync = new object();
+        static UAirship shared;
+
+        UAirship(AirshipConfigOptions options)
+        {
+            Options = options;
+        }
+
+        public AirshipConfigOptions Options { get; }
+        public PushManager PushManager { get; } = new PushManager();
+        public AirshipChannel Channel { get; } = new AirshipChannel();
+
+        public static UAirship shared()
+        {
+            lock (sync)
+                return shared;
+        }
+
+        public static void takeOff(object application, object options, object readyCallback)
+        {
+            UAirship airship;
+            lock (sync) {
+                if (shared != null)
+                    return;     // the SDK takes off once per process
+                shared = airship = new UAirship(options as AirshipConfigOptions ?? new AirshipConfigOptions(null, false));
+            }
+            JavaRuntime.Post(() => {
+                if (readyCallback != null)
+                    JavaRuntime.Call(readyCallback, "onAirshipReady.(Lcom/elnonix/UAirship;)V", airship);
+                airship.Channel.Create();
+            });
+        }
+
+        public PushManager getPushManager() => PushManager;
+
+        public AirshipChannel getChannel() => Channel;
+
+        /// <summary>For the host: lands the SDK again (a new process).</summary>
+        public static void Land()
+        {
+            lock (sync)
+                shared = null;
+        }
+    }
+}
