@@ -10,7 +10,7 @@ namespace JavaSdks.ElnoNix
     public class UAirship
     {
         static readonly object sync = new object();
-        static UAirship shared;
+        static UAirship current;
 
         UAirship(AirshipConfigOptions options)
         {
@@ -24,16 +24,16 @@ namespace JavaSdks.ElnoNix
         public static UAirship shared()
         {
             lock (sync)
-                return shared;
+                return current;
         }
 
         public static void takeOff(object application, object options, object readyCallback)
         {
             UAirship airship;
             lock (sync) {
-                if (shared != null)
+                if (current != null)
                     return;     // the SDK takes off once per process
-                shared = airship = new UAirship(options as AirshipConfigOptions ?? new AirshipConfigOptions(null, false));
+                current = airship = new UAirship(options as AirshipConfigOptions ?? new AirshipConfigOptions(null, false));
             }
             JavaRuntime.Post(() => {
                 if (readyCallback != null)
@@ -50,7 +50,7 @@ namespace JavaSdks.ElnoNix
         public static void Land()
         {
             lock (sync)
-                shared = null;
+                current = null;
         }
     }
 }

@@ -9,8 +9,6 @@ using System.Text;
 using Java.Interop;
 using Com.Bradenex.Androidapi.Models;
 using Com.Bradenex.Androidapi.Services;
-using Com.Bradenex.Androidapi.Services.Tokenization;
-using Com.Bradenex.Androidapi.Services.AnalyticsService;
 using Com.Bradenex.Androidapi;
 
 namespace Com.Bradenex.Androidapi.Views.Components {
