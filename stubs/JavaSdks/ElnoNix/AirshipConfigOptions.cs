@@ -29,7 +29,7 @@ namespace JavaSdks.ElnoNix
 
             public Builder applyDefaultProperties(object context)
             {
-                foreach (var dir in new[] { AppContext.BaseDirectory, Path.Combine(AppContext.BaseDirectory, "Assets"), Directory.GetCurrentDirectory() }) {
+                foreach (var dir in new[] { AppContext.BaseDirectory, Path.Combine(AppContext.BaseDirectory, "Assets"), Directory.GetCurrentDirectory(), Path.Combine(Directory.GetCurrentDirectory(), "Assets") }) {
                     var path = Path.Combine(dir, PropertiesFile);
                     if (File.Exists(path)) {
                         Apply(File.ReadAllLines(path));
