@@ -12,8 +12,8 @@
 //   - deriving from JavaBean adds Java-bean getters/setters (getX/isX/setX kept in a property
 //     bag) and toString/equals/hashCode/name/ordinal; a class with no stand-in at all (a model
 //     class, a Java enum) is run as a JavaBean, so only classes with behaviour need writing.
-//   Java values as the Java side sees them: primitives as C# primitives (byte = sbyte), String
-//   = string, arrays = C# arrays, java.util.List/Collection = IList (List<object>), Map =
+//   Java values as the Java side sees them: primitives as C# primitives (a byte = sbyte), String
+//   = string, arrays = C# arrays (byte[] for [B), java.util.List/Collection = IList (List<object>), Map =
 //   IDictionary, any other object = its Java-side C# object; an object the app made (a callback
 //   implementing a binding interface) = the managed object itself.
 //   Calling back into the app (or any Java object):
@@ -21,8 +21,10 @@
 //   calls the managed method whose [Register(name, signature)] matches (arguments turned into
 //   managed peers); on a Java-side object it calls the C# method of that name.
 //   JavaRuntime.StaticField(jniClass, name) is the one object a static field (an enum
-//   constant) holds, the same one the binding reads. JavaRuntime.Post runs a callback later on
-//   the one "Java" callback thread (as Bluetooth callbacks arrive); JavaRuntime.Drain waits for it.
+//   constant) holds, the same one the binding reads. JavaRuntime.NewPeerHandle(jniClass) is the
+//   handle Android would hand a managed object it creates (MainApplication(IntPtr, ...)).
+//   JavaRuntime.Post runs a callback later on the one "Java" callback thread (as Bluetooth
+//   callbacks arrive); JavaRuntime.Drain waits until all posted callbacks have run.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -115,8 +117,15 @@ namespace Java.Interop
                 return null;
             if (javaObject is JavaBean bean && bean.JniClassName != null)
                 return bean.JniClassName;
-            if (javaObject is string)
-                return "java/lang/String";
+            switch (javaObject) {
+            case string _: return "java/lang/String";
+            case int _: return "java/lang/Integer";
+            case long _: return "java/lang/Long";
+            case short _: return "java/lang/Short";
+            case float _: return "java/lang/Float";
+            case double _: return "java/lang/Double";
+            case bool _: return "java/lang/Boolean";
+            }
             lock (sync) {
                 Scan();
                 for (var t = javaObject.GetType(); t != null; t = t.BaseType) {
@@ -331,6 +340,10 @@ namespace Java.Interop
 
         // ---- creating Java objects ----
 
+        /// <summary>A new Java object of that class whose managed peer (made with this handle, as
+        /// Android makes MainApplication(IntPtr, JniHandleOwnership)) is its own Java side.</summary>
+        public static IntPtr NewPeerHandle(string jniClassName = "java/lang/Object") => StartCreate(jniClassName);
+
         internal static IntPtr StartCreate(string jniClassName)
         {
             lock (sync)
@@ -363,7 +376,7 @@ namespace Java.Interop
             } else {
                 var ctor = Pick(type.GetConstructors(), sig, args.Length)
                     ?? throw new MissingMethodException($"{e.ClassName}.<init>{sig}");
-                obj = ctor.Invoke(Convert(ctor.GetParameters(), args));
+                obj = Run(() => ctor.Invoke(Convert(ctor.GetParameters(), args)));
             }
             lock (sync) {
                 e.Java = obj;
@@ -395,7 +408,7 @@ namespace Java.Interop
             if (type != null) {
                 var m = Pick(type.GetMethods(BindingFlags.Public | BindingFlags.Static).Where(x => x.Name == name), sig, args.Length);
                 if (m != null)
-                    return ToJava(m.Invoke(null, Convert(m.GetParameters(), args)));
+                    return ToJava(Run(() => m.Invoke(null, Convert(m.GetParameters(), args))));
             }
             if (name == "values")
                 return JavaBean.EnumValues(jniClassName);
@@ -412,19 +425,13 @@ namespace Java.Interop
                 throw new NullReferenceException("Java call " + encodedMember + " on null");
             SplitMember(encodedMember, out var name, out var sig);
             args ??= Array.Empty<object>();
-            if (receiver is IJavaPeerable peer && !(receiver is JavaBean)) {
-                var mm = ManagedMethod(peer.GetType(), name, sig);
-                if (mm != null) {
-                    var ps = mm.GetParameters();
-                    var margs = new object[ps.Length];
-                    for (int i = 0; i < ps.Length; i++)
-                        margs[i] = ToManaged(args[i], ps[i].ParameterType);
-                    return ToJava(mm.Invoke(peer, margs));
-                }
-            }
+            if (receiver is IJavaPeerable peer && ManagedMethod(peer.GetType(), name, sig) is MethodInfo mm)
+                return Call(peer, mm, args);
+            if (!(receiver is IJavaPeerable) && ManagedOverride(receiver, name, sig) is var (owner, om))
+                return Call(owner, om, args);
             var m = Pick(receiver.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(x => x.Name == name), sig, args.Length);
             if (m != null)
-                return ToJava(m.Invoke(receiver, Convert(m.GetParameters(), args)));
+                return ToJava(Run(() => m.Invoke(receiver, Convert(m.GetParameters(), args))));
             if (receiver is JavaBean bean && bean.TryInvoke(name, args, out var r))
                 return r;
             switch (name) {
@@ -433,6 +440,51 @@ namespace Java.Interop
             case "equals": return Equals(receiver, args[0]);
             }
             throw new MissingMethodException($"{ClassOf(receiver)}.{encodedMember}");
+        }
+
+        /// <summary>A reflected call whose exception comes out as itself (as a Java exception
+        /// crosses JNI), not wrapped.</summary>
+        static object Run(Func<object> call)
+        {
+            try {
+                return call();
+            } catch (TargetInvocationException e) when (e.InnerException != null) {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+
+        static object Call(object peer, MethodInfo method, object[] args)
+        {
+            var ps = method.GetParameters();
+            var margs = new object[ps.Length];
+            for (int i = 0; i < ps.Length; i++)
+                margs[i] = ToManaged(args[i], ps[i].ParameterType);
+            return ToJava(Run(() => method.Invoke(peer, margs)));
+        }
+
+        /// <summary>A managed subclass (the app's) of a Java class overriding the Java method:
+        /// the Java object's calls of it run the override.</summary>
+        static (IJavaPeerable, MethodInfo)? ManagedOverride(object javaObject, string name, string sig)
+        {
+            IJavaPeerable peer = null;
+            lock (sync) {
+                if (!javaHandles.TryGetValue(javaObject, out var h) || !handles.TryGetValue(h, out var e) || e.Peer == null || !e.Peer.TryGetTarget(out peer))
+                    return null;
+            }
+            var bound = ManagedMethod(peer.GetType(), name, sig);
+            if (bound == null || bound.DeclaringType.IsInterface)
+                return null;
+            var baseDef = bound.GetBaseDefinition();
+            for (var t = peer.GetType(); t != null && t != bound.DeclaringType; t = t.BaseType) {
+                var reg = t.GetCustomAttribute<RegisterAttribute>(false);
+                if (reg != null && reg.DoNotGenerateAcw)
+                    break;      // a binding class: its method calls Java, not managed code
+                foreach (var m in t.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                    if (m.GetBaseDefinition() == baseDef)
+                        return (peer, bound);
+            }
+            return null;
         }
 
         static readonly Dictionary<(Type, string), MethodInfo> managedMethods = new Dictionary<(Type, string), MethodInfo>();
