@@ -186,11 +186,6 @@ namespace AndroidX.AppCompat.App
         }
         public override string Title { get => base.Title; set { base.Title = value; if (SupportActionBar != null) SupportActionBar.Title = value; } }
     }
-
-    public class AlertDialog : Android.App.AlertDialog
-    {
-        protected AlertDialog(Context context) : base(context) { }
-    }
 }
 
 namespace AndroidX.AppCompat.Widget

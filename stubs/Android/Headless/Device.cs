@@ -9,10 +9,12 @@
 //   Device.Toasts, Device.Hud (AndHUD text or null), ActivityStack.ExternalIntents (browser, home...)
 //   Device.VisibleRoot               the view tree the user sees (top dialog's, else the activity's)
 //   Device.VisibleViews()            every shown view of it, depth first, with its depth
-//   Device.Find("idName")            a shown view by its Resource.Id name (dialog first, then activity)
+//   Device.Find("idName")            a view by its Resource.Id name: in the top dialog while one is open, else the activity
+//   Device.Screen()                  a text dump: activity, toolbar, HUD, every shown view, dialogs with theirs, toasts
 //   Device.Describe(view)            one line: id, type, text/state
 //   Device.Tap(view) / Tap("id")     a click (toggles check boxes; taps a drawer menu item by id too)
-//   Device.Type("id", text)          replace an EditText's text (raises the text events), or set a DatePicker (yyyy-MM-dd)
+//   Device.Type("id", text)          replace an EditText's text (raises the text events); a DatePicker takes
+//                                    yyyy-MM-dd, a TimePicker HH:mm; id "-" is the top dialog's first such field
 //   Device.Check("id")               toggle a CompoundButton
 //   Device.Select("id", n)           choose item n of a Spinner
 //   Device.TapItem("listId", n)      tap row n of a RecyclerView (its item view) or ListView (ItemClick)
@@ -81,11 +83,14 @@ namespace Android.Headless
         public static void Pump(int millis) => MainLoop.Pump(millis);
         public static void RunUntilIdle() => MainLoop.RunUntilIdle(IdleMillis);
 
-        /// <summary>The tree the user sees: the top dialog's window, else the top activity's.</summary>
+        /// <summary>The tree the user acts on: the top dialog's window, else the top activity's.</summary>
         public static View VisibleRoot => TopDialog?.Window.DecorView ?? CurrentActivity?.Window.DecorView;
 
         /// <summary>Every shown view under the visible root (Gone/Invisible subtrees skipped), depth first.</summary>
-        public static IList<(View View, int Depth)> VisibleViews()
+        public static IList<(View View, int Depth)> VisibleViews() => VisibleViews(VisibleRoot);
+
+        /// <summary>Every shown view under <paramref name="root"/>, depth first, with its depth.</summary>
+        public static IList<(View View, int Depth)> VisibleViews(View root)
         {
             var list = new List<(View, int)>();
             void Walk(View v, int depth)
@@ -94,22 +99,39 @@ namespace Android.Headless
                 list.Add((v, depth));
                 if (v is ViewGroup g) foreach (var c in g.Children) Walk(c, depth + 1);
             }
-            var root = VisibleRoot;
             if (root != null) Walk(root, 0);
             return list;
         }
 
-        /// <summary>A shown view by its Resource.Id name: in the top dialog first, then in the activity. Null if none.</summary>
+        /// <summary>
+        /// A view by its Resource.Id name where the user can reach it: in the top dialog while one is
+        /// open (dialogs are modal), else in the current activity. Null if none.
+        /// </summary>
         public static View Find(string idName)
         {
             var id = ResourceTable.IdOf("Id", idName);
             if (id == 0) return null;
-            var d = TopDialog?.Window.DecorView.FindViewById(id);
-            if (d != null) return d;
+            var d = TopDialog;
+            if (d != null) return d.Window.DecorView.FindViewById(id);
             return CurrentActivity?.Window.DecorView.FindViewById(id);
         }
 
-        static View Require(string idName) => Find(idName) ?? throw new ArgumentException("No view with id '" + idName + "' on the screen");
+        /// <summary>"-" (or null) names the first text, date or time field of the top dialog (those have no id).</summary>
+        static View Require(string idName)
+        {
+            if (string.IsNullOrEmpty(idName) || idName == "-")
+            {
+                var root = TopDialog?.Window.DecorView ?? throw new ArgumentException("No dialog is open");
+                return Walk(root).FirstOrDefault(v => v is EditText || v is DatePicker || v is TimePicker) ?? throw new ArgumentException("The dialog has no text, date or time field");
+            }
+            return Find(idName) ?? throw new ArgumentException("No view with id '" + idName + "' on the screen");
+        }
+
+        static IEnumerable<View> Walk(View v)
+        {
+            yield return v;
+            if (v is ViewGroup g) foreach (var c in g.Children) foreach (var x in Walk(c)) yield return x;
+        }
 
         /// <summary>The text a view shows (its own, or its first TextView's).</summary>
         public static string TextOf(View v)
@@ -135,6 +157,7 @@ namespace Android.Headless
                 case AndroidX.RecyclerView.Widget.RecyclerView rv: sb.Append(" items=").Append(rv.GetAdapter()?.ItemCount ?? 0); break;
                 case ListView lv: sb.Append(" items=").Append(lv.Count); break;
                 case DatePicker dp: sb.Append(' ').Append(dp.DateTime.ToString("yyyy-MM-dd")); break;
+                case TimePicker tp: sb.Append(' ').Append(tp.Hour.ToString("00")).Append(':').Append(tp.Minute.ToString("00")); break;
                 case AndroidX.DrawerLayout.Widget.DrawerLayout dl: sb.Append(dl.IsOpen ? " open" : " closed"); break;
                 case Google.Android.Material.Navigation.NavigationView nv:
                     var menu = (Menu)nv.Menu;
@@ -174,6 +197,10 @@ namespace Android.Headless
             switch (view)
             {
                 case DatePicker dp: dp.DateTime = DateTime.ParseExact(text, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture); break;
+                case TimePicker tp:
+                    var t = TimeSpan.ParseExact(text, new[] { @"hh\:mm", @"h\:mm" }, System.Globalization.CultureInfo.InvariantCulture);
+                    tp.Hour = t.Hours; tp.Minute = t.Minutes;
+                    break;
                 case TextView tv: tv.RequestFocus(); tv.Text = text; break;
                 default: throw new InvalidOperationException(Describe(view) + " takes no text");
             }
@@ -257,6 +284,15 @@ namespace Android.Headless
             RunUntilIdle();
         }
 
+        static void AppendTree(StringBuilder sb, View root, int indent)
+        {
+            foreach (var (v, depth) in VisibleViews(root))
+            {
+                if (v is ViewGroup g && g.IsDecor) continue;
+                sb.Append(new string(' ', (depth + indent - 1) * 2)).AppendLine(Describe(v));
+            }
+        }
+
         /// <summary>Back on a dialog: cancels it when cancelable. True if a dialog took the key.</summary>
         internal static bool DismissTopDialogForBack()
         {
@@ -275,12 +311,11 @@ namespace Android.Headless
             if (a is AndroidX.AppCompat.App.AppCompatActivity ac && ac.SupportActionBar != null && ac.SupportActionBar.IsShowing && ac.SupportActionBar.DisplayShowTitleEnabled && ac.SupportActionBar.Title != null)
                 sb.AppendLine("toolbar: \"" + ac.SupportActionBar.Title + "\"");
             if (Hud != null) sb.AppendLine("hud: \"" + Hud + "\"");
+            if (a != null) AppendTree(sb, a.Window.DecorView, 1);
             foreach (var d in OpenDialogs)
-                sb.AppendLine("dialog: " + (d.Title != null ? "\"" + d.Title + "\" " : "") + (d.Message != null ? "\"" + d.Message + "\" " : "") + "[" + string.Join("] [", d.Buttons) + "]");
-            foreach (var (v, depth) in VisibleViews())
             {
-                if (v is ViewGroup g && g.IsDecor) continue;
-                sb.Append(new string(' ', depth * 2)).AppendLine(Describe(v));
+                sb.AppendLine("dialog: " + (d.Title != null ? "\"" + d.Title + "\" " : "") + (d.Message != null ? "\"" + d.Message + "\" " : "") + (d.Buttons.Count > 0 ? "[" + string.Join("] [", d.Buttons) + "]" : ""));
+                AppendTree(sb, d.Window.DecorView, 1);
             }
             lock (Toasts) foreach (var t in Toasts) sb.AppendLine("toast: \"" + t + "\"");
             return sb.ToString();
