@@ -110,7 +110,7 @@ namespace Android.App
         public virtual bool OnCreateOptionsMenu(IMenu menu) => false;
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults) { }
 
-        public virtual void SetContentView(int layoutResID) => Window.SetContentView(LayoutInflater.Inflate(layoutResID, null, false));
+        public virtual void SetContentView(int layoutResID) => Window.SetContentView(layoutResID, LayoutInflater);
         public virtual void SetContentView(View view) => Window.SetContentView(view);
 
         public View FindViewById(int id) => Window.DecorView.FindViewById(id);

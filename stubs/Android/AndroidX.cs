@@ -252,6 +252,7 @@ namespace AndroidX.ConstraintLayout.Widget
         public ConstraintLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public ConstraintLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) => new LayoutParams(attrs);
+        protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 
         public new class LayoutParams : ViewGroup.MarginLayoutParams
         {

@@ -39,6 +39,12 @@ namespace Android.Views
             _decor.RemoveAllViews();
             if (view != null) _decor.AddView(view);
         }
+        /// <summary>Inflates the layout into the window's content frame (a &lt;merge&gt; root is allowed).</summary>
+        internal void SetContentView(int layoutResID, LayoutInflater inflater)
+        {
+            _decor.RemoveAllViews();
+            inflater.Inflate(layoutResID, _decor, true);
+        }
         internal void Attach() => _decor.DispatchAttachedToWindow();
         internal void Detach() => _decor.DispatchDetachedFromWindow();
     }
@@ -75,7 +81,7 @@ namespace Android.App
         public void SetCancelable(bool flag) => Cancelable = flag;
         public void SetCanceledOnTouchOutside(bool cancel) { }
         public void SetContentView(View view) => Window.SetContentView(view);
-        public void SetContentView(int layoutResID) => Window.SetContentView(LayoutInflater.From(Context).Inflate(layoutResID, null, false));
+        public void SetContentView(int layoutResID) => Window.SetContentView(layoutResID, LayoutInflater.From(Context));
         public View FindViewById(int id) => Window.DecorView.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => Window.DecorView.FindViewById(id) as T;
 

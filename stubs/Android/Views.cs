@@ -436,7 +436,7 @@ namespace Android.Views
         public virtual void AddView(View child, int index, LayoutParams @params)
         {
             if (child.Parent != null) throw new InvalidOperationException("The specified child already has a parent. You must call removeView() on the child's parent first.");
-            if (@params != null) child.LayoutParameters = @params;
+            child.LayoutParameters = @params ?? GenerateDefaultLayoutParams();
             if (index < 0 || index > _children.Count) _children.Add(child); else _children.Insert(index, child);
             child.Parent = this;
             if (IsAttachedToWindow) child.DispatchAttachedToWindow();
@@ -484,6 +484,8 @@ namespace Android.Views
             foreach (var c in _children.ToList()) c.DispatchDetachedFromWindow();
             base.DispatchDetachedFromWindow();
         }
+
+        protected virtual LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
 
         /// <summary>Android calls this for every child it inflates into this group.</summary>
         public virtual LayoutParams GenerateLayoutParams(Android.Util.IAttributeSet attrs) => new LayoutParams(attrs);
