@@ -10,6 +10,7 @@ using Android.Views;
 
 namespace Android.Content
 {
+    [Register("android/content/Context", DoNotGenerateAcw = true)]
     public class Context : Java.Lang.Object
     {
         public const string ConnectivityService = "connectivity";

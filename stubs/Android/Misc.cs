@@ -230,6 +230,7 @@ namespace Android.Locations
 
 namespace Android.Bluetooth
 {
+    [Register("android/bluetooth/BluetoothGattCharacteristic", DoNotGenerateAcw = true)]
     public class BluetoothGattCharacteristic : Java.Lang.Object
     {
         public BluetoothGattCharacteristic() { }
@@ -239,6 +240,7 @@ namespace Android.Bluetooth
 
 namespace Android.Bluetooth.LE
 {
+    [Register("android/bluetooth/le/ScanResult", DoNotGenerateAcw = true)]
     public class ScanResult : Java.Lang.Object
     {
         public ScanResult() { }

@@ -1,7 +1,8 @@
 // Stand-in for Android: the Java.Lang / Java.Util / Android.Runtime types that the app itself
 // (008/009) and the Android stand-in use, beyond the JNI core in Interop/: ICharSequence and
 // String, IRunnable/Runnable, Class, Integer, Calendar/Date/TimeZone, and AndroidEnvironment's
-// unhandled-exception hook and ResourceIdManager. Plain managed versions.
+// unhandled-exception hook. Plain managed versions; the JNI-facing ones keep the [Register] name
+// and (IntPtr, JniHandleOwnership) constructor the bindings' runtime (Interop/) looks for.
 using System;
 using System.Collections.Concurrent;
 using System.Globalization;
@@ -34,10 +35,12 @@ namespace Java.Lang
     }
 
     /// <summary>A class object; Name is the managed type's assembly-qualified name, which Fragment.Instantiate resolves back.</summary>
+    [Register("java/lang/Class", DoNotGenerateAcw = true)]
     public sealed class Class : Object
     {
         static readonly ConcurrentDictionary<Type, Class> _classes = new ConcurrentDictionary<Type, Class>();
         Class(Type type) { Type = type; }
+        internal Class(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public Type Type { get; }
         public string Name => Type.AssemblyQualifiedName;
         public string SimpleName => Type.Name;
@@ -52,9 +55,11 @@ namespace Java.Lang
             value is Integer i ? i.Value : throw new InvalidCastException("Unable to convert instance of type '" + value?.GetType().FullName + "' to type 'int'");
     }
 
+    [Register("java/lang/Integer", DoNotGenerateAcw = true)]
     public sealed class Integer : Object
     {
-        public Integer(int value) { Value = value; }
+        public Integer(int value) { Value = value; Java.Interop.JavaRuntime.Bind(this, value); }
+        internal Integer(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { Value = Convert.ToInt32(Java.Interop.JavaRuntime.Resolve(Handle)); }
         public int Value { get; }
         public int IntValue() => Value;
         public static explicit operator int(Integer i) => i.Value;
@@ -73,8 +78,10 @@ namespace Java.Util
     }
 
     /// <summary>A point in time: milliseconds since 1970-01-01 UTC.</summary>
+    [Register("java/util/Date", DoNotGenerateAcw = true)]
     public class Date : Java.Lang.Object
     {
+        protected Date(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
         public Date() { Time = (long)(DateTime.UtcNow - Epoch).TotalMilliseconds; }
         public Date(long date) { Time = date; }
@@ -185,12 +192,6 @@ namespace Android.Runtime
     {
         public static event EventHandler<RaiseThrowableEventArgs> UnhandledExceptionRaiser;
         internal static void Raise(RaiseThrowableEventArgs args) => UnhandledExceptionRaiser?.Invoke(null, args);
-    }
-
-    /// <summary>Resource ids are fixed at build time here, so there is nothing to update.</summary>
-    public static class ResourceIdManager
-    {
-        public static void UpdateIdValues() { }
     }
 }
 
