@@ -1,8 +1,12 @@
 // Stand-in for Android: the phone itself, as seen and worked by a headless host (stubs/AndroidHost).
 //
 // Host-facing API (all on the main thread, i.e. the thread that called Device.Start):
+//   Device.CreateApplication()       the app's [Application] class made as Android makes it (IntPtr.Zero, DoNotTransfer)
+//   Device.FindLauncherActivity()    the [Activity(MainLauncher = true)] class
 //   Device.Start(app, launcherType)  make the calling thread the main thread, run app.OnCreate(),
 //                                    launch the launcher activity, pump until idle
+//   Device.Reset()                   forget activities, dialogs, toasts (a fresh "process", for tests)
+//   ResourceTable.Directory          where Resources/ is read from (default AppContext.BaseDirectory/Resources)
 //   Device.Pump(ms) / Device.RunUntilIdle()   run the main loop (posted work, awaits coming back)
 //   Device.CurrentActivity           the top activity;  ActivityStack.Activities: the back stack
 //   Device.OpenDialogs / Device.TopDialog     dialogs shown now (title, message, buttons, view)
@@ -64,6 +68,36 @@ namespace Android.Headless
             app.OnCreate();
             if (launcherActivity != null) app.StartActivity(new Android.Content.Intent(app, launcherActivity) { Flags = Android.Content.ActivityFlags.NewTask });
             RunUntilIdle();
+        }
+
+        /// <summary>Creates the [Application] class of the loaded assemblies through its (IntPtr, JniHandleOwnership) constructor (or a parameterless one).</summary>
+        public static Application CreateApplication()
+        {
+            foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (asm.IsDynamic) continue;
+                Type[] types;
+                try { types = asm.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                foreach (var t in types)
+                {
+                    if (!typeof(Application).IsAssignableFrom(t) || Attribute.GetCustomAttribute(t, typeof(ApplicationAttribute)) == null) continue;
+                    var ctor = t.GetConstructor(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(IntPtr), typeof(Android.Runtime.JniHandleOwnership) }, null);
+                    return ctor != null
+                        ? (Application)ctor.Invoke(new object[] { IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer })
+                        : (Application)Activator.CreateInstance(t, true);
+                }
+            }
+            throw new InvalidOperationException("No [Application] class is loaded");
+        }
+
+        /// <summary>Forgets every activity, dialog, toast and the HUD, as a new process would start.</summary>
+        public static void Reset()
+        {
+            ActivityStack.Reset();
+            lock (_dialogs) _dialogs.Clear();
+            lock (Toasts) Toasts.Clear();
+            Hud = null;
+            MainLoop.RemoveCallbacks(null);
         }
 
         /// <summary>The [Activity(MainLauncher = true)] class among the loaded assemblies, or null.</summary>
