@@ -118,6 +118,32 @@ namespace Android.Views
 
         internal static Type ResolveType(string name)
         {
+            try { return Find(name); }
+            catch (InflateException)
+            {
+                // The class may be in an assembly the app references but has not loaded yet.
+                LoadReferencedAssemblies();
+                return Find(name);
+            }
+        }
+
+        internal static void LoadReferencedAssemblies()
+        {
+            var loaded = new HashSet<string>(AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetName().Name));
+            foreach (var asm in AppDomain.CurrentDomain.GetAssemblies().ToList())
+            {
+                if (asm.IsDynamic) continue;
+                foreach (var r in asm.GetReferencedAssemblies())
+                {
+                    if (!loaded.Add(r.Name)) continue;
+                    try { Assembly.Load(r); } catch { }
+                }
+            }
+        }
+
+        static Type Find(string name)
+        {
+            if (_types.TryGetValue(name, out var cached)) return cached;
             return _types.GetOrAdd(name, n =>
             {
                 var candidates = new List<string>();

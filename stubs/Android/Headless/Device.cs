@@ -73,6 +73,7 @@ namespace Android.Headless
         /// <summary>Creates the [Application] class of the loaded assemblies through its (IntPtr, JniHandleOwnership) constructor (or a parameterless one).</summary>
         public static Application CreateApplication()
         {
+            LayoutInflater.LoadReferencedAssemblies();
             foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
             {
                 if (asm.IsDynamic) continue;
@@ -103,6 +104,7 @@ namespace Android.Headless
         /// <summary>The [Activity(MainLauncher = true)] class among the loaded assemblies, or null.</summary>
         public static Type FindLauncherActivity()
         {
+            LayoutInflater.LoadReferencedAssemblies();
             foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
             {
                 if (asm.IsDynamic) continue;
