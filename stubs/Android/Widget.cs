@@ -340,6 +340,11 @@ namespace Android.Widget
         public LinearLayout(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
         protected LinearLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public Orientation Orientation { get; set; }
+        internal override void ApplyAttributes(IAttributeSet attrs)
+        {
+            base.ApplyAttributes(attrs);
+            if (attrs.GetAttributeValue(null, "orientation") == "vertical") Orientation = Orientation.Vertical;
+        }
         public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) => new LayoutParams(new ViewGroup.LayoutParams(attrs))
         {
             Weight = float.TryParse(attrs?.GetAttributeValue(null, "layout_weight"), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var w) ? w : 0f,

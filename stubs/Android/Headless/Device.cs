@@ -21,6 +21,7 @@
 //                                    yyyy-MM-dd, a TimePicker HH:mm; id "-" is the top dialog's first such field
 //   Device.Check("id")               toggle a CompoundButton
 //   Device.Select("id", n)           choose item n of a Spinner
+//                                    (Type/Check/Select on a layout act on the field inside it: form-field views)
 //   Device.TapItem("listId", n)      tap row n of a RecyclerView (its item view) or ListView (ItemClick)
 //   Device.EditorAction("id")        the keyboard's Done key in a text field
 //   Device.AnswerDialog("OK")        press a button of the top dialog
@@ -163,6 +164,9 @@ namespace Android.Headless
             return Find(idName) ?? throw new ArgumentException("No view with id '" + idName + "' on the screen");
         }
 
+        /// <summary>The view itself when it is a T, else the first T inside it (a form-field wrapper's field).</summary>
+        static T Inner<T>(View v) where T : View => v as T ?? Walk(v).OfType<T>().FirstOrDefault();
+
         static IEnumerable<View> Walk(View v)
         {
             yield return v;
@@ -187,7 +191,11 @@ namespace Android.Headless
                 case CompoundButton cb: sb.Append(" \"").Append(cb.Text).Append("\" ").Append(cb.Checked ? "[x]" : "[ ]"); break;
                 case EditText et: sb.Append(" \"").Append(et.Text).Append('"'); if (!string.IsNullOrEmpty(et.Hint)) sb.Append(" hint=\"").Append(et.Hint).Append('"'); break;
                 case TextView tv: if (!string.IsNullOrEmpty(tv.Text)) sb.Append(" \"").Append(tv.Text).Append('"'); break;
-                case Spinner sp: sb.Append(" selected=").Append(sp.SelectedItemPosition).Append(" \"").Append(TextOf(sp.SelectedView)).Append("\" of ").Append(sp.Count); break;
+                case Spinner sp:
+                    sb.Append(" selected=").Append(sp.SelectedItemPosition).Append(" \"").Append(TextOf(sp.SelectedView)).Append("\" of ").Append(sp.Count);
+                    var items = sp.ItemTexts();
+                    sb.Append(" [").Append(string.Join(" | ", items.Take(12))).Append(items.Count > 12 ? " | ..." : "").Append(']');
+                    break;
                 case ProgressBar pb: sb.Append(" progress=").Append(pb.Progress).Append('/').Append(pb.Max); break;
                 case ImageView iv: sb.Append(iv.HasImage ? " image=" + iv.ImageDescription : " no-image"); break;
                 case AndroidX.RecyclerView.Widget.RecyclerView rv: sb.Append(" items=").Append(rv.GetAdapter()?.ItemCount ?? 0); break;
@@ -229,6 +237,9 @@ namespace Android.Headless
         public static void Type(string idName, string text) => Type(Require(idName), text);
         public static void Type(View view, string text)
         {
+            // A form-field wrapper (a layout holding the field) takes the text into its field.
+            if (!(view is TextView) && !(view is DatePicker) && !(view is TimePicker))
+                view = Walk(view).FirstOrDefault(v => v is EditText || v is DatePicker || v is TimePicker) ?? view;
             if (!view.Enabled) throw new InvalidOperationException(Describe(view) + " is disabled");
             switch (view)
             {
@@ -252,13 +263,13 @@ namespace Android.Headless
 
         public static void Check(string idName)
         {
-            var v = Require(idName) as CompoundButton ?? throw new InvalidOperationException(idName + " is not a check box, switch or radio button");
+            var v = Inner<CompoundButton>(Require(idName)) ?? throw new InvalidOperationException(idName + " is not a check box, switch or radio button");
             Tap(v);
         }
 
         public static void Select(string idName, int position)
         {
-            var sp = Require(idName) as Spinner ?? throw new InvalidOperationException(idName + " is not a spinner");
+            var sp = Inner<Spinner>(Require(idName)) ?? throw new InvalidOperationException(idName + " is not a spinner");
             if (!sp.Enabled) throw new InvalidOperationException(idName + " is disabled");
             if (position < 0 || position >= sp.Count) throw new ArgumentOutOfRangeException(nameof(position), $"{idName} has {sp.Count} items");
             sp.SetSelection(position);
