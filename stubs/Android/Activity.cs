@@ -1,7 +1,8 @@
 // Stand-in for Android: Android.App — Application, Activity and the activity stack that Android's
 // activity manager keeps. StartActivity posts the launch to the main loop (as Android does): the
 // current activity pauses, the new one runs OnCreate/OnStart/OnResume, and the one below stops.
-// Finish and back pop the top activity (OnPause/OnStop/OnDestroy). ClearTop/NewTask|ClearTask clear.
+// Finish and back pop the top activity (OnPause/OnStop/OnDestroy). ClearTop clears down to the
+// activity's earlier instance; NewTask with ClearTop or ClearTask clears the whole stack.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -208,7 +209,9 @@ namespace Android.App
             var type = intent.ComponentType;
             var flags = intent.Flags;
             var toFinish = new List<Activity>();
-            if ((flags & ActivityFlags.ClearTask) != 0 && (flags & ActivityFlags.NewTask) != 0)
+            // NewTask with ClearTask or ClearTop starts the task afresh: every activity below goes
+            // (the app's root screens, e.g. sign-in and the dashboard, are launched this way).
+            if ((flags & ActivityFlags.NewTask) != 0 && (flags & (ActivityFlags.ClearTask | ActivityFlags.ClearTop)) != 0)
                 toFinish.AddRange(_stack);
             else if ((flags & ActivityFlags.ClearTop) != 0)
             {
