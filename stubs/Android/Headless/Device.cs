@@ -1,20 +1,27 @@
 // Stand-in for Android: the phone itself, as seen and worked by a headless host (stubs/AndroidHost).
 //
 // Host-facing API (all on the main thread, i.e. the thread that called Device.Start):
+//   Device.CreateApplication()       the app's [Application] class made as Android makes it (IntPtr.Zero, DoNotTransfer)
+//   Device.FindLauncherActivity()    the [Activity(MainLauncher = true)] class
 //   Device.Start(app, launcherType)  make the calling thread the main thread, run app.OnCreate(),
 //                                    launch the launcher activity, pump until idle
+//   Device.Reset()                   forget activities, dialogs, toasts (a fresh "process", for tests)
+//   ResourceTable.Directory          where Resources/ is read from (default AppContext.BaseDirectory/Resources)
 //   Device.Pump(ms) / Device.RunUntilIdle()   run the main loop (posted work, awaits coming back)
 //   Device.CurrentActivity           the top activity;  ActivityStack.Activities: the back stack
 //   Device.OpenDialogs / Device.TopDialog     dialogs shown now (title, message, buttons, view)
 //   Device.Toasts, Device.Hud (AndHUD text or null), ActivityStack.ExternalIntents (browser, home...)
 //   Device.VisibleRoot               the view tree the user sees (top dialog's, else the activity's)
 //   Device.VisibleViews()            every shown view of it, depth first, with its depth
-//   Device.Find("idName")            a shown view by its Resource.Id name (dialog first, then activity)
+//   Device.Find("idName")            a view by its Resource.Id name: in the top dialog while one is open, else the activity
+//   Device.Screen()                  a text dump: activity, toolbar, HUD, every shown view, dialogs with theirs, toasts
 //   Device.Describe(view)            one line: id, type, text/state
 //   Device.Tap(view) / Tap("id")     a click (toggles check boxes; taps a drawer menu item by id too)
-//   Device.Type("id", text)          replace an EditText's text (raises the text events), or set a DatePicker (yyyy-MM-dd)
+//   Device.Type("id", text)          replace an EditText's text (raises the text events); a DatePicker takes
+//                                    yyyy-MM-dd, a TimePicker HH:mm; id "-" is the top dialog's first such field
 //   Device.Check("id")               toggle a CompoundButton
 //   Device.Select("id", n)           choose item n of a Spinner
+//                                    (Type/Check/Select on a layout act on the field inside it: form-field views)
 //   Device.TapItem("listId", n)      tap row n of a RecyclerView (its item view) or ListView (ItemClick)
 //   Device.EditorAction("id")        the keyboard's Done key in a text field
 //   Device.AnswerDialog("OK")        press a button of the top dialog
@@ -64,9 +71,41 @@ namespace Android.Headless
             RunUntilIdle();
         }
 
+        /// <summary>Creates the [Application] class of the loaded assemblies through its (IntPtr, JniHandleOwnership) constructor (or a parameterless one).</summary>
+        public static Application CreateApplication()
+        {
+            LayoutInflater.LoadReferencedAssemblies();
+            foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (asm.IsDynamic) continue;
+                Type[] types;
+                try { types = asm.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                foreach (var t in types)
+                {
+                    if (!typeof(Application).IsAssignableFrom(t) || Attribute.GetCustomAttribute(t, typeof(ApplicationAttribute)) == null) continue;
+                    var ctor = t.GetConstructor(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(IntPtr), typeof(Android.Runtime.JniHandleOwnership) }, null);
+                    return ctor != null
+                        ? (Application)ctor.Invoke(new object[] { IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer })
+                        : (Application)Activator.CreateInstance(t, true);
+                }
+            }
+            throw new InvalidOperationException("No [Application] class is loaded");
+        }
+
+        /// <summary>Forgets every activity, dialog, toast and the HUD, as a new process would start.</summary>
+        public static void Reset()
+        {
+            ActivityStack.Reset();
+            lock (_dialogs) _dialogs.Clear();
+            lock (Toasts) Toasts.Clear();
+            Hud = null;
+            MainLoop.RemoveCallbacks(null);
+        }
+
         /// <summary>The [Activity(MainLauncher = true)] class among the loaded assemblies, or null.</summary>
         public static Type FindLauncherActivity()
         {
+            LayoutInflater.LoadReferencedAssemblies();
             foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
             {
                 if (asm.IsDynamic) continue;
@@ -81,11 +120,14 @@ namespace Android.Headless
         public static void Pump(int millis) => MainLoop.Pump(millis);
         public static void RunUntilIdle() => MainLoop.RunUntilIdle(IdleMillis);
 
-        /// <summary>The tree the user sees: the top dialog's window, else the top activity's.</summary>
+        /// <summary>The tree the user acts on: the top dialog's window, else the top activity's.</summary>
         public static View VisibleRoot => TopDialog?.Window.DecorView ?? CurrentActivity?.Window.DecorView;
 
         /// <summary>Every shown view under the visible root (Gone/Invisible subtrees skipped), depth first.</summary>
-        public static IList<(View View, int Depth)> VisibleViews()
+        public static IList<(View View, int Depth)> VisibleViews() => VisibleViews(VisibleRoot);
+
+        /// <summary>Every shown view under <paramref name="root"/>, depth first, with its depth.</summary>
+        public static IList<(View View, int Depth)> VisibleViews(View root)
         {
             var list = new List<(View, int)>();
             void Walk(View v, int depth)
@@ -94,22 +136,42 @@ namespace Android.Headless
                 list.Add((v, depth));
                 if (v is ViewGroup g) foreach (var c in g.Children) Walk(c, depth + 1);
             }
-            var root = VisibleRoot;
             if (root != null) Walk(root, 0);
             return list;
         }
 
-        /// <summary>A shown view by its Resource.Id name: in the top dialog first, then in the activity. Null if none.</summary>
+        /// <summary>
+        /// A view by its Resource.Id name where the user can reach it: in the top dialog while one is
+        /// open (dialogs are modal), else in the current activity. Null if none.
+        /// </summary>
         public static View Find(string idName)
         {
             var id = ResourceTable.IdOf("Id", idName);
             if (id == 0) return null;
-            var d = TopDialog?.Window.DecorView.FindViewById(id);
-            if (d != null) return d;
+            var d = TopDialog;
+            if (d != null) return d.Window.DecorView.FindViewById(id);
             return CurrentActivity?.Window.DecorView.FindViewById(id);
         }
 
-        static View Require(string idName) => Find(idName) ?? throw new ArgumentException("No view with id '" + idName + "' on the screen");
+        /// <summary>"-" (or null) names the first text, date or time field of the top dialog (those have no id).</summary>
+        static View Require(string idName)
+        {
+            if (string.IsNullOrEmpty(idName) || idName == "-")
+            {
+                var root = TopDialog?.Window.DecorView ?? throw new ArgumentException("No dialog is open");
+                return Walk(root).FirstOrDefault(v => v is EditText || v is DatePicker || v is TimePicker) ?? throw new ArgumentException("The dialog has no text, date or time field");
+            }
+            return Find(idName) ?? throw new ArgumentException("No view with id '" + idName + "' on the screen");
+        }
+
+        /// <summary>The view itself when it is a T, else the first T inside it (a form-field wrapper's field).</summary>
+        static T Inner<T>(View v) where T : View => v as T ?? Walk(v).OfType<T>().FirstOrDefault();
+
+        static IEnumerable<View> Walk(View v)
+        {
+            yield return v;
+            if (v is ViewGroup g) foreach (var c in g.Children) foreach (var x in Walk(c)) yield return x;
+        }
 
         /// <summary>The text a view shows (its own, or its first TextView's).</summary>
         public static string TextOf(View v)
@@ -129,12 +191,17 @@ namespace Android.Headless
                 case CompoundButton cb: sb.Append(" \"").Append(cb.Text).Append("\" ").Append(cb.Checked ? "[x]" : "[ ]"); break;
                 case EditText et: sb.Append(" \"").Append(et.Text).Append('"'); if (!string.IsNullOrEmpty(et.Hint)) sb.Append(" hint=\"").Append(et.Hint).Append('"'); break;
                 case TextView tv: if (!string.IsNullOrEmpty(tv.Text)) sb.Append(" \"").Append(tv.Text).Append('"'); break;
-                case Spinner sp: sb.Append(" selected=").Append(sp.SelectedItemPosition).Append(" \"").Append(TextOf(sp.SelectedView)).Append("\" of ").Append(sp.Count); break;
+                case Spinner sp:
+                    sb.Append(" selected=").Append(sp.SelectedItemPosition).Append(" \"").Append(TextOf(sp.SelectedView)).Append("\" of ").Append(sp.Count);
+                    var items = sp.ItemTexts();
+                    sb.Append(" [").Append(string.Join(" | ", items.Take(12))).Append(items.Count > 12 ? " | ..." : "").Append(']');
+                    break;
                 case ProgressBar pb: sb.Append(" progress=").Append(pb.Progress).Append('/').Append(pb.Max); break;
                 case ImageView iv: sb.Append(iv.HasImage ? " image=" + iv.ImageDescription : " no-image"); break;
                 case AndroidX.RecyclerView.Widget.RecyclerView rv: sb.Append(" items=").Append(rv.GetAdapter()?.ItemCount ?? 0); break;
                 case ListView lv: sb.Append(" items=").Append(lv.Count); break;
                 case DatePicker dp: sb.Append(' ').Append(dp.DateTime.ToString("yyyy-MM-dd")); break;
+                case TimePicker tp: sb.Append(' ').Append(tp.Hour.ToString("00")).Append(':').Append(tp.Minute.ToString("00")); break;
                 case AndroidX.DrawerLayout.Widget.DrawerLayout dl: sb.Append(dl.IsOpen ? " open" : " closed"); break;
                 case Google.Android.Material.Navigation.NavigationView nv:
                     var menu = (Menu)nv.Menu;
@@ -170,10 +237,17 @@ namespace Android.Headless
         public static void Type(string idName, string text) => Type(Require(idName), text);
         public static void Type(View view, string text)
         {
+            // A form-field wrapper (a layout holding the field) takes the text into its field.
+            if (!(view is TextView) && !(view is DatePicker) && !(view is TimePicker))
+                view = Walk(view).FirstOrDefault(v => v is EditText || v is DatePicker || v is TimePicker) ?? view;
             if (!view.Enabled) throw new InvalidOperationException(Describe(view) + " is disabled");
             switch (view)
             {
                 case DatePicker dp: dp.DateTime = DateTime.ParseExact(text, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture); break;
+                case TimePicker tp:
+                    var t = TimeSpan.ParseExact(text, new[] { @"hh\:mm", @"h\:mm" }, System.Globalization.CultureInfo.InvariantCulture);
+                    tp.Hour = t.Hours; tp.Minute = t.Minutes;
+                    break;
                 case TextView tv: tv.RequestFocus(); tv.Text = text; break;
                 default: throw new InvalidOperationException(Describe(view) + " takes no text");
             }
@@ -189,13 +263,13 @@ namespace Android.Headless
 
         public static void Check(string idName)
         {
-            var v = Require(idName) as CompoundButton ?? throw new InvalidOperationException(idName + " is not a check box, switch or radio button");
+            var v = Inner<CompoundButton>(Require(idName)) ?? throw new InvalidOperationException(idName + " is not a check box, switch or radio button");
             Tap(v);
         }
 
         public static void Select(string idName, int position)
         {
-            var sp = Require(idName) as Spinner ?? throw new InvalidOperationException(idName + " is not a spinner");
+            var sp = Inner<Spinner>(Require(idName)) ?? throw new InvalidOperationException(idName + " is not a spinner");
             if (!sp.Enabled) throw new InvalidOperationException(idName + " is disabled");
             if (position < 0 || position >= sp.Count) throw new ArgumentOutOfRangeException(nameof(position), $"{idName} has {sp.Count} items");
             sp.SetSelection(position);
@@ -257,6 +331,15 @@ namespace Android.Headless
             RunUntilIdle();
         }
 
+        static void AppendTree(StringBuilder sb, View root, int indent)
+        {
+            foreach (var (v, depth) in VisibleViews(root))
+            {
+                if (v is ViewGroup g && g.IsDecor) continue;
+                sb.Append(new string(' ', (depth + indent - 1) * 2)).AppendLine(Describe(v));
+            }
+        }
+
         /// <summary>Back on a dialog: cancels it when cancelable. True if a dialog took the key.</summary>
         internal static bool DismissTopDialogForBack()
         {
@@ -275,12 +358,11 @@ namespace Android.Headless
             if (a is AndroidX.AppCompat.App.AppCompatActivity ac && ac.SupportActionBar != null && ac.SupportActionBar.IsShowing && ac.SupportActionBar.DisplayShowTitleEnabled && ac.SupportActionBar.Title != null)
                 sb.AppendLine("toolbar: \"" + ac.SupportActionBar.Title + "\"");
             if (Hud != null) sb.AppendLine("hud: \"" + Hud + "\"");
+            if (a != null) AppendTree(sb, a.Window.DecorView, 1);
             foreach (var d in OpenDialogs)
-                sb.AppendLine("dialog: " + (d.Title != null ? "\"" + d.Title + "\" " : "") + (d.Message != null ? "\"" + d.Message + "\" " : "") + "[" + string.Join("] [", d.Buttons) + "]");
-            foreach (var (v, depth) in VisibleViews())
             {
-                if (v is ViewGroup g && g.IsDecor) continue;
-                sb.Append(new string(' ', depth * 2)).AppendLine(Describe(v));
+                sb.AppendLine("dialog: " + (d.Title != null ? "\"" + d.Title + "\" " : "") + (d.Message != null ? "\"" + d.Message + "\" " : "") + (d.Buttons.Count > 0 ? "[" + string.Join("] [", d.Buttons) + "]" : ""));
+                AppendTree(sb, d.Window.DecorView, 1);
             }
             lock (Toasts) foreach (var t in Toasts) sb.AppendLine("toast: \"" + t + "\"");
             return sb.ToString();
