@@ -9,7 +9,6 @@ namespace Java.Util
     public sealed class UUID : Java.Lang.Object
     {
         internal UUID(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-        public override string ToString() => Java.Interop.JavaRuntime.Resolve(Handle)?.ToString();
     }
 
     [Register("java/util/LinkedHashMap", DoNotGenerateAcw = true)]
