@@ -411,9 +411,10 @@ namespace Java.Interop
                     return ToJava(Run(() => m.Invoke(null, Convert(m.GetParameters(), args))));
             }
             if (name == "values")
-                return JavaBean.EnumValues(jniClassName);
+                return EnumValues(jniClassName);
             if (name == "valueOf" && args.Length == 1)
-                return StaticField(jniClassName, (string)args[0]);
+                return EnumValues(jniClassName).FirstOrDefault(c => c.ToString() == (string)args[0])
+                    ?? throw new ArgumentException($"No enum constant {jniClassName.Replace('/', '.')}.{args[0]}");
             throw new MissingMethodException($"{jniClassName}.{encodedMember}");
         }
 
@@ -535,6 +536,23 @@ namespace Java.Interop
                     staticValues[key] = v = JavaBean.Constant(jniClassName, fieldName);
                 return v;
             }
+        }
+
+        /// <summary>The constants of a Java enum that has no stand-in, in the order its binding
+        /// declares them.</summary>
+        internal static object[] EnumValues(string jniClassName)
+        {
+            List<Type> managed;
+            lock (sync) {
+                Scan();
+                peerTypes.TryGetValue(jniClassName, out managed);
+            }
+            var type = managed?.FirstOrDefault(t => t.IsSubclassOf(typeof(Java.Lang.Enum)));
+            if (type == null)
+                return Array.Empty<object>();
+            return type.GetProperties(BindingFlags.Public | BindingFlags.Static)
+                .Where(p => p.PropertyType == type && p.GetCustomAttribute<RegisterAttribute>() != null)
+                .Select(p => StaticField(jniClassName, p.GetCustomAttribute<RegisterAttribute>().Name)).ToArray();
         }
 
         internal static object GetStaticField(string jniClassName, string encodedField)
@@ -859,7 +877,6 @@ namespace Java.Interop
     public class JavaBean
     {
         readonly Dictionary<string, object> properties = new Dictionary<string, object>(StringComparer.Ordinal);
-        static readonly Dictionary<string, List<JavaBean>> constants = new Dictionary<string, List<JavaBean>>();
 
         public JavaBean() { }
         public JavaBean(string jniClassName) { JniClassName = jniClassName; }
@@ -872,23 +889,7 @@ namespace Java.Interop
         public object Get(string property) { lock (properties) return properties.TryGetValue(property, out var v) ? v : null; }
         public void Set(string property, object value) { lock (properties) properties[property] = value; }
 
-        internal static JavaBean Constant(string jniClassName, string name)
-        {
-            var c = new JavaBean(jniClassName) { ConstantName = name };
-            lock (constants) {
-                if (!constants.TryGetValue(jniClassName, out var list))
-                    constants[jniClassName] = list = new List<JavaBean>();
-                list.Add(c);
-            }
-            return c;
-        }
-
-        internal static object[] EnumValues(string jniClassName)
-        {
-            var type = typeof(JavaBean);
-            lock (constants)
-                return constants.TryGetValue(jniClassName, out var list) ? list.ToArray() : Array.Empty<object>();
-        }
+        internal static JavaBean Constant(string jniClassName, string name) => new JavaBean(jniClassName) { ConstantName = name };
 
         internal bool TryInvoke(string name, object[] args, out object result)
         {
@@ -898,8 +899,7 @@ namespace Java.Interop
                 return true;
             }
             if (ConstantName != null && name == "ordinal") {
-                lock (constants)
-                    result = constants[JniClassName].IndexOf(this);
+                result = Array.IndexOf(JavaRuntime.EnumValues(JniClassName), this);
                 return true;
             }
             if (args.Length == 0 && name.Length > 3 && name.StartsWith("get")) {
