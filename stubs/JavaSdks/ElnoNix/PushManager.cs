@@ -10,13 +10,19 @@ namespace JavaSdks.ElnoNix
     [JavaClass("com/elnonix/push/PushManager")]
     public class PushManager
     {
+        readonly AirshipChannel channel;
         readonly List<object> pushListeners = new List<object>();
         readonly List<object> tokenListeners = new List<object>();
         object notificationListener;
         int nextNotificationId;
         bool userNotificationsEnabled;
 
-        public string getChannelId() => UAirship.shared()?.Channel.Id;
+        public PushManager(AirshipChannel channel)
+        {
+            this.channel = channel;
+        }
+
+        public string getChannelId() => channel.Id;
 
         public bool getUserNotificationsEnabled() => userNotificationsEnabled;
 
@@ -31,7 +37,7 @@ namespace JavaSdks.ElnoNix
         /// <summary>For the host: a push arrives from the push service with this alert and extras.</summary>
         public static void Send(string alert, IDictionary<string, string> extras = null)
         {
-            var airship = UAirship.shared() ?? throw new InvalidOperationException("The push SDK has not taken off.");
+            var airship = UAirship.shared();
             airship.PushManager.Deliver(new PushMessage(alert, extras));
         }
 

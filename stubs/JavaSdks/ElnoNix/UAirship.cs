@@ -15,16 +15,18 @@ namespace JavaSdks.ElnoNix
         UAirship(AirshipConfigOptions options)
         {
             Options = options;
+            Channel = new AirshipChannel();
+            PushManager = new PushManager(Channel);
         }
 
         public AirshipConfigOptions Options { get; }
-        public PushManager PushManager { get; } = new PushManager();
-        public AirshipChannel Channel { get; } = new AirshipChannel();
+        public PushManager PushManager { get; }
+        public AirshipChannel Channel { get; }
 
         public static UAirship shared()
         {
             lock (sync)
-                return current;
+                return current ?? throw new InvalidOperationException("Take off must be called before shared().");
         }
 
         public static void takeOff(object application, object options, object readyCallback)
