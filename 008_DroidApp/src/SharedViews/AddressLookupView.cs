@@ -58,7 +58,7 @@ namespace Droid.App.SharedViews
 
         public AddressLookupView(Android.Content.Context context, Android.Util.IAttributeSet attrs) : base(context, attrs)
         {
-            var view = Android.Views.LayoutInflater.From(Context).Inflate(Resource.Layout.address_lookup, this);
+            var view = Android.Views.LayoutInflater.From(Context).Inflate(Resource.Layout.layout_address_lookup, this);
             Cheeseknife.Inject(this, view);
             SetupUI();
         }

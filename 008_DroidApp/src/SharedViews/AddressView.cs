@@ -47,7 +47,7 @@ namespace Droid.App.SharedViews
 
 		public AddressView(Context context, IAttributeSet attrs) : base(context, attrs)
 		{
-			var view = LayoutInflater.From(Context).Inflate(Resource.Layout.AddressView, this);
+			var view = LayoutInflater.From(Context).Inflate(Resource.Layout.layout_address, this);
 			// Injection must run before Localize, which reads the injected form fields.
 			Cheeseknife.Inject(this, view);
 			Localize();

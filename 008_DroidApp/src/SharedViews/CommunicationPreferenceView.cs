@@ -25,7 +25,7 @@ namespace Droid.App.SharedViews
         /// </summary>
         public CommunicationPreferenceView(Context context) : base(context)
         {
-            var view = LayoutInflater.From(context).Inflate(Resource.Layout.communication_preference_view, this);
+            var view = LayoutInflater.From(context).Inflate(Resource.Layout.communication_preference_row, this);
 
             Cheeseknife.Inject(this, view);
         }

@@ -18,7 +18,7 @@ namespace Droid.App.SharedViews
         /// </summary>
         public CommunicationPreferencesHeaderView(Context context) : base(context)
         {
-            var view = Android.Views.LayoutInflater.From(context).Inflate(Resource.Layout.communication_preferences_header_view, this);
+            var view = Android.Views.LayoutInflater.From(context).Inflate(Resource.Layout.communication_preference_header, this);
 
             Cheeseknife.Inject(this, view);
         }

@@ -59,7 +59,7 @@ namespace Droid.App.Activities.AccountOnboarding
         public override void SetupDialog(Dialog dialog, int style)
         {
             base.SetupDialog(dialog, style);
-            var view = Android.Views.LayoutInflater.From(Context).Inflate(Resource.Layout.source_picker, null);
+            var view = Android.Views.LayoutInflater.From(Context).Inflate(Resource.Layout.fragment_source_picker, null);
             _view = (ViewGroup)view;
             Cheeseknife.Inject(this, _view);
             Localize();

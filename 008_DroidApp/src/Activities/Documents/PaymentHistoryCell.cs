@@ -26,7 +26,7 @@ namespace Droid.App.Activities.Documents
         public PaymentHistoryCell(Context context) : base(context)
         {
             var inflater = LayoutInflater.From(context);
-            var view = inflater.Inflate(Resource.Layout.table_cell_total_last_cycle, this);
+            var view = inflater.Inflate(Resource.Layout.cell_payment_history, this);
 
             Cheeseknife.Inject(this, view);
         }

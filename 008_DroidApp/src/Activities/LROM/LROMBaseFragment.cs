@@ -18,7 +18,7 @@ namespace Droid.App.Activities.LROM
 	{
 		protected abstract int LayoutId { get;  }
 		
-		[InjectView(Resource.Id.continueButton)]
+		[InjectView(Resource.Id.continue_button)]
 		protected Button ContinueButton { get; set; }
 
 		public new T ViewModel

@@ -33,7 +33,7 @@ namespace Droid.App.Activities.LROM
     {
         #region Properties
 
-        protected override int LayoutId => Resource.Layout.evrilor_lrom_splash_screen_fragment;
+        protected override int LayoutId => Resource.Layout.fragment_lrom_splash_screen;
 
         [InjectView(Resource.Id.splash_image_view)] private ImageView SplashImageView { get; set; }
         [InjectView(Resource.Id.logo_image_view)] private ImageView LogoImageView { get; set; }

@@ -24,7 +24,7 @@ namespace Droid.App.Activities.Notes
 
         protected override BaseViewHolder CreateNewViewHolder(ViewGroup parent, int viewType)
         {
-            var itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.NoteListItem, parent, false);
+            var itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_note, parent, false);
             // Match-parent width makes each note fill the list width, whatever the inflated layout
             // specified.
             itemView.LayoutParameters = new RecyclerView.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);

@@ -129,7 +129,7 @@ namespace Droid.App.Activities.Payment
         {
             // The view is inflated with no parent, so the layout's root layout parameters are not
             // applied until the base class attaches the returned view.
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.MakePayment_PaymentReviewFragment, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_payment_review, null);
             // Injection must run before any InjectView property is touched. Everything below reads
             // those properties and would hit null otherwise.
             Cheeseknife.Inject(this, _view);

@@ -25,7 +25,7 @@ namespace Droid.App.Activities.Store
 
         protected override BaseViewHolder CreateNewViewHolder(ViewGroup parent, int viewType)
         {
-            var itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.StoreProductCell, parent, false);
+            var itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_purchase_order_entry, parent, false);
             return new PurchaseOrderViewHolder(itemView);
         }
 

@@ -91,7 +91,7 @@ namespace Droid.App.Activities.Store
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.Store_PurchaseOrderFragment, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_purchase_orders, null);
             Cheeseknife.Inject(this, _view);
 
             this.RecyclerViewLayoutManager = new LinearLayoutManager(Activity);

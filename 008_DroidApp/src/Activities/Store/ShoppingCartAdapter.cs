@@ -22,7 +22,7 @@ namespace Droid.App.Activities.Store
 
         protected override BaseViewHolder CreateNewViewHolder(ViewGroup parent, int viewType)
         {
-            var itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.Store_ShoppingCartItemCell, parent, false);
+            var itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_shopping_cart_entry, parent, false);
             var holder = new ShoppingCartViewHolder(itemView);
             return holder;
         }

@@ -49,7 +49,7 @@ namespace Droid.App.Activities.Store
             _priceTextView = _view.FindViewById<TextView>(Resource.Id.shoppingCartItemPrice);
             _quantityLabel = _view.FindViewById<TextView>(Resource.Id.shoppingCartItemQuantityLabel);
             _quantityEdit = _view.FindViewById<EditText>(Resource.Id.shoppingCartItemQuantitiy);
-            _deleteItemButton = _view.FindViewById<Button>(Resource.Id.deleteItemButton);
+            _deleteItemButton = _view.FindViewById<Button>(Resource.Id.delete_item_button);
 
             SetupUI();
             Localize();

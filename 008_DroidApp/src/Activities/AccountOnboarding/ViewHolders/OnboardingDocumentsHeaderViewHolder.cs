@@ -20,7 +20,7 @@ namespace Droid.App.Activities.AccountOnboarding.ViewHolders
 
         public OnboardingDocumentsHeaderViewHolder(View view) : base(view)
         {
-            TitleView = view.FindViewById<TextView>(Resource.Id.titleTextView);
+            TitleView = view.FindViewById<TextView>(Resource.Id.title_text_view);
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace Droid.App.Activities.BARE.ConsumptionHistory
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            var view = (ViewGroup)inflater.Inflate(Resource.Layout.ConsumptionHistoryFragment, null);
+            var view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_consumption_history, null);
             Cheeseknife.Inject(this, view);
 
             var linearLayoutManager = new PredictiveLinearLayoutManager(Context);

@@ -53,7 +53,7 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
         {
             // Every injected id below must exist in this layout, or injection leaves the field
             // null and Localize fails.
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_drink_type, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_drink_type, null);
             Cheeseknife.Inject(this, _view);
 
             Localize();

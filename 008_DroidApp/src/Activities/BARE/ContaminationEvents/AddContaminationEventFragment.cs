@@ -41,7 +41,7 @@ namespace Droid.App.Activities.BARE.ContaminationEvents
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.barecontaminationevent_fragment, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_add_contaminant, null);
             // Injection must run before Localize, which writes to the injected views.
             Cheeseknife.Inject(this, _view);
             Localize();

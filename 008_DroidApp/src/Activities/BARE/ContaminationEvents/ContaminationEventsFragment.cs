@@ -36,7 +36,7 @@ namespace Droid.App.Activities.BARE.ContaminationEvents
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.barecontaminationevents_fragment, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_contamination_events, null);
             Cheeseknife.Inject(this, _view);
 
             // PredictiveLinearLayoutManager drives the recycler and also supplies the orientation

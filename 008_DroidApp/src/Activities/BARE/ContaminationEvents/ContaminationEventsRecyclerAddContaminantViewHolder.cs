@@ -23,7 +23,7 @@ namespace Droid.App.Activities.BARE.ContaminationEvents
         private Action OnClickCallBack;
         public ContaminationEventsRecyclerAddContaminantViewHolder(View view, Action onClickCallBack) : base(view)
         {
-            _addContaminantButton = view.FindViewById<Button>(Resource.Id.addContaminantButton);
+            _addContaminantButton = view.FindViewById<Button>(Resource.Id.button_add_contaminant);
             OnClickCallBack = onClickCallBack;
         }
 

@@ -65,7 +65,7 @@ namespace Droid.App.Activities.BARE.WaterEvents
         protected override View SetupUI(LayoutInflater inflater)
         {
             // Inflated with no parent, so the returned view is attached by the caller.
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.waterevent_fragment, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_water_event_summary, null);
             // Injection must run before Localize, which writes to the injected views.
             Cheeseknife.Inject(this, _view);
             Localize();

@@ -44,7 +44,7 @@ namespace Droid.App.Activities.BARE.WaterEvents
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.water_events_fragment, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_water_events, null);
             Cheeseknife.Inject(this, _view);
 
             var layoutManager = new PredictiveLinearLayoutManager(Context);
