@@ -5405,33 +5405,35 @@ namespace Droid.App
 			
 			public const int Common_StringSpinnerItem = 2131558642;
 			
-			public const int consumption_event_history_row = 2131558643;
+			public const int config_cell = 2131558643;
 			
-			public const int custom_spinner_item = 2131558644;
+			public const int consumption_event_history_row = 2131558644;
 			
-			public const int form_spinner_item = 2131558645;
+			public const int custom_spinner_item = 2131558645;
 			
-			public const int hint_spinner_item = 2131558646;
+			public const int form_spinner_item = 2131558646;
 			
-			public const int recycler_add_water_events = 2131558647;
+			public const int hint_spinner_item = 2131558647;
 			
-			public const int recycler_cell_water_events = 2131558648;
+			public const int recycler_add_water_events = 2131558648;
 			
-			public const int recycler_header_water_events = 2131558649;
+			public const int recycler_cell_water_events = 2131558649;
 			
-			public const int self_help_create_case_spinner_item = 2131558650;
+			public const int recycler_header_water_events = 2131558650;
 			
-			public const int shared_spinner_item = 2131558651;
+			public const int self_help_create_case_spinner_item = 2131558651;
 			
-			public const int spinner_cell = 2131558652;
+			public const int shared_spinner_item = 2131558652;
 			
-			public const int spinner_item = 2131558653;
+			public const int spinner_cell = 2131558653;
 			
-			public const int spinner_list_item = 2131558654;
+			public const int spinner_item = 2131558654;
 			
-			public const int SpinnerTextView = 2131558655;
+			public const int spinner_list_item = 2131558655;
 			
-			public const int white_spinner_layout = 2131558656;
+			public const int SpinnerTextView = 2131558656;
+			
+			public const int white_spinner_layout = 2131558657;
 			
 			static Layout() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
