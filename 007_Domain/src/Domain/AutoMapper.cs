@@ -10,11 +10,6 @@ using Domain.Models.NavigationParameters;
 using Domain.Models.RequestModels;
 using Domain.Services;
 using Domain.ViewModels;
-using Domain.ViewModels.DeviceSelfSetup;
-using Domain.ViewModels.IgnitionInterlockConvictionVehicleInfoViewModels;
-using Domain.ViewModels.Payment;
-using Domain.ViewModels.PurchaseScreenViewModels;
-using Domain.ViewModels.Purchase_Details;
 using Infrastructure.DTOs;
 using Infrastructure.DTOs.BARE;
 using Infrastructure.DTOs.LROM;
@@ -455,7 +450,7 @@ namespace Domain
                             dest.ContentList = new System.Collections.Generic.List<System.ValueTuple<byte[], int>>();
                             foreach (var doc in src.DocumentList)
                             {
-                                dest.ContentList.Add((doc.fileBytes, doc.docTypeId));
+                                dest.ContentList.Add((doc.bytes, doc.type));
                             }
                         });
 

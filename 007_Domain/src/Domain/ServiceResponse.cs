@@ -161,7 +161,7 @@ namespace Domain
         {
         }
 
-        public DataServiceResponse(ApiExceptionCode? apiResponseCode, T data) : base(apiResponseCode)
+        public DataServiceResponse(ApiExceptionCode? apiResponseCode, T data = default) : base(apiResponseCode)
         {
             Data = data;
         }

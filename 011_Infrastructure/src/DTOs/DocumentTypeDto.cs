@@ -6,6 +6,6 @@ namespace Infrastructure.DTOs
     public class DocumentTypeDto
     {
         public string Type { get; set; }
-        public int EnumType { get; set; }
+        public Enums.DocumentTypes EnumType { get; set; }
     }
 }

@@ -7,7 +7,6 @@ using Domain.Services;
 using Infrastructure.Enums;
 using Mobile.Shared.VelsaVio.IoC;
 using Mobile.Shared.VelsaVio.Interfaces;
-using Mobile.Shared.Domain.Helpers;
 using Mobile.Shared.VelsaVio.Enums;
 using Unity;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Domain.DTOs;
 using Infrastructure.Repositories;
 using Mobile.Shared.Domain.Services;
 using AutoMapper;

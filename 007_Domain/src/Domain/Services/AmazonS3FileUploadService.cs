@@ -15,7 +15,6 @@ using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using Mobile.Shared.Domain.Services;
-using VelsaVio.Exceptions;
 using Xamarin.Essentials;
 
 namespace Domain.Services

@@ -14,7 +14,6 @@ using System.Linq.Expressions;
 using Infrastructure.DTOs.BARE;
 using Microsoft.AppCenter;
 using Microsoft.AppCenter.Analytics;
-using VelsaVio.Exceptions;
 
 namespace Domain.Services
 {

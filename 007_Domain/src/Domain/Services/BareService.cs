@@ -206,7 +206,7 @@ namespace Domain.Services
         /// </summary>
         /// <param name="accountId">The account identifier.</param>
         /// <returns>The current consumption window and user interaction status for the specified account.</returns>
-        public async Task<DataServiceResponse<(ConsumptionWindow ConsumptionWindow, UserInteractionStatus UserInteractionStatus)>> GetAccountStatus(Guid accountId)
+        public async Task<DataServiceResponse<(ConsumptionWindow CurrentConsumptionWindow, UserInteractionStatus UserEventStatus)>> GetAccountStatus(Guid accountId)
         {
             try
             {

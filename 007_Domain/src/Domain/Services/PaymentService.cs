@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using AutoMapper;
-using Domain.Converters;
 using Domain.Models;
-using Domain.Payment;
 using Infrastructure;
 using Infrastructure.DTOs;
 using Infrastructure.Enums;
 using Infrastructure.Network;
 using Infrastructure.Repositories;
 using Mobile.Shared.Domain.Services;
-using VelsaVio.Extensions;
 using VelsaVio.Interfaces;
 using Realms;
 

@@ -8,6 +8,8 @@ namespace Domain.Services
 {
     public class RealmServiceNoop : IRealmService
     {
+        public d DetachObject<d>(d Model) where d : RealmObject => Model;
+
         public ServiceResponse RegisterRealmObject(Type realmObjectType)
         {
             return new ServiceResponse();

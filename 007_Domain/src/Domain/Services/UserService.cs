@@ -4,7 +4,6 @@ using Domain.Interfaces;
 using Domain.Models;
 using Domain.Models.Exceptions;
 using Domain.Models.LROM;
-using Domain.Models.REST;
 using Domain.Services.Interfaces;
 using Infrastructure;
 using Infrastructure.DTOs;

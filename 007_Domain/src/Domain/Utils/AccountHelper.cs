@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using Domain.Models;
 using Domain.Models.BARE;
-using Domain.Models.MVR;
 using GalaSoft.MvvmLight.Command;
 using Infrastructure.Enums;
 using Mobile.Shared.VelsaVio.Interfaces;
-using Mobile.Shared.VelsaVio.Utils;
 using Newtonsoft.Json;
 
 namespace Domain.Utils

@@ -40,7 +40,7 @@ namespace Domain.Utils
         /// <summary>
         /// Calling this for a host that has no subscriptions does nothing.
         /// </summary>
-        public static void DetachEventHandlers(object host)
+        public static void DetachEventHandlers(this object host)
         {
             if (_detachEventHandlerActions.TryGetValue(host, out var actions))
             {

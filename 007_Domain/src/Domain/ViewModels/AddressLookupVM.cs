@@ -1,7 +1,6 @@
 using Infrastructure.DTOs;
 using Domain.Models;
 using Domain.Properties;
-using Domain.Resx;
 using Domain.Services;
 using Domain.StaticData;
 using Domain.Utils;
@@ -10,7 +9,6 @@ using Mobile.Shared.Domain.ViewModels;
 using Mobile.Shared.VelsaVio.Enums;
 using Mobile.Shared.VelsaVio.Interfaces;
 using Mobile.Shared.VelsaVio.IoC;
-using Mobile.Shared.VelsaVio.Utils;
 using Mobile.Shared.VelsaVio.ViewModels;
 using System;
 using System.Collections.Generic;
@@ -98,7 +96,7 @@ namespace Domain.ViewModels
             }
             else
             {
-                _hudService.ShowAlert(Resx.Resource.InvalidZipAndCountry, Resx.Resource.Ok);
+                _hudService.ShowAlert(Resource.InvalidZipAndCountry, Resource.Ok);
             }
         }
 
@@ -144,7 +142,7 @@ namespace Domain.ViewModels
                 try
                 {
 
-                    _hudService.Show(Resx.Resource.Loading);
+                    _hudService.Show(Resource.Loading);
                     // The service needs the ISO code rather than the display name, so the country
                     // is resolved first; DataOrThrow sends any failure to the catch below.
                     DataServiceResponse<string> isoCode = await _addressService.GetCountryIsoCode(AddressCountry.Value);
@@ -156,7 +154,7 @@ namespace Domain.ViewModels
 
                     if (!Localities.Any())
                     {
-                        _hudService.ShowAlert(Resx.Resource.NoResults, Resx.Resource.Ok);
+                        _hudService.ShowAlert(Resource.NoResults, Resource.Ok);
                     }
                     else if (Enabled)
                     {
@@ -173,12 +171,12 @@ namespace Domain.ViewModels
                 catch (Exception ex)
                 {
                     ex.LogAndTrack();
-                    _hudService.ShowAlert(Resx.Resource.NoResults, Resx.Resource.Ok);
+                    _hudService.ShowAlert(Resource.NoResults, Resource.Ok);
                 }
             }
             else if (Zip.Value.Length > zipLength)
             {
-                _hudService.ShowAlert(Resx.Resource.InvalidZipAndCountry, Resx.Resource.Ok);
+                _hudService.ShowAlert(Resource.InvalidZipAndCountry, Resource.Ok);
             }
 
         }

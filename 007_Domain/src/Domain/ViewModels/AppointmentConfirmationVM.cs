@@ -1,10 +1,8 @@
 using AutoMapper;
 using Domain.Helpers;
 using Domain.Models;
-using Domain.Navigation;
 using Infrastructure.DTOs;
 using Infrastructure.Enums;
-using Domain.Resx;
 using Domain.Services;
 using Domain.Utils;
 using System;
@@ -77,7 +75,7 @@ namespace Domain.ViewModels
             }
             else
             {
-                _hudService.ShowAlert(Resx.Resource.Error, Resx.Resource.Ok, () => _navigationService.NavigateTo(ViewModelLocator.BuyerOnbAppointmentScheduling));
+                _hudService.ShowAlert(Resource.Error, Resource.Ok, () => _navigationService.NavigateTo(ViewModelLocator.BuyerOnbAppointmentScheduling));
             }
         }
 
@@ -92,7 +90,7 @@ namespace Domain.ViewModels
 
         private async Task LoadPaymentMethods()
         {
-            _hudService.Show(Resx.Resource.RetrievingWallet);
+            _hudService.Show(Resource.RetrievingWallet);
 
             var paymentMethodsResponse = await _paymentService.GetPaymentMethods(await _secureStorageService.GetCustomerId());
             _hudService.Dismiss();
@@ -106,7 +104,7 @@ namespace Domain.ViewModels
             {
                 _hudService.ShowAlert(
                     ServiceCodeResolver.ToErrorString(paymentMethodsResponse.ApiResponseCode),
-                    Resx.Resource.Ok,
+                    Resource.Ok,
                     () => _navigationService.NavigateTo(ViewModelLocator.BuyerOnbAppointmentScheduling));
             }
         }
@@ -123,7 +121,7 @@ namespace Domain.ViewModels
 
                 if (AddingPaymentMethod)
                 {
-                    _hudService.Show(Resx.Resource.AddingPaymentMethod);
+                    _hudService.Show(Resource.AddingPaymentMethod);
 
                     await AddPaymentMethod();
                 }
@@ -137,7 +135,7 @@ namespace Domain.ViewModels
             catch (Exception ex)
             {
                 SubmitEnabled = true;
-                _hudService.ShowAlert(ex.CustomerMessage(), Resx.Resource.Ok);
+                _hudService.ShowAlert(ex.CustomerMessage(), Resource.Ok);
 
                 ex.LogAndTrack();
             }
@@ -167,7 +165,7 @@ namespace Domain.ViewModels
                 {
                     _hudService.ShowAlert(
                         ServiceCodeResolver.ToErrorString(response.ApiResponseCode),
-                        Resx.Resource.Ok,
+                        Resource.Ok,
                         () => _navigationService.NavigateTo(ViewModelLocator.BuyerOnbAppointmentScheduling));
                 }
             });
@@ -185,7 +183,7 @@ namespace Domain.ViewModels
 
                 var request = Mapper.Map<AppointmentRequestDto>(Appointment);
 
-                _hudService.Show(Resx.Resource.ConfirmingAppointment);
+                _hudService.Show(Resource.ConfirmingAppointment);
 
                 // A price of zero or less skips payment entirely, so no payment method is
                 // required.
@@ -194,7 +192,7 @@ namespace Domain.ViewModels
                     if (SelectedPaymentMethod == null)
                     {
                         SubmitEnabled = true;
-                        _hudService.ShowAlert(Resx.Resource.SelectOrAddPaymentMethod, Resx.Resource.Ok);
+                        _hudService.ShowAlert(Resource.SelectOrAddPaymentMethod, Resource.Ok);
                         return;
                     }
 
@@ -249,7 +247,7 @@ namespace Domain.ViewModels
             catch (Exception ex)
             {
                 SubmitEnabled = true;
-                _hudService.ShowAlert(ex.CustomerMessage(), Resx.Resource.Ok);
+                _hudService.ShowAlert(ex.CustomerMessage(), Resource.Ok);
 
                 ex.LogAndTrack();
             }

@@ -4,7 +4,6 @@ namespace Domain.ViewModels
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;
-    using Domain.EventTracking;
     using Domain.Helpers;
     using Domain.Models;
     using Domain.Models.Exceptions;

@@ -1,6 +1,5 @@
 using Domain.Helpers;
 using Domain.Properties;
-using Domain.Server;
 using Domain.Services;
 using Domain.Utils;
 using Infrastructure.Enums;

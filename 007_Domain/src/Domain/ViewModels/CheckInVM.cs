@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Threading.Tasks;
-using Domain.Events;
 using Domain.Models.LROM;
 using Domain.Services;
 using Domain.Utils;
@@ -14,7 +13,7 @@ using NLog;
 
 using Xamarin.Essentials;
 
-using Resource = Domain.Localization.Language;
+using Resource = Domain.Resource;
 using TestType = Infrastructure.Enums.TestType;
 using VelsaVio.Interfaces;
 using System.Text.RegularExpressions;

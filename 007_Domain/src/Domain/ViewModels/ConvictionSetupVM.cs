@@ -1,6 +1,5 @@
 using Domain.Models;
 using Domain.Properties;
-using Domain.Server;
 using Domain.Services;
 using Domain.StaticData;
 using GalaSoft.MvvmLight;

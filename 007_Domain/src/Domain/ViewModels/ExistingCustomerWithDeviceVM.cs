@@ -2,6 +2,7 @@ using AutoMapper;
 using Domain.Models;
 using Domain.Models.Exceptions;
 using Domain.Properties;
+using Domain.Helpers;
 using Domain.Utils;
 using Infrastructure.DTOs;
 using Infrastructure.Enums;

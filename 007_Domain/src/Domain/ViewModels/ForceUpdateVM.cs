@@ -1,5 +1,4 @@
 using Domain;
-using Mobile.Shared.Domain.Models;
 using Mobile.Shared.Domain.ViewModels;
 using Mobile.Shared.VelsaVio.Enums;
 using Mobile.Shared.VelsaVio.IoC;
@@ -33,7 +32,7 @@ namespace Domain.ViewModels
 
         public void OpenAppStore()
         {
-            _fenverexPushNotificationService.OpenDevAppStore();
+            _deviceService.OpenDevAppStore();
         }
     }
 }

@@ -1,7 +1,5 @@
 using Infrastructure.DTOs;
 using Infrastructure.Enums;
-using Mobile.Shared.Domain.Business;
-using Mobile.Shared.Domain.Models;
 using Mobile.Shared.Domain.Resources;
 using Mobile.Shared.Domain.Services;
 using Mobile.Shared.Domain.ViewModels;

@@ -1,4 +1,3 @@
-using Mobile.Shared.Domain.Models;
 using Mobile.Shared.Domain.Resources;
 using Mobile.Shared.Domain.Services;
 using Mobile.Shared.Domain.ViewModels;

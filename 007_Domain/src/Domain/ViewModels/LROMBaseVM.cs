@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using Domain.Exceptions;
+using Infrastructure.Error;
 using Domain.Enums;
 using Domain.Interfaces;
 using Domain.Models.LROM;
@@ -14,7 +15,6 @@ using Infrastructure.Enums;
 
 using Mobile.Shared.Domain.Resources;
 using Mobile.Shared.Domain.Services;
-using Mobile.Shared.Domain.Utils;
 using Mobile.Shared.Domain.ViewModels;
 using Mobile.Shared.VelsaVio.Enums;
 using Mobile.Shared.VelsaVio.Helpers;
@@ -24,8 +24,8 @@ using Unity;
 
 using Xamarin.Essentials;
 
-using static Domain.Localization.Language;
-using Resource = Domain.Localization.Language;
+using static Domain.Resource;
+using Resource = Domain.Resource;
 using IBreathCheckCallbacks = Domain.Interfaces.IBreathCheckCallbacks;
 
 namespace Domain.ViewModels

@@ -9,13 +9,11 @@ using Domain.Utils;
 using Infrastructure.Enums;
 using Microsoft.AppCenter.Analytics;
 using NLog;
-using Mobile.Shared.Domain.Models;
 using Mobile.Shared.Domain.Resources;
 using Mobile.Shared.Domain.ViewModels;
 using Mobile.Shared.VelsaVio.Enums;
 using Mobile.Shared.VelsaVio.Helpers;
 using VelsaVio.Services;
-using VelsaVio.Utils;
 using Shiny;
 using Shiny.Locations;
 using Plugin.Media;
@@ -25,7 +23,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
-using Infrastructure.ApiHelpers;
 
 namespace Domain.ViewModels
 {

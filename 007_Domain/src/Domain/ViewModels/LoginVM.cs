@@ -7,8 +7,6 @@ using Domain.Services;
 using Domain.Services.Interfaces;
 using Domain.Utils;
 using Infrastructure.Enums;
-using Mobile.Shared.Domain.Business;
-using Mobile.Shared.Domain.Models;
 using Mobile.Shared.Domain.Resources;
 using Mobile.Shared.Domain.Services;
 using Mobile.Shared.Domain.ViewModels;
@@ -17,7 +15,6 @@ using Mobile.Shared.VelsaVio.Helpers;
 using Mobile.Shared.VelsaVio.Interfaces;
 using Mobile.Shared.VelsaVio.IoC;
 using VelsaVio.Interfaces;
-using VelsaVio.Models;
 using VelsaVio.Services;
 using System;
 using System.Linq;
@@ -26,7 +23,6 @@ using System.Threading.Tasks;
 using System.Web;
 using Unity;
 using Infrastructure.DTOs;
-using ServiceResponseExtensions = Domain.Services.ServiceResponseExtensions;
 
 namespace Domain.ViewModels
 {
@@ -91,7 +87,7 @@ namespace Domain.ViewModels
         {
             _secureStorageService = IocContainer.GetContainer().Resolve<SecureStorageService>();
             _lifecycleService = IocContainer.GetContainer().Resolve<ILifecycleService>();
-            _fenverexPushNotificationService = IocContainer.GetContainer().Resolve<IFenverexPushNotificationService>();
+            _fenverexNotificationService = IocContainer.GetContainer().Resolve<IFenverexPushNotificationService>();
             _accountService = IocContainer.GetContainer().Resolve<AccountService>();
             _userService = IocContainer.GetContainer().Resolve<UserService>();
             _onboardingService = IocContainer.GetContainer().Resolve<OnboardingService>();
@@ -298,7 +294,7 @@ namespace Domain.ViewModels
             // observed.
             SetLanguage(customerId);
 
-            await _fenverexPushNotificationService.UpdateDeviceInfo();
+            await _fenverexNotificationService.UpdateDeviceInfo();
 
             IocContainer.GetContainer().Resolve<IReliableTaskService>().Init();
 

@@ -482,7 +482,7 @@ namespace Domain.ViewModels
                     // An account still counts as eligible for autopay when its only restriction is
                     // Locked and it is an Lrom account. Any other restriction, or Locked together
                     // with a second restriction, keeps it ineligible.
-                    IsEligibileForAutoPay = autoPayEligibilityResult.IsEligibile || (autoPayEligibilityResult.Restrictions.Count == 1 && autoPayEligibilityResult.Restrictions.Single() == AccountState.Locked && SelectedAccount.IsLrom);
+                    IsEligibileForAutoPay = autoPayEligibilityResult.AutoPayEligibility || (autoPayEligibilityResult.AccountStates.Count == 1 && autoPayEligibilityResult.AccountStates.Single() == AccountState.Locked && SelectedAccount.IsLrom);
                 }
                 catch (Exception ex)
                 {

@@ -7,7 +7,6 @@ using AutoMapper;
 using Domain.Services;
 using Domain.Utils;
 using Infrastructure.Enums;
-using Mobile.Shared.Domain.Models;
 using Mobile.Shared.Domain.ViewModels;
 using Mobile.Shared.VelsaVio.Enums;
 using Mobile.Shared.VelsaVio.Interfaces;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Mobile.Shared.Domain.ViewModels;
-using static Domain.StaticData;
+using Domain.StaticData;
 
 namespace Domain.ViewModels
 {

@@ -11,7 +11,7 @@ using Plugin.Media.Abstractions;
 using Domain.Services;
 using Domain.Models;
 using Domain.Helpers;
-using static Domain.StaticData;
+using Domain.StaticData;
 using Mobile.Shared.Domain.ViewModels;
 using Mobile.Shared.VelsaVio.Enums;
 using Domain.Utils;
@@ -85,9 +85,9 @@ namespace Domain.ViewModels
                     // Documents, in list order, so the view must list the two groups in that same
                     // order.
                     if (section == 0)
-                        Documents.Where(d => d.Required).ToArray()[row].DocumentList.Add((file.bytes, (file.fileName.ToUpper().Contains(".PDF")) ? (int)FileType.PDF : (int)FileType.Image, file.fileName));
+                        Documents.Where(d => d.Required).ToArray()[row].DocumentList.Add((file.fileData, (file.fileName.ToUpper().Contains(".PDF")) ? (int)FileType.PDF : (int)FileType.Image, file.fileName));
                     else
-                        Documents.Where(d => !d.Required).ToArray()[row].DocumentList.Add((file.bytes, (file.fileName.ToUpper().Contains(".PDF")) ? (int)FileType.PDF : (int)FileType.Image, file.fileName));
+                        Documents.Where(d => !d.Required).ToArray()[row].DocumentList.Add((file.fileData, (file.fileName.ToUpper().Contains(".PDF")) ? (int)FileType.PDF : (int)FileType.Image, file.fileName));
 
                     RaisePropertyChanged(nameof(Documents));
                 }
@@ -231,14 +231,14 @@ namespace Domain.ViewModels
                     }
 
                     await UpdateStepStatus();
-                    // After an upload the helper is called with nextPage false, unlike the
+                    // After an upload the helper is called with skippedPreviousPage false, unlike the
                     // no-upload path, which passes true.
-                    AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.Handheld, nextPage: false);
+                    AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.Handheld, skippedPreviousPage: false);
                 }
                 else
                 {
                     await UpdateStepStatus();
-                    AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.Handheld, nextPage: true);
+                    AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.Handheld, skippedPreviousPage: true);
                 }
             }
             catch (Exception ex)
@@ -287,12 +287,12 @@ namespace Domain.ViewModels
                 // below rather than falling through.
                 if (accountOnboardingResponse.DataOrThrow.DocumentsUploadComplete && accountOnboardingResponse.Successful)
                 {
-                    AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.Handheld, nextPage: false);
+                    AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.Handheld, skippedPreviousPage: false);
                     return;
                 }
 
                 var storeResponse = _onboardingService.GetVehicleProgramStores(vehicleProgramID);
-                Store store = await storeResponse.DataOrThrowAsync();
+                Models.Store store = await storeResponse.DataOrThrowAsync();
 
                 var customerCompanyResponse = await _onboardingService.GetCustomer((await _secureStorageService.GetCustomerId()).ToString());
                 var customer = customerCompanyResponse.DataOrThrow;
@@ -314,7 +314,7 @@ namespace Domain.ViewModels
                 if (!requiredDocsResponse.DataOrThrow.Any())
                 {
                     await _onboardingService.SetAccountOnboardingStepsComplete(new AccountOnboardingStatus { DocumentsUploadComplete = true }, vehicleProgramID.ToString());
-                    AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.Handheld, nextPage: false);
+                    AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.Handheld, skippedPreviousPage: false);
                     return;
                 }
 
@@ -393,7 +393,7 @@ namespace Domain.ViewModels
         }
         public void Skip()
         {
-            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.Handheld, nextPage: true);
+            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.Handheld, skippedPreviousPage: true);
         }
 
         /// <summary>

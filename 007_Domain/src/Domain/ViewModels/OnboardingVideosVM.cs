@@ -12,7 +12,6 @@ using Mobile.Shared.VelsaVio.IoC;
 using Mobile.Shared.VelsaVio.Enums;
 using Mobile.Shared.Domain.Services;
 using Mobile.Shared.Domain.ViewModels;
-using Mobile.Shared.Domain.Utils;
 using GalaSoft.MvvmLight;
 using Xamarin.Essentials;
 using Mobile.Shared.VelsaVio.Helpers;
@@ -177,7 +176,7 @@ namespace Domain.ViewModels
 
                 var customerResponse = await _onboardingService.GetCustomer(
                     (await _secureStorageService.GetCustomerId()).ToString(),
-                    forceRefreshCache: true);
+                    refresh: true);
                 if (!customerResponse.Successful)
                 {
                     _hudService.ShowAlert(ServiceCodeResolver.ToErrorString(customerResponse.ApiResponseCode),
@@ -399,7 +398,7 @@ namespace Domain.ViewModels
 
         public void Skip()
         {
-            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.DesktopBrowser, currentStageSkipped: true);
+            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.DesktopBrowser, skippedPreviousPage: true);
         }
     }
 }

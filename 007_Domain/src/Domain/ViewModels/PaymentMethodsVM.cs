@@ -6,7 +6,6 @@ using Domain.Models;
 using Domain.Utils;
 using Domain.Helpers;
 using Mobile.Shared.Domain.Resources;
-using Mobile.Shared.Domain.Utils;
 using Mobile.Shared.VelsaVio.Enums;
 using Xamarin.Essentials;
 using VelsaVio.Helpers;

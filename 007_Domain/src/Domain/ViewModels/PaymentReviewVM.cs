@@ -7,7 +7,6 @@ using Xamarin.Essentials;
 using Domain.Helpers;
 using Domain.Models;
 using Domain.Models.Exceptions;
-using Domain.Resources;
 using Domain.Services;
 using Domain.Utils;
 using Infrastructure.DTOs;
@@ -269,7 +268,7 @@ namespace Domain.ViewModels
                     ? await _paymentService.CalculateNextLockoutDate(
                             PaymentReview.Account.AccountId,
                             pi.TimeNumeral,
-                            pi.TimeInterval
+                            pi.TimeInterval.Value
                         )
                         .DataOrThrowAsync()
                     : PaymentReview.Account.LockoutDate;

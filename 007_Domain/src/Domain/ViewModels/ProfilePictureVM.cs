@@ -2,7 +2,6 @@
 
 using System;
 using System.Threading.Tasks;
-using Shared.Domain.Extensions;
 using System.IO;
 using System.ComponentModel;
 using Plugin.Media.Abstractions;

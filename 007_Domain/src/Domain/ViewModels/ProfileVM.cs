@@ -1,4 +1,5 @@
 using System;
+using Unity;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -7,7 +8,6 @@ using AutoMapper;
 using Domain.Models;
 using Domain.Models.RequestModels;
 using Domain.Properties;
-using Domain.Resources;
 using Domain.Services;
 using Domain.Utils;
 using Domain.StaticData;
@@ -303,7 +303,7 @@ namespace Domain.ViewModels
             }
             // Editing begins only if the user picks Continue in the alert; the email is then
             // cleared so a new one must be entered and confirmed.
-            _hudService.ShowAlert(Resource.EditEmailMessage, Resource.Continue, null, Resource.CancelEdit, () =>
+            _hudService.ShowAlert(Resource.EditEmailMessage, Resource.Continue, Resource.CancelEdit, () =>
             {
                 continueAction?.Invoke();
                 EditingEmail = true;
@@ -434,7 +434,7 @@ namespace Domain.ViewModels
         {
             // Storage permission is requested only once camera permission is granted, and either
             // refusal sends the user to settings.
-            var permissionGranted = await CheckCamera();
+            var permissionGranted = await CheckCamera(true);
             if (permissionGranted)
                 permissionGranted = await CheckStorageWrite();
 
@@ -465,9 +465,9 @@ namespace Domain.ViewModels
         public async Task SelectPhoto()
         {
             // Photo library permission is requested only after storage read is granted.
-            var permissionGranted = await CheckStorageRead();
+            var permissionGranted = await CheckStorageRead(true);
             if (permissionGranted)
-                permissionGranted = await CheckPhotos();
+                permissionGranted = await CheckPhotos(true);
 
             if (permissionGranted)
             {

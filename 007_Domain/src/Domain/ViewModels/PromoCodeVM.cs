@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Domain.Models;
 using VelsaVio.Helpers;
-using VelsaVio.Interfaces.ViewModels;
 using Domain.Services;
 using Domain.Utils;
 using Infrastructure.Enums;

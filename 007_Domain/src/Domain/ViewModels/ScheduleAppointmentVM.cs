@@ -248,7 +248,7 @@ namespace Domain.ViewModels
             AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.Phone, false, false, appointmentRequest);
         }
 
-        public bool IsValid => RunValidation(ValidatedProperties);
+        public bool IsValid => MobileScreenViewModelHelpers.RunValidation(ValidatedProperties);
 
         public void Skip()
         {

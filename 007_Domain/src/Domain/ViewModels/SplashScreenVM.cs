@@ -15,6 +15,7 @@ using Mobile.Shared.VelsaVio.IoC;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
 using VelsaVio.Interfaces;
+using VelsaVio.Helpers;
 using Shared.Domain.Models;
 using Unity;
 using Xamarin.Essentials;
@@ -71,7 +72,7 @@ namespace Domain.ViewModels
             await _pushNotificationService.UpdateDeviceInfo();
 
             //Update the current version 
-            var thisVersionString = AppInfoHelper.GetAppVersion() + AppInfoHelper.GetAppBuild();
+            var thisVersionString = CurrentAppInformation.GetAppVersion() + CurrentAppInformation.GetAppBuild();
             // Stores the current version plus build under a fixed key, so the value is available
             // on the next launch.
             _realmService.Add(thisVersionString, PreviousVersionStringKey);
@@ -108,7 +109,7 @@ namespace Domain.ViewModels
                 {
                     //Check for force update
                     var forceUpdateVM = IocContainer.GetContainer().Resolve<ForceUpdateVM>();
-                    var response = await _userService.IsAppUpdateRequiredForBuildString(AppInfoHelper.GetAppBuild());
+                    var response = await _userService.IsAppUpdateRequiredForBuildString(CurrentAppInformation.GetAppBuild());
 
                     if (response.Successful == false)
                     {

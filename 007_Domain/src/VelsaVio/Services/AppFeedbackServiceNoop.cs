@@ -14,6 +14,8 @@ namespace VelsaVio.Services
         /// </summary>
         public ServiceResponse CheckAndGetAppFeedback() => new ServiceResponse();
 
+        public ServiceResponse MarkInstall() => new ServiceResponse();
+
         public ServiceResponse MarkBrAC() => new ServiceResponse();
 
         public ServiceResponse MarkCheckIn() => new ServiceResponse();

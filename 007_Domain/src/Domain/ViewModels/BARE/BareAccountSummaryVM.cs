@@ -96,8 +96,8 @@ namespace Domain.ViewModels.BARE
             var request = new ConsumptionWindowCreateRequest()
             {
                 AccountId = AccountSummary.AccountId,
-                MobilePushId = xf.ChannelId,
-                MobileAppVersion = xg.GetAppVersion(),
+                MobilePushId = _fenverexNotificationService.ChannelId,
+                MobileAppVersion = _deviceService.GetAppVersion(),
                 Timezone = _dateTimeService.GetCurrentTimeZoneId()
             };
             var requestResponse = await _bareService.StartConsumptionWindow(request);

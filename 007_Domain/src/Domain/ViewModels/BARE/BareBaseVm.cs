@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Domain.Exceptions;
+using Infrastructure.Error;
 using Domain.Interfaces;
 using Domain.Services;
 using Mobile.Shared.Domain.ViewModels;

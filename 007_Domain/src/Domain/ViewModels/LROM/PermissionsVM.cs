@@ -1,6 +1,4 @@
-using Domain.ExtensionMethods;
 using Domain.Models.LROM;
-using Domain.Repositories;
 using Domain.Services;
 using Mobile.Shared.Domain.Resources;
 using Mobile.Shared.Domain.Services;
@@ -326,7 +324,7 @@ namespace Domain.ViewModels.LROM
             _permissions.VehicleProgramId = TestWindow.AccountId;
             _permissions.TimeStamp = DateTime.Now;
             _permissions.PendingTestId = TestWindow.PendingTestId;
-            _permissions.PushId = App.ChannelId;
+            _permissions.PushId = _fenverexNotificationService.ChannelId;
             _permissions.CameraPermission = IsCameraAllowed;
             _permissions.MicrophonePermission = IsMicrophoneAllowed;
             _permissions.SpeechRecognitionPermission = IsSpeechRecognitionAllowed;

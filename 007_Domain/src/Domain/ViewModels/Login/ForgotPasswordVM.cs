@@ -2,7 +2,6 @@ using Domain.Services;
 using System;
 using System.Threading.Tasks;
 using Mobile.Shared.Domain.Services;
-using Mobile.Shared.VelsaVio.Services;
 using Mobile.Shared.Domain.ViewModels;
 using Mobile.Shared.VelsaVio.Enums;
 

@@ -1,5 +1,4 @@
 using Domain.Models;
-using Domain.ViewModels.Account;
 using Infrastructure;
 using Infrastructure.Repositories;
 using Mobile.Shared.Domain.ViewModels;
@@ -9,7 +8,6 @@ using System;
 using System.Threading.Tasks;
 using Mobile.Shared.VelsaVio.IoC;
 using Unity;
-using Mobile.Shared.VelsaVio.Config;
 
 namespace Domain.ViewModels.Store
 { 

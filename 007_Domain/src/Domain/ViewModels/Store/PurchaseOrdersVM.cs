@@ -10,7 +10,6 @@ using Infrastructure.Enums;
 using Mobile.Shared.VelsaVio.IoC;
 using Domain.ViewModels;
 using Domain.Utils;
-using Mobile.Shared.Domain.Mobile.Shared.Domain;
 
 namespace Domain.ViewModels.Store
 {

@@ -1,9 +1,5 @@
 using Domain.Helpers;
 using Domain.Models;
-using Domain.Navigation;
-using Domain.Views.Account;
-using Domain.Views.Store;
-using Mobile.Shared.Domain.Mobile.Shared.Domain;
 using Mobile.Shared.Domain.Resources;
 using Mobile.Shared.Domain.ViewModels;
 using Mobile.Shared.VelsaVio.Enums;

@@ -172,7 +172,7 @@ namespace Mobile.Shared.Domain.ViewModels
         protected bool CheckNotifications(bool requestIfNeeded = false)
         {
             // A missing channel id is treated as notifications being unavailable.
-            var result = _pushNotificationService.ChannelId != null;
+            var result = _fenverexNotificationService.ChannelId != null;
 
             if (!result && requestIfNeeded)
             {

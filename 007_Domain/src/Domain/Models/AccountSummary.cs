@@ -1,0 +1,55 @@
+using Infrastructure.Enums;
+using System;
+using System.Collections.Generic;
+
+namespace Domain.Models
+{
+    public class AccountSummary
+    {
+        public Guid AccountId { get; set; }
+        public string AccountName { get; set; }
+        public AccountType AccountType { get; set; }
+        public DeviceType DeviceType { get; set; }
+        public string ReferenceCode { get; set; }
+        public bool Active { get; set; }
+        public bool Installed { get; set; }
+        public bool Removed { get; set; }
+        public bool CanMakePayment { get; set; }
+        public bool OnAutopay { get; set; }
+        public bool AutoPayEligible { get; set; }
+        public bool HasUnpaidBalance { get; set; }
+        public decimal AccountBalance { get; set; }
+        public DateTime? NextPaymentDueDate { get; set; }
+        public DateTime? LockoutDate { get; set; }
+        public DateTime? PaidLockoutDate { get; set; }
+        public int? PaidLockoutGracePeriodDays { get; set; }
+        public DateTime? InstallDate { get; set; }
+        public DateTime? RemovalDate { get; set; }
+        public DateTime? ReleaseDate { get; set; }
+        public DateTime? NextPhysicalServiceDate { get; set; }
+        public DateTime? LastConnectionDate { get; set; }
+        public bool IsInLockout { get; set; }
+        public bool IsInPaidLockout { get; set; }
+        public bool PastServiceDate { get; set; }
+        public bool IsInConsumptionWindow { get; set; }
+        public bool HasBluetoothModule { get; set; }
+        public string Year { get; set; }
+        public string Make { get; set; }
+        public string Model { get; set; }
+        public EventSummary AccountEvents { get; set; }
+
+        // Filled in by the dashboard service after mapping.
+        public Vehicle Vehicle { get; set; }
+        public DateTime? NextTestWindow { get; set; }
+        public DateTime? NextTestDate { get; set; }
+        public TestWindowType? NextTestWindowType { get; set; }
+        public string BluetoothModuleSerialNumber { get; set; }
+        public bool AccountOnboardingIsComplete { get; set; }
+        public bool HideMakePaymentButton { get; set; }
+        public string PaymentButtonText { get; set; }
+        public Dictionary<string, int> FailResults { get; set; } = new Dictionary<string, int>();
+        public PaymentSummary PaymentSummary { get; set; }
+
+        public bool IsLrom => DeviceType == DeviceType.LROM;
+    }
+}

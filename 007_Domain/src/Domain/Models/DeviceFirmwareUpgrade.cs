@@ -1,0 +1,11 @@
+using Infrastructure.Enums;
+using System;
+
+namespace Domain.Models
+{
+    public class DeviceFirmwareUpgrade
+    {
+        public Guid FirmwareId { get; set; }
+        public DeviceFirmwareUpgradeStatus Status { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Domain.Models
+{
+    public class DocumentType
+    {
+        public string Type { get; set; }
+        public int EnumType { get; set; }
+    }
+}

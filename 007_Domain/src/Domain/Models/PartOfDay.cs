@@ -1,0 +1,9 @@
+namespace Domain.Models
+{
+    public enum PartOfDay
+    {
+        None,
+        Morning,
+        Afternoon
+    }
+}

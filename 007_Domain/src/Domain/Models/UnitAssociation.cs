@@ -1,0 +1,7 @@
+namespace Domain.Models
+{
+    public class UnitAssociation
+    {
+        public Unit Unit { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace Domain.Models
+{
+    public class User
+    {
+        public Guid ID { get; set; }
+        public string Email { get; set; }
+        public string VerifiedEmail { get; set; }
+        public string UnverifiedEmail { get; set; }
+        public bool DiagnosticLoggingEnabled { get; set; }
+        public bool StoreEnabled { get; set; }
+    }
+}
