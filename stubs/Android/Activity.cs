@@ -96,13 +96,16 @@ namespace Android.App
         public FragmentManager FragmentManager => _fragmentManager ?? (_fragmentManager = new FragmentManager(this));
         public int ThemeResId { get; internal set; }
 
-        protected virtual void OnCreate(Bundle savedInstanceState) { }
-        protected virtual void OnStart() { }
-        protected virtual void OnResume() { }
+        // As on Android, the base callbacks tell the application's ActivityLifecycleCallbacks, so an
+        // override that calls base.OnCreate first is already "created" for them.
+        protected virtual void OnCreate(Bundle savedInstanceState) { foreach (var cb in Callbacks()) cb.OnActivityCreated(this, savedInstanceState); }
+        protected virtual void OnStart() { foreach (var cb in Callbacks()) cb.OnActivityStarted(this); }
+        protected virtual void OnResume() { foreach (var cb in Callbacks()) cb.OnActivityResumed(this); }
         protected virtual void OnPostResume() { }
-        protected virtual void OnPause() { }
-        protected virtual void OnStop() { }
-        protected virtual void OnDestroy() { }
+        protected virtual void OnPause() { foreach (var cb in Callbacks()) cb.OnActivityPaused(this); }
+        protected virtual void OnStop() { foreach (var cb in Callbacks()) cb.OnActivityStopped(this); }
+        protected virtual void OnDestroy() { foreach (var cb in Callbacks()) cb.OnActivityDestroyed(this); }
+        static Application.IActivityLifecycleCallbacks[] Callbacks() => Application.Current?.LifecycleCallbacks.ToArray() ?? new Application.IActivityLifecycleCallbacks[0];
         protected virtual void OnNewIntent(Intent intent) { }
         protected virtual void OnSaveInstanceState(Bundle outState) { }
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
@@ -132,20 +135,17 @@ namespace Android.App
         {
             OnCreate(savedInstanceState);
             State = ActivityState.Created;
-            foreach (var cb in Application.Current?.LifecycleCallbacks.ToArray() ?? new Application.IActivityLifecycleCallbacks[0]) cb.OnActivityCreated(this, savedInstanceState);
         }
         internal virtual void PerformStart()
         {
             OnStart();
             State = ActivityState.Started;
             foreach (var m in FragmentManagers.ToArray()) m.DispatchStart();
-            foreach (var cb in Application.Current?.LifecycleCallbacks.ToArray() ?? new Application.IActivityLifecycleCallbacks[0]) cb.OnActivityStarted(this);
         }
         internal virtual void PerformResume()
         {
             OnResume();
             State = ActivityState.Resumed;
-            foreach (var cb in Application.Current?.LifecycleCallbacks.ToArray() ?? new Application.IActivityLifecycleCallbacks[0]) cb.OnActivityResumed(this);
             OnPostResume();
             foreach (var m in FragmentManagers.ToArray()) m.DispatchResume();
             // The first layout pass attaches the view tree to the window.
@@ -156,14 +156,12 @@ namespace Android.App
             foreach (var m in FragmentManagers.ToArray()) m.DispatchPause();
             OnPause();
             State = ActivityState.Paused;
-            foreach (var cb in Application.Current?.LifecycleCallbacks.ToArray() ?? new Application.IActivityLifecycleCallbacks[0]) cb.OnActivityPaused(this);
         }
         internal virtual void PerformStop()
         {
             foreach (var m in FragmentManagers.ToArray()) m.DispatchStop();
             OnStop();
             State = ActivityState.Stopped;
-            foreach (var cb in Application.Current?.LifecycleCallbacks.ToArray() ?? new Application.IActivityLifecycleCallbacks[0]) cb.OnActivityStopped(this);
         }
         internal virtual void PerformDestroy()
         {
@@ -171,7 +169,6 @@ namespace Android.App
             OnDestroy();
             State = ActivityState.Destroyed;
             Window.Detach();
-            foreach (var cb in Application.Current?.LifecycleCallbacks.ToArray() ?? new Application.IActivityLifecycleCallbacks[0]) cb.OnActivityDestroyed(this);
         }
         internal void PerformNewIntent(Intent intent) { Intent = intent; OnNewIntent(intent); }
     }
