@@ -65,12 +65,27 @@ namespace Android.Headless
             }
         }
 
-        /// <summary>Runs every message already due; returns how many ran.</summary>
+        static readonly List<Func<int>> _externalQueues = new List<Func<int>>();
+
+        /// <summary>
+        /// Another main-thread queue to run with this one (e.g. Xamarin.Essentials' MainThread queue:
+        /// register its RunPending). It is polled on every turn of the loop.
+        /// </summary>
+        public static void AddExternalQueue(Func<int> runPending) { lock (_externalQueues) _externalQueues.Add(runPending); }
+
+        /// <summary>Runs every message already due (and the external queues' work); returns how many ran.</summary>
         public static int RunPending()
         {
             int n = 0;
             Message m;
             while ((m = NextDue(Now)) != null) { Dispatch(m.Action); n++; }
+            Func<int>[] external;
+            lock (_externalQueues) external = _externalQueues.ToArray();
+            foreach (var q in external)
+            {
+                try { n += q(); }
+                catch (Exception ex) { ReportUnhandled(ex); n++; }
+            }
             return n;
         }
 
