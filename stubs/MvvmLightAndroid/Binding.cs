@@ -206,7 +206,13 @@ namespace GalaSoft.MvvmLight.Helpers
 
             public string LastMemberName => _members[_members.Count - 1].Name;
 
-            object Root() => _rootExpression == null ? null : Expression.Lambda<Func<object>>(Expression.Convert(_rootExpression, typeof(object))).Compile()();
+            Func<object> _root;
+            object Root()
+            {
+                if (_rootExpression == null) return null;
+                if (_rootExpression is ConstantExpression c) return c.Value;
+                return (_root ?? (_root = Expression.Lambda<Func<object>>(Expression.Convert(_rootExpression, typeof(object))).Compile()))();
+            }
 
             static object Read(MemberInfo m, object owner) => m is PropertyInfo p ? p.GetValue(owner) : ((FieldInfo)m).GetValue(owner);
 

@@ -10,7 +10,8 @@
 //   Device.Pump(ms) / Device.RunUntilIdle()   run the main loop (posted work, awaits coming back)
 //   Device.CurrentActivity           the top activity;  ActivityStack.Activities: the back stack
 //   Device.OpenDialogs / Device.TopDialog     dialogs shown now (title, message, buttons, view)
-//   Device.Toasts, Device.Hud (AndHUD text or null), ActivityStack.ExternalIntents (browser, home...)
+//   Device.Toasts, Device.Hud (AndHUD text or null), ActivityStack.ExternalIntents (browser, home...),
+//   ActivityStack.AtHomeScreen (the app sent the user home)
 //   Device.VisibleRoot               the view tree the user sees (top dialog's, else the activity's)
 //   Device.VisibleViews()            every shown view of it, depth first, with its depth
 //   Device.Find("idName")            a view by its Resource.Id name: in the top dialog while one is open, else the activity
@@ -365,6 +366,8 @@ namespace Android.Headless
                 AppendTree(sb, d.Window.DecorView, 1);
             }
             lock (Toasts) foreach (var t in Toasts) sb.AppendLine("toast: \"" + t + "\"");
+            foreach (var i in ActivityStack.ExternalIntents) sb.AppendLine("outside the app: " + i);
+            if (ActivityStack.AtHomeScreen) sb.AppendLine("(the app is in the background: home screen)");
             return sb.ToString();
         }
     }
