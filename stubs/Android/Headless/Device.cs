@@ -28,7 +28,9 @@
 //   Device.AnswerDialog("OK")        press a button of the top dialog
 //   Device.Back()                    the back key;  Device.ToolbarHome(): the toolbar's home/up button
 //   Device.Speak("phrase", ...)      what the microphone hears for a running SpeechRecognizer
-// Each action runs the app's handlers and then pumps the main loop until idle.
+// Each action runs the app's handlers and then pumps the main loop until the app has settled: no
+// work for IdleMillis and every async void handler the action started finished (a still-running one,
+// e.g. a timer loop, is waited for only until 2 s pass with no work; 10 s at most).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -67,9 +69,10 @@ namespace Android.Headless
         public static void Start(Application app, Type launcherActivity)
         {
             MainLoop.AttachCurrentThread();
+            var b = Busy;
             app.OnCreate();
             if (launcherActivity != null) app.StartActivity(new Android.Content.Intent(app, launcherActivity) { Flags = Android.Content.ActivityFlags.NewTask });
-            RunUntilIdle();
+            RunUntilIdle(b);
         }
 
         /// <summary>Creates the [Application] class of the loaded assemblies through its (IntPtr, JniHandleOwnership) constructor (or a parameterless one).</summary>
@@ -120,6 +123,8 @@ namespace Android.Headless
 
         public static void Pump(int millis) => MainLoop.Pump(millis);
         public static void RunUntilIdle() => MainLoop.RunUntilIdle(IdleMillis);
+        static void RunUntilIdle(int baseline) => MainLoop.RunUntilIdle(IdleMillis, baseline: baseline);
+        static int Busy => MainLoop.OutstandingAsyncOperations;
 
         /// <summary>The tree the user acts on: the top dialog's window, else the top activity's.</summary>
         public static View VisibleRoot => TopDialog?.Window.DecorView ?? CurrentActivity?.Window.DecorView;
@@ -216,8 +221,9 @@ namespace Android.Headless
         /// <summary>A tap on the view: its click (and toggle for check boxes), then the main loop runs.</summary>
         public static bool Tap(View view)
         {
+            var b = Busy;
             var handled = view.PerformClick();
-            RunUntilIdle();
+            RunUntilIdle(b);
             return handled;
         }
 
@@ -229,8 +235,9 @@ namespace Android.Headless
             var id = ResourceTable.IdOf("Id", idName);
             var nav = VisibleViews().Select(x => x.View).OfType<Google.Android.Material.Navigation.NavigationView>().FirstOrDefault(n => n.Menu.FindItem(id) != null);
             if (nav == null) throw new ArgumentException("No view or menu item with id '" + idName + "' on the screen");
+            var b = Busy;
             var r = nav.SelectItem(id);
-            RunUntilIdle();
+            RunUntilIdle(b);
             return r;
         }
 
@@ -242,6 +249,7 @@ namespace Android.Headless
             if (!(view is TextView) && !(view is DatePicker) && !(view is TimePicker))
                 view = Walk(view).FirstOrDefault(v => v is EditText || v is DatePicker || v is TimePicker) ?? view;
             if (!view.Enabled) throw new InvalidOperationException(Describe(view) + " is disabled");
+            var b = Busy;
             switch (view)
             {
                 case DatePicker dp: dp.DateTime = DateTime.ParseExact(text, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture); break;
@@ -252,7 +260,7 @@ namespace Android.Headless
                 case TextView tv: tv.RequestFocus(); tv.Text = text; break;
                 default: throw new InvalidOperationException(Describe(view) + " takes no text");
             }
-            RunUntilIdle();
+            RunUntilIdle(b);
         }
 
         /// <summary>Types into the top dialog's date picker.</summary>
@@ -273,8 +281,9 @@ namespace Android.Headless
             var sp = Inner<Spinner>(Require(idName)) ?? throw new InvalidOperationException(idName + " is not a spinner");
             if (!sp.Enabled) throw new InvalidOperationException(idName + " is disabled");
             if (position < 0 || position >= sp.Count) throw new ArgumentOutOfRangeException(nameof(position), $"{idName} has {sp.Count} items");
+            var b = Busy;
             sp.SetSelection(position);
-            RunUntilIdle();
+            RunUntilIdle(b);
         }
 
         public static void TapItem(string listIdName, int position)
@@ -288,8 +297,9 @@ namespace Android.Headless
                     return;
                 case ListView lv:
                     if (position < 0 || position >= lv.Count) throw new ArgumentOutOfRangeException(nameof(position), $"{listIdName} has {lv.Count} items");
+                    var b = Busy;
                     lv.PerformItemClick(lv.GetItemView(position), position + lv.HeaderViewsCount, position);
-                    RunUntilIdle();
+                    RunUntilIdle(b);
                     return;
                 default: throw new InvalidOperationException(listIdName + " is not a list");
             }
@@ -298,38 +308,43 @@ namespace Android.Headless
         public static bool EditorAction(string idName, Android.Views.InputMethods.ImeAction action = Android.Views.InputMethods.ImeAction.Done)
         {
             var tv = Require(idName) as TextView ?? throw new InvalidOperationException(idName + " is not a text field");
+            var b = Busy;
             var r = tv.OnEditorAction(action);
-            RunUntilIdle();
+            RunUntilIdle(b);
             return r;
         }
 
         public static bool AnswerDialog(string buttonText)
         {
             var d = TopDialog ?? throw new InvalidOperationException("No dialog is open");
+            var b = Busy;
             var r = d.Click(buttonText);
             if (!r) throw new ArgumentException($"The dialog has no button '{buttonText}' (it has: {string.Join(", ", d.Buttons)})");
-            RunUntilIdle();
+            RunUntilIdle(b);
             return r;
         }
 
         public static void Back()
         {
+            var b = Busy;
             ActivityStack.Back();
-            RunUntilIdle();
+            RunUntilIdle(b);
         }
 
         /// <summary>The toolbar's home/up button: the activity's OnOptionsItemSelected with android.R.id.home.</summary>
         public static void ToolbarHome()
         {
+            var b = Busy;
             CurrentActivity?.OnOptionsItemSelected(new MenuItem(Android.Resource.Id.Home, "home"));
-            RunUntilIdle();
+            RunUntilIdle(b);
         }
 
         public static void Speak(params string[] phrases)
         {
             var r = Android.Speech.SpeechRecognizer.Listening ?? throw new InvalidOperationException("Nothing is listening");
+            var b = Busy;
             r.Hear(phrases);
-            RunUntilIdle();
+            RunUntilIdle(b);
         }
 
         static void AppendTree(StringBuilder sb, View root, int indent)

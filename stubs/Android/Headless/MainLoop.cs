@@ -107,18 +107,27 @@ namespace Android.Headless
             }
         }
 
+        static int _outstanding;
+
+        /// <summary>async void methods (event handlers, lifecycle overrides) started on the main thread and not finished yet.</summary>
+        public static int OutstandingAsyncOperations => Volatile.Read(ref _outstanding);
+
         /// <summary>
-        /// Pumps until nothing has been run for <paramref name="quietMillis"/> (background work such as
-        /// HTTP calls posts back here when it ends), or until <paramref name="maxMillis"/> has passed.
+        /// Pumps until the app has settled: nothing run for <paramref name="quietMillis"/> and no async
+        /// void method started since <paramref name="baseline"/> (the count of outstanding ones before
+        /// the action; -1: now) still running — or, if one is (a long wait, a timer loop), nothing run
+        /// for <paramref name="busyQuietMillis"/>; at most <paramref name="maxMillis"/>.
         /// </summary>
-        public static void RunUntilIdle(int quietMillis = 300, int maxMillis = 15000)
+        public static void RunUntilIdle(int quietMillis = 300, int maxMillis = 10000, int baseline = -1, int busyQuietMillis = 2000)
         {
+            if (baseline < 0) baseline = OutstandingAsyncOperations;
             long end = Now + maxMillis;
             long lastWork = Now;
             while (Now < end)
             {
                 if (RunPending() > 0) { lastWork = Now; continue; }
-                if (Now - lastWork >= quietMillis) return;
+                var quiet = Now - lastWork;
+                if (quiet >= quietMillis && (OutstandingAsyncOperations <= baseline || quiet >= busyQuietMillis)) return;
                 lock (_lock)
                 {
                     long wait = 20;
@@ -157,6 +166,8 @@ namespace Android.Headless
                 }
             }
             public override SynchronizationContext CreateCopy() => this;
+            public override void OperationStarted() => Interlocked.Increment(ref _outstanding);
+            public override void OperationCompleted() { Interlocked.Decrement(ref _outstanding); MainLoop.Post(() => { }); }
         }
     }
 }
