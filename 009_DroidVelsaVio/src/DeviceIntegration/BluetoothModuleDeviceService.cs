@@ -166,7 +166,7 @@ namespace Droid.VelsaVio.DeviceIntegration
 
         /// <summary>
         /// Device and Bluetooth errors map to the matching domain type, and any other SDK error
-        /// type is reported as Sdk. The code and description are passed through unchanged.
+        /// type is reported as Unknown. The code and description are passed through unchanged.
         /// </summary>
         public void OnError(Com.Bellevia.Bluetoothmodule.Sdk.Model.Error error)
         {
@@ -182,7 +182,7 @@ namespace Droid.VelsaVio.DeviceIntegration
             }
             else
             {
-                androidException = new BluetoothModuleError(BluetoothModuleError.BluetoothModuleErrorType.Sdk, error.ErrorCode, error.ErrorDescription);
+                androidException = new BluetoothModuleError(BluetoothModuleError.BluetoothModuleErrorType.Unknown, error.ErrorCode, error.ErrorDescription);
             }
 
             Callbacks?.OnError(androidException);

@@ -74,7 +74,7 @@ namespace Droid.VelsaVio.Fragments
             SetupBindings();
             try
             {
-                await ViewModel.ViewAppearing();
+                await ViewModel.ViewAppearing(null);
             }
             catch (Exception ex)
             {

@@ -9,7 +9,7 @@ namespace Droid.VelsaVio.OSServices
 		/// <summary>
 		/// Not supported on Android; any call throws.
 		/// </summary>
-		public Task<(string fileName, byte[] data)> PickFile()
+		public Task<(string fileName, byte[] fileData)> PickFile()
 		{
 			throw new ApplicationException("Do not call from Android");
 		}
