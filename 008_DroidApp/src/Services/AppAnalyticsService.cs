@@ -1,5 +1,6 @@
 using Domain.Services.Interfaces;
 using Microsoft.AppCenter.Analytics;
+using Domain.Enums;
 
 namespace Droid.App.Services
 {

@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using ClientPortal.Mobile.Droid;
 using ElnoNix;
 using ElnoNix.Push;
 using System;

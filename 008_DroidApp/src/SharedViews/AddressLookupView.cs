@@ -2,7 +2,6 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
-using Droid.App.Activities.Mobile;
 using Droid.VelsaVio.Controls;
 using Droid.VelsaVio.Helpers;
 using Droid.VelsaVio.Layouts;
@@ -19,7 +18,6 @@ using Mobile.Shared.Domain.Services;
 using Infrastructure.Enums;
 using Domain.Services;
 using System.Globalization;
-using Droid.VelsaVio.Navigation;
 
 namespace Droid.App.SharedViews
 {

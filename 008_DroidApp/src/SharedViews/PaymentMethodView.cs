@@ -12,7 +12,6 @@ using Domain.Helpers;
 using Domain.Utils;
 using Domain.ViewModels;
 using Mobile.Shared.Domain.ViewModels;
-using Droid.VelsaVio.Validation;
 using Droid.VelsaVio.Controls;
 using System.Linq.Expressions;
 using Android.OS;

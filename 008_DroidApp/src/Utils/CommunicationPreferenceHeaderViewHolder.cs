@@ -4,7 +4,6 @@ using AndroidX.RecyclerView.Widget;
 using Domain;
 using Domain.ViewModels;
 using Droid.App.SharedViews;
-using Droid.Controls;
 using Droid.VelsaVio.BaseRecyclerView;
 
 namespace Droid.App.Utils

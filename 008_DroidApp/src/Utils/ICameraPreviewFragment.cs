@@ -1,5 +1,6 @@
 using Android.Views;
 using Fragment = AndroidX.Fragment.App.Fragment;
+using Droid.App.SharedViews;
 
 namespace Droid.App.Utils
 {

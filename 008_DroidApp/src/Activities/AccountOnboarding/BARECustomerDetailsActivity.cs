@@ -4,16 +4,11 @@ using Android.Nfc;
 using Android.OS;
 using Android.Widget;
 using Domain;
-using Domain.Constants;
-using Domain.Constants.Salesforce;
-using Domain.Events;
-using Domain.Models.ActivityNavArgs;
 using Domain.Utils;
 using Domain.ViewModels.BARE;
 using Droid.VelsaVio.Fragments;
 using Droid.VelsaVio.Helpers;
 using Microsoft.AppCenter.Analytics;
-using Mobile.Shared.Domain.Constants;
 using Mobile.Shared.Domain.Resources;
 
 namespace Droid.App.Activities.AccountOnboarding

@@ -3,7 +3,6 @@ using Android.Views;
 using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
 using Domain;
-using Domain.Constants.Salesforce;
 using Droid.VelsaVio.Fragments;
 using Droid.VelsaVio.Helpers;
 using Android.InputMethodServices;
@@ -12,7 +11,6 @@ using Android.Text;
 using Android.Views.InputMethods;
 using Config;
 using Domain.Models;
-using Domain.Resources;
 using Domain.Utils;
 using Domain.ViewModels.BARE;
 

@@ -1,14 +1,10 @@
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
-using Domain.Constants.Salesforce;
-using Domain.Events;
-using Domain.Models.ActivityNavArgs;
 using Domain.Utils;
 using Domain.ViewModels;
 using Droid.VelsaVio.Fragments;
 using Microsoft.AppCenter.Analytics;
-using Mobile.Shared.Domain.Constants;
 
 namespace Droid.App.Activities.AccountOnboarding
 {

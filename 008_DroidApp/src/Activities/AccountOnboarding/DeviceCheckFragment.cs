@@ -3,7 +3,6 @@ using Android.Views;
 using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
 using Domain;
-using Domain.Constants.Salesforce;
 using Domain.Utils;
 using Domain.ViewModels;
 using Droid.VelsaVio.Fragments;

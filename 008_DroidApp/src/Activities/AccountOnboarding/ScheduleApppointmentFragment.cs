@@ -21,6 +21,7 @@ using Droid.VelsaVio.Fragments;
 using Droid.VelsaVio.Helpers;
 using Infrastructure.Enums;
 using Java.Util;
+using Calendar = Java.Util.Calendar;
 using Mobile.Shared.Domain.ViewModels;
 
 namespace Droid.App.Activities.AccountOnboarding

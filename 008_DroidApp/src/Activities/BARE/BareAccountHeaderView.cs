@@ -4,7 +4,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
-using Droid.App.Activities.SmartStart.FenverexDevice;
 using Droid.VelsaVio.Activities;
 using Droid.VelsaVio.Helpers;
 using Droid.VelsaVio.Layouts;

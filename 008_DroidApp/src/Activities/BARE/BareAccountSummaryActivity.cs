@@ -2,8 +2,6 @@ using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using Android.Views;
-using Domain.Constants;
-using Domain.Resources;
 using Domain.ViewModels.BARE;
 
 namespace Droid.App.Activities.BARE

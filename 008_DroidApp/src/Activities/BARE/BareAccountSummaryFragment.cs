@@ -2,7 +2,6 @@ using System.Linq.Expressions;
 using Android.Views;
 using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
-using Droid.App.Activities.SmartStart.AccountSummary;
 using Droid.VelsaVio.Fragments;
 using Droid.VelsaVio.Helpers;
 using Domain.ViewModels.BARE;

@@ -1,7 +1,6 @@
 using Android.App;
 using Android.Content.PM;
 using Android.Graphics;
-using Droid.App.Activities.SmartStart.Register;
 using Droid.VelsaVio.Helpers;
 using Domain.ViewModels.BARE;
 using Mobile.Shared.Domain.Resources;

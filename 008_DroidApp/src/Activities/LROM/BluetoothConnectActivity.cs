@@ -2,8 +2,6 @@ using Android.App;
 using Android.Content.PM;
 using Domain.ViewModels;
 using Domain.ViewModels.LROM;
-using Droid.App.Factories;
-using Droid.App.Controls;
 using Droid.VelsaVio.Fragments;
 
 namespace Droid.App.Activities.LROM

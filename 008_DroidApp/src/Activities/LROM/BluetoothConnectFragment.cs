@@ -7,7 +7,6 @@ using Com.Lilarcor.Cheeseknife;
 using Domain;
 using Domain.Enums;
 using Domain.ViewModels.LROM;
-using Droid.App.Factories;
 using Droid.App.Helpers;
 using Droid.VelsaVio.Fragments;
 using Droid.VelsaVio.Helpers;

@@ -1,8 +1,6 @@
 using Android.App;
 using Android.Content.PM;
 using Domain.ViewModels;
-using Droid.App.Factories;
-using Droid.App.Controls;
 using Droid.VelsaVio.Fragments;
 
 namespace Droid.App.Activities.LROM

@@ -19,6 +19,7 @@ using Droid.VelsaVio.Helpers;
 using Mobile.Shared.Domain.ViewModels;
 using Mobile.Shared.VelsaVio.Enums;
 using VelsaVio.Interfaces;
+using Droid.App.SharedViews;
 
 namespace Droid.App.Activities.LROM
 {

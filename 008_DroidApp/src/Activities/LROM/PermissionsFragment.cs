@@ -5,7 +5,6 @@ using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
 using Domain;
 using Domain.ViewModels.LROM;
-using Droid.App.Factories;
 using Droid.VelsaVio.Fragments;
 using Droid.VelsaVio.Helpers;
 

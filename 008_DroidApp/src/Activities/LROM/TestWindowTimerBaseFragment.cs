@@ -11,6 +11,7 @@ using Droid.VelsaVio.Helpers;
 using Mobile.Shared.Domain.Resources;
 using Mobile.Shared.Domain.ViewModels;
 using Mobile.Shared.VelsaVio.Helpers;
+using Domain.ViewModels;
 
 namespace Droid.App.Activities.LROM
 {

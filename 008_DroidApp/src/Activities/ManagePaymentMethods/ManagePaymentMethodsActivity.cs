@@ -2,8 +2,6 @@ using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using Domain;
-using Domain.Constants;
-using Domain.Constants.Salesforce;
 using Domain.Models;
 using Domain.ViewModels;
 using Droid.VelsaVio.Fragments;

@@ -1,4 +1,3 @@
-using Domain.Managers.Dashboard;
 using Domain.ViewModels;
 
 namespace Droid.App.Activities.Notes

@@ -4,7 +4,6 @@ using AndroidX.RecyclerView.Widget;
 using Com.Lilarcor.Cheeseknife;
 using Domain;
 using Domain.Helpers;
-using Domain.Validation;
 using Domain.ViewModels;
 using Droid.App.Helpers;
 using Droid.VelsaVio;
@@ -68,6 +67,18 @@ namespace Droid.App.Activities.Notes
             {
                 base.ViewModel = value;
             }
+        }
+
+        protected override View SetupUI(LayoutInflater inflater)
+        {
+            _view = inflater.Inflate(Resource.Layout.fragment_notes, null);
+            Cheeseknife.Inject(this, _view);
+
+            NotesRecyclerView.SetLayoutManager(new LinearLayoutManager(Activity));
+
+            Localize();
+
+            return _view;
         }
 
         protected override void SetupBindings()

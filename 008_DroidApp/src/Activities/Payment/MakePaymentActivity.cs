@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Content.PM;
-using Droid.App.Activities.MakePayment;
 using Domain.ViewModels;
 
 

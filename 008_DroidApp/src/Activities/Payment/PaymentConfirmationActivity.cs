@@ -1,13 +1,11 @@
 using Android.App;
 using Android.OS;
 using Domain.ViewModels;
-using Droid.App.Activities.UserProfile;
 using Droid.VelsaVio.Activities;
 using Android.Views;
 using Android.Widget;
 using Domain;
 using Com.Lilarcor.Cheeseknife;
-using VelsaVio.Notifiers;
 using Android.Content.PM;
 
 

@@ -9,7 +9,6 @@ using Droid.App.SharedViews;
 using Droid.App.Utils;
 using Droid.VelsaVio.Fragments;
 using Droid.VelsaVio.Helpers;
-using Droid.VelsaVio.OSHelpers;
 using Infrastructure; 
 using Infrastructure.Enums;
 using Mobile.Shared.Domain.Resources;

@@ -8,7 +8,6 @@ using Android.Widget;
 using AndroidX.AppCompat.App;
 using Com.Lilarcor.Cheeseknife;
 using Domain;
-using Domain.Resources;
 using Domain.Utils;
 using Domain.ViewModels;
 using Droid.App.Activities.Registration.Fragments;

@@ -1,9 +1,7 @@
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
-using Droid.VelsaVio.Presenters;
 using Domain;
-using Domain.Contracts;
 using Domain.ViewModels;
 
 namespace Droid.App.Activities.UserOnboarding

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using Com.Lilarcor.Cheeseknife;
-using Domain.Models.UserOnboarding.DataReleaseAndPrivacy;
 using Domain.ViewModels;
 using Droid.VelsaVio.Helpers;
 using Mobile.Shared.Domain.ViewModels;

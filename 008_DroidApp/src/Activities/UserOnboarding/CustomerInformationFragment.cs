@@ -6,16 +6,12 @@ using Com.Lilarcor.Cheeseknife;
 using Droid.VelsaVio.Fragments;
 using Domain;
 using Droid.App.Utils;
-using Domain.Contracts;
 using Mobile.Shared.Domain.ViewModels;
-using Mobile.Shared.Entities.Enums;
 using AndroidX.Fragment.App;
 using Droid.VelsaVio.Helpers;
 using System;
 using Droid.App.Activities.Registration.Fragments;
 using Domain.ViewModels;
-using VelsaVio.Contracts;
-using VelsaVio.Presenters;
 using System.Globalization;
 
 namespace Droid.App.Activities.UserOnboarding

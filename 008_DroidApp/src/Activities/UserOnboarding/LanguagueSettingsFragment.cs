@@ -4,10 +4,8 @@ using Com.Lilarcor.Cheeseknife;
 using Droid.VelsaVio.Fragments;
 using Droid.VelsaVio.Helpers;
 using Domain;
-using Domain.Contracts;
 using Domain.ViewModels;
 using Mobile.Shared.Domain.ViewModels;
-using Mobile.Shared.Entities.Enums;
 using System.Linq;
 
 namespace Droid.App.Activities.UserOnboarding

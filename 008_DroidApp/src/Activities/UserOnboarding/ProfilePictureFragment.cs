@@ -16,7 +16,6 @@ using System.Linq.Expressions;
 
 using Droid.VelsaVio.Fragments;
 using Droid.VelsaVio.Helpers;
-using Droid.VelsaVio.Utilities;
 
 using Android.Graphics;
 

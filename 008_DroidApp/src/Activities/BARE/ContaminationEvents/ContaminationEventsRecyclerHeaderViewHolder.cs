@@ -6,7 +6,6 @@ using Android.Widget;
 using Droid.VelsaVio.BaseRecyclerView;
 using Droid.VelsaVio.Helpers;
 
-using Mobile.Droid;
 using Mobile.Shared.Domain.Resources;
 
 using static Android.Views.Animations.Animation;

@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Content.PM;
-using Droid.VelsaVio.Toolbars;
 using Microsoft.AppCenter.Analytics;
 using Android.Views;
 using Android.OS;

@@ -15,8 +15,6 @@ using Droid.VelsaVio.Fragments;
 using Droid.VelsaVio.Helpers;
 using Java.Util;
 using Mobile.Shared.Domain.Resources;
-using Mobile.Shared.Droid.Navigation;
-using Mobile.Shared.NavigationRoutes;
 using Shiny;
 using Button = Android.Widget.Button;
 using Domain.ViewModels.BARE;

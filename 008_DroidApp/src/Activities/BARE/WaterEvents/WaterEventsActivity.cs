@@ -13,7 +13,6 @@ using NLog;
 using Droid.App.Activities.BARE.ConsumptionHistory;
 using Mobile.Shared.Domain;
 using Droid.VelsaVio.Fragments;
-using YouTubeApi.Data.Models;
 using Droid.VelsaVio.Helpers;
 
 namespace Droid.App.Activities.BARE.WaterEvents

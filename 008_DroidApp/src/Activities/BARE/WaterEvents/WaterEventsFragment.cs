@@ -8,7 +8,6 @@ using Domain;
 using Domain.ViewModels.BARE;
 using AndroidViewAnimation = Android.Views.Animations;
 using AndroidX.RecyclerView.Widget;
-using YouTubeApi.Data.Models;
 using Droid.VelsaVio.Fragments;
 using Android.Content.Res;
 using Droid.App.Activities.BARE.ConsumptionHistory;

@@ -3,7 +3,6 @@ using Android.Views;
 using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
 using Droid.VelsaVio.BaseRecyclerView;
-using Droid.VelsaVio.Behaviors;
 using Droid.VelsaVio.Helpers;
 using Mobile.Shared.Domain.Resources;
 

@@ -7,14 +7,10 @@ using Domain.Utils;
 using Domain.ViewModels;
 using Droid.VelsaVio.BaseRecyclerView;
 using Droid.VelsaVio.Helpers;
-using Droid.Utils;
-using Mobile.Shared.Utils;
 using Infrastructure.Enums;
 using Domain;
 using Domain.Models;
 using Mobile.Shared.Domain.Resources;
-using Domain.Settings;
-using Mobile.Shared.Enums;
 
 namespace Droid.App.Activities.Dashboard.ViewHolders
 {

@@ -2,7 +2,6 @@ using AndroidX.RecyclerView.Widget;
 using Android.App;
 using Android.Content.PM;
 using Android.Views;
-using Droid.VelsaVio.Toolbars;
 using Microsoft.AppCenter.Analytics;
 using Domain.ViewModels.BARE.ConsumptionHistory;
 using Droid.VelsaVio.BaseRecyclerView;
