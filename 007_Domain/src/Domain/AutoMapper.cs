@@ -53,7 +53,7 @@ namespace Domain
 
                 // Any map added here must be declared inside this lambda; a pair not listed throws
                 // at Map time rather than at startup, because no configuration validation is run.
-                _mapper = new MapperConfiguration(cfg =>
+                Action<IMapperConfigurationExpression> configure = cfg =>
                 {
                     cfg.CreateMap<AccountSummary, BareAccountSummary>();
                     // Reads Store.Id directly, so a request with a null Store cannot be mapped to
@@ -612,7 +612,10 @@ namespace Domain
                             opts.MapFrom(src => src.Type));
 
 
-                }).CreateMapper();
+                };
+                // The static Mapper, which the Mapper.Map calls use, gets the same maps.
+                global::AutoMapper.Mapper.Initialize(configure);
+                _mapper = new MapperConfiguration(configure).CreateMapper();
                 return _mapper;
             }
         }
