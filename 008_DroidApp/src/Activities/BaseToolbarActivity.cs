@@ -193,29 +193,29 @@ namespace Droid.App.Activities
             {
 
                 var menu = navigationView.Menu;
-                menu.FindItem(Resource.Id.nav_dashboard).SetTitle(Domain.Resource.Dashboard);
-                menu.FindItem(Resource.Id.nav_profile).SetTitle(Domain.Resource.Profile);
-                menu.FindItem(Resource.Id.nav_change_password).SetTitle(Domain.Resource.ChangePassword);
-                menu.FindItem(Resource.Id.nav_payment_methods).SetTitle(Domain.Resource.PaymentMethods);
-                menu.FindItem(Resource.Id.nav_history).SetTitle(Domain.Resource.PaymentHistory);
-                menu.FindItem(Resource.Id.nav_autopay).SetTitle(Domain.Resource.Autopay);
-                menu.FindItem(Resource.Id.nav_payment).SetTitle(Domain.Resource.PaymentsAndUnlockCodes);
-                menu.FindItem(Resource.Id.nav_promo).SetTitle(Domain.Resource.PromoCode);
-                menu.FindItem(Resource.Id.nav_notes).SetTitle(Domain.Resource.Notes);
-                menu.FindItem(Resource.Id.nav_documents).SetTitle(Domain.Resource.Documents);
-                menu.FindItem(Resource.Id.nav_training_videos).SetTitle(Domain.Resource.TrainingVideos);
-                menu.FindItem(Resource.Id.nav_faq).SetTitle(Domain.Resource.FAQ);
-                menu.FindItem(Resource.Id.nav_store_locator).SetTitle(Domain.Resource.StoreLocator);
-                menu.FindItem(Resource.Id.nav_purchase_orders).SetTitle(Domain.Resource.Equipment);
+                menu.FindItem(Resource.Id.dashboard).SetTitle(Domain.Resource.Dashboard);
+                menu.FindItem(Resource.Id.profile).SetTitle(Domain.Resource.Profile);
+                menu.FindItem(Resource.Id.change_password).SetTitle(Domain.Resource.ChangePassword);
+                menu.FindItem(Resource.Id.payment_methods).SetTitle(Domain.Resource.PaymentMethods);
+                menu.FindItem(Resource.Id.payment_history).SetTitle(Domain.Resource.PaymentHistory);
+                menu.FindItem(Resource.Id.autopay).SetTitle(Domain.Resource.Autopay);
+                menu.FindItem(Resource.Id.payments_and_unlock_codes).SetTitle(Domain.Resource.PaymentsAndUnlockCodes);
+                menu.FindItem(Resource.Id.promo_codes).SetTitle(Domain.Resource.PromoCode);
+                menu.FindItem(Resource.Id.notes).SetTitle(Domain.Resource.Notes);
+                menu.FindItem(Resource.Id.documents).SetTitle(Domain.Resource.Documents);
+                menu.FindItem(Resource.Id.training_videos).SetTitle(Domain.Resource.TrainingVideos);
+                menu.FindItem(Resource.Id.faq).SetTitle(Domain.Resource.FAQ);
+                menu.FindItem(Resource.Id.store_locator).SetTitle(Domain.Resource.StoreLocator);
+                menu.FindItem(Resource.Id.equipment).SetTitle(Domain.Resource.Equipment);
                 _checkInItem = menu.FindItem(Resource.Id.nav_check_in_test);
                 _checkInItem.SetTitle(Domain.Resource.Check_In);
-                _bracItem = menu.FindItem(Resource.Id.nav_brac_test);
+                _bracItem = menu.FindItem(Resource.Id.brac_test);
                 _bracItem.SetTitle(Domain.Resource.Brac);
                 // The same item as nav_purchase_orders above, so its earlier Equipment title is
                 // replaced with OrderEquipment.
-                _equipmentItem = menu.FindItem(Resource.Id.nav_purchase_orders).SetTitle(Domain.Resource.OrderEquipment);
-                _uploadLogs = menu.FindItem(Resource.Id.nav_upload_logs).SetTitle(Domain.Resource.UploadDiagnosticLogs);
-                menu.FindItem(Resource.Id.nav_logout).SetTitle(Domain.Resource.LogOut);
+                _equipmentItem = menu.FindItem(Resource.Id.equipment).SetTitle(Domain.Resource.OrderEquipment);
+                _uploadLogs = menu.FindItem(Resource.Id.upload_logs).SetTitle(Domain.Resource.UploadDiagnosticLogs);
+                menu.FindItem(Resource.Id.logout).SetTitle(Domain.Resource.LogOut);
 
                 UpdateVersionAndPendingTasks();
             }
@@ -327,7 +327,7 @@ namespace Droid.App.Activities
 
             // The version row toggles between the version and the pending task status, and leaves
             // the drawer open.
-            if (menuItem.ItemId == Resource.Id.nav_version)
+            if (menuItem.ItemId == Resource.Id.version)
             {
                 showPendingTasks = !showPendingTasks;
                 UpdateVersionAndPendingTasks();
@@ -340,58 +340,58 @@ namespace Droid.App.Activities
             new Handler(Looper.MainLooper).Post(new Runnable(() => drawerLayout.CloseDrawer((int)GravityFlags.Start)));
             switch (menuItem.ItemId)
             {
-                case Resource.Id.nav_dashboard:
+                case Resource.Id.dashboard:
                     MenuViewModel.GoToDashboard();
                     break;
-                case Resource.Id.nav_profile:
+                case Resource.Id.profile:
                     MenuViewModel.GoToProfile();
                     break;
-                case Resource.Id.nav_change_password:
+                case Resource.Id.change_password:
                     MenuViewModel.GoToChangePassword();
                     break;
-                case Resource.Id.nav_payment_methods:
+                case Resource.Id.payment_methods:
                     MenuViewModel.GoToPaymentMethods();
                     break;
-                case Resource.Id.nav_autopay:
+                case Resource.Id.autopay:
                     MenuViewModel.GoToAutoPay();
                     break;
-                case Resource.Id.nav_payment:
+                case Resource.Id.payments_and_unlock_codes:
                     MenuViewModel.GoToMakeAPayment();
                     break;
-                case Resource.Id.nav_promo:
+                case Resource.Id.promo_codes:
                     MenuViewModel.GoToPromoCodes();
                     break;
-                case Resource.Id.nav_documents:
+                case Resource.Id.documents:
                     MenuViewModel.GoToDocuments();
                     break;
-                case Resource.Id.nav_history:
+                case Resource.Id.payment_history:
                     MenuViewModel.GoToPaymentHistory();
                     break;
-                case Resource.Id.nav_notes:
+                case Resource.Id.notes:
                     MenuViewModel.GoToNotes();
                     break;
-                case Resource.Id.nav_training_videos:
+                case Resource.Id.training_videos:
                     MenuViewModel.OpenTrainingVideos();
                     break;
-                case Resource.Id.nav_faq:
+                case Resource.Id.faq:
                     MenuViewModel.OpenFAQ();
                     break;
-                case Resource.Id.nav_store_locator:
+                case Resource.Id.store_locator:
                     MenuViewModel.OpenStoreLocator();
                     break;
-                case Resource.Id.nav_logout:
+                case Resource.Id.logout:
                     MenuViewModel.LogOut();
                     break;
                 case Resource.Id.nav_check_in_test:
                     MenuViewModel.GoToLROMCheckInTest();
                     break;
-                case Resource.Id.nav_brac_test:
+                case Resource.Id.brac_test:
                     MenuViewModel.GoToLROMBrACTest();
                     break;
-                case Resource.Id.nav_purchase_orders:
+                case Resource.Id.equipment:
                     MenuViewModel.GoToPurchaseOrders();
                     break;
-                case Resource.Id.nav_upload_logs:
+                case Resource.Id.upload_logs:
                     MenuViewModel.UploadLogs();
                     break;
             }
@@ -410,7 +410,7 @@ namespace Droid.App.Activities
             if (navigationView != null)
             {
                 var menu = navigationView.Menu;
-                menu.FindItem(Resource.Id.nav_version)
+                menu.FindItem(Resource.Id.version)
                     .SetTitle(showPendingTasks ? _reliableTaskVM.PendingTaskStatus : MenuViewModel.Version);
             }
 

@@ -27,11 +27,11 @@ namespace Droid.App.Activities
         {
             // Inflated without a parent, so layout params from the root element are not applied
             // against a container.
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.check_existing_customer_fragment, null);
-            TitleTextView = _view.FindViewById<TextView>(Resource.Id.title_tv);
-            QuestionTextView = _view.FindViewById<TextView>(Resource.Id.question_tv);
-            YesButton = _view.FindViewById<Button>(Resource.Id.yes_btn);
-            NoButton = _view.FindViewById<Button>(Resource.Id.no_btn);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_register_check_existing_customer, null);
+            TitleTextView = _view.FindViewById<TextView>(Resource.Id.title_text_view);
+            QuestionTextView = _view.FindViewById<TextView>(Resource.Id.question_text_view);
+            YesButton = _view.FindViewById<Button>(Resource.Id.yes_button);
+            NoButton = _view.FindViewById<Button>(Resource.Id.no_button);
             // Labels come from the shared domain resources rather than the layout, so they follow
             // the app language.
             TitleTextView.Text = Domain.Resource.Register;

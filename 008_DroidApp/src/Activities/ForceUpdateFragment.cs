@@ -20,10 +20,10 @@ namespace Droid.App.Activities
     {
         ViewGroup _view;
 
-        [InjectView(Resource.Id.scrollview)]ScrollView ScrollView { get; set; }
+        [InjectView(Resource.Id.scroll_view)]ScrollView ScrollView { get; set; }
         [InjectView(Resource.Id.aur_title_tv)]TextView TitleTextView { get; set; }
         [InjectView(Resource.Id.aur_tv)]TextView TextView { get; set; }
-        [InjectView(Resource.Id.continue_btn)]Button ContinueButton { get; set; }
+        [InjectView(Resource.Id.continue_button)]Button ContinueButton { get; set; }
 
         public ForceUpdateVM ViewModel { get => (ForceUpdateVM)base.ViewModel; set => base.ViewModel = value; }
 

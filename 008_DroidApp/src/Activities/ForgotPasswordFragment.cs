@@ -20,9 +20,9 @@ namespace Droid.App.Activities
     {
         ViewGroup _view;
 
-        [InjectView (Resource.Id.submit_btn)]Button SubmitButton { get; set; }
-        [InjectView (Resource.Id.cancel_btn)]Button CancelButton { get; set; }
-        [InjectView (Resource.Id.header_tv)]TextView HeaderTextView { get; set; }
+        [InjectView (Resource.Id.submit_button)]Button SubmitButton { get; set; }
+        [InjectView (Resource.Id.cancel_button)]Button CancelButton { get; set; }
+        [InjectView (Resource.Id.headerTextView)]TextView HeaderTextView { get; set; }
         [InjectView(Resource.Id.email_ed)]TextInputEditText EmailEditText { get; set; }
 
         public ForgotPasswordVM ViewModel { get => (ForgotPasswordVM)base.ViewModel; set => base.ViewModel = value; }

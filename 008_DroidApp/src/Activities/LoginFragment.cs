@@ -18,40 +18,40 @@ namespace Droid.App.Activities
     {
         Android.Views.ViewGroup _view;
 
-        [InjectView(Resource.Id.login_btn)]
+        [InjectView(Resource.Id.login_button)]
         Button LoginButton { get; set; }
 
-        [InjectView(Resource.Id.forgot_password_btn)]
+        [InjectView(Resource.Id.forgot_password_button)]
         Button ForgotPasswordButton { get; set; }
 
-        [InjectView(Resource.Id.register_btn)]
+        [InjectView(Resource.Id.register_button)]
         Button RegisterButton { get; set; }
 
-        [InjectView(Resource.Id.store_locator_btn)]
+        [InjectView(Resource.Id.store_locator_button)]
         Button StoreLocatorButton { get; set; }
 
         [InjectView(Resource.Id.faqs_btn)]
         Button FaqButton { get; set; }
 
-        [InjectView(Resource.Id.language_btn)]
+        [InjectView(Resource.Id.language_button)]
         Button LanguageButton { get; set; }
 
-        [InjectView(Resource.Id.training_videos_btn)]
+        [InjectView(Resource.Id.training_videos_button)]
         Button TrainingVideosButton { get; set; }
 
-        [InjectView(Resource.Id.email_et)]
+        [InjectView(Resource.Id.email_edit_text)]
         TextInputEditText EmailEditText { get; set; }
 
-        [InjectView(Resource.Id.password_et)]
+        [InjectView(Resource.Id.password_edit_text)]
         TextInputEditText PasswordEditText { get; set; }
 
-        [InjectView(Resource.Id.important_info_tv)]
+        [InjectView(Resource.Id.important_info_text_view)]
         TextView ImportantInfoTextView { get; set; }
 
         [InjectView(Resource.Id.important_info_layout)]
         LinearLayout ImportantInfoLayout { get; set; }
 
-        [InjectView(Resource.Id.continue_btn)]
+        [InjectView(Resource.Id.continue_button)]
         Button ContinueButton { get; set; }
 
         [InjectView(Resource.Id.main_layout)]
@@ -60,10 +60,10 @@ namespace Droid.App.Activities
         [InjectView(Resource.Id.registration_info_layout)]
         LinearLayout RegistrationInfoLayout { get; set; }
 
-        [InjectView(Resource.Id.registration_info_tv)]
+        [InjectView(Resource.Id.registration_info_text_view)]
         TextView RegistrationInfoTextView { get; set; }
 
-        [InjectView(Resource.Id.resend_email_btn)]
+        [InjectView(Resource.Id.resend_email_button)]
         Button ResendEmailButton { get; set; }
 
         public new LoginVM ViewModel
@@ -74,7 +74,7 @@ namespace Droid.App.Activities
 
         protected override Android.Views.View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.login_fragment, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_login, null);
             // Must run before Localize and before handlers or bindings touch any injected view, or
             // those properties are still null.
             Cheeseknife.Inject(this, _view);

@@ -13,9 +13,9 @@ namespace Droid.App.SharedViews
     {
         [InjectView(Resource.Id.lineItemDescriptionTextView)]
         public TextView LineItemDescriptionTextView { get; set; }
-        [InjectView(Resource.Id.lineItemPriceTextView)]
+        [InjectView(Resource.Id.line_item_price_text_view)]
         public TextView LineItemPriceTextView { get; set; }
-        [InjectView(Resource.Id.subItemsRecyclerView)]
+        [InjectView(Resource.Id.sub_items_recycler_view)]
         public RecyclerView SubItemsRecyclerView { get; set; }
 
         public LineItemView(Context context) : base(context)
@@ -34,7 +34,7 @@ namespace Droid.App.SharedViews
         /// </summary>
         private void SetupView(Context context)
         {
-            var view = Android.Views.LayoutInflater.From(context).Inflate(Resource.Layout.co_line_item_view, this);
+            var view = Android.Views.LayoutInflater.From(context).Inflate(Resource.Layout.line_item_row, this);
 
             Cheeseknife.Inject(this, view);
 

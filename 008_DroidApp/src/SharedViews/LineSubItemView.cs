@@ -12,7 +12,7 @@ namespace Droid.App.SharedViews
     {
         [InjectView(Resource.Id.lineSubItemDescriptionTextView)]
         public TextView LineSubItemDescriptionTextView { get; set; }
-        [InjectView(Resource.Id.lineSubItemPriceTextView)]
+        [InjectView(Resource.Id.line_sub_item_price_text_view)]
         public TextView LineSubItemPriceTextView { get; set; }
 
         public LineSubItemView(Context context) : base(context)
@@ -31,7 +31,7 @@ namespace Droid.App.SharedViews
 
         private void SetupView(Context context)
         {
-            var view = Android.Views.LayoutInflater.From(context).Inflate(Resource.Layout.co_line_sub_item_view, this);
+            var view = Android.Views.LayoutInflater.From(context).Inflate(Resource.Layout.line_sub_item_row, this);
 
             Cheeseknife.Inject(this, view);
         }

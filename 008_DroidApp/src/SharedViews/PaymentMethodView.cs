@@ -39,23 +39,23 @@ namespace Droid.App.SharedViews
         public SpinnerFormFieldView ExpirationYearFormField { get; set; }
         [InjectView(Resource.Id.et_security_code_text_field)]
         public EditTextFormFieldView SecurityCodeFormField { get; set; }
-        [InjectView(Resource.Id.tv_card_details_header)] 
+        [InjectView(Resource.Id.card_details_header_text_view)] 
         public TextView CardDetailsHeaderTextView { get; set; }
-        [InjectView(Resource.Id.tv_billing_address_header)] 
+        [InjectView(Resource.Id.billing_address_header_text_view)] 
         public TextView BillingAddressHeaderTextView { get; set; }
         
         [InjectView(Resource.Id.cb_address)]
         public CheckBox UsePhysicalAddressCheckbox { get; set; }
         [InjectView(Resource.Id.billing_address_layout)]
         public AddressView BillingAddressLayout { get; set; }
-        [InjectView(Resource.Id.btn_save_card)]
+        [InjectView(Resource.Id.save_card_button)]
         public Button SaveCardButton { get; set; }
         
         BaseAddPaymentMethodVM ViewModel { get; set; }
 
         public PaymentMethodView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
-            var v = LayoutInflater.From(Context).Inflate(Resource.Layout.payment_method_view, this);
+            var v = LayoutInflater.From(Context).Inflate(Resource.Layout.layout_payment_method, this);
             // Views must be injected before Localize, because Localize dereferences every injected
             // field.
             Cheeseknife.Inject(this, v);       

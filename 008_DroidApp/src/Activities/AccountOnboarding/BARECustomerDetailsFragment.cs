@@ -25,28 +25,28 @@ namespace Droid.App.Activities.AccountOnboarding
     public class BARECustomerDetailsFragment : BaseFragment
     {
         private ViewGroup _view;
-        [InjectView(Resource.Id.titleTextView)]
+        [InjectView(Resource.Id.title_text_view)]
         private TextView TitleTextView { get; set; }
 
         [InjectView(Resource.Id.weightDescriptionTextView)]
         private TextView WeightDescriptionTextView { get; set; }
 
-        [InjectView(Resource.Id.weightEditFormField)]
+        [InjectView(Resource.Id.weight_edit_form_field)]
         private Droid.VelsaVio.Controls.EditTextFormFieldViewInline WeightEditFormField { get; set; }
 
         [InjectView(Resource.Id.heightDescriptionTextView)]
         private TextView HeightDescriptionTextView { get; set; }
 
-        [InjectView(Resource.Id.feetEditFormField)]
+        [InjectView(Resource.Id.feet_edit_form_field)]
         private Droid.VelsaVio.Controls.EditTextFormFieldViewInline FeetEditFormField { get; set; }
 
-        [InjectView(Resource.Id.inchesEditFormField)]
+        [InjectView(Resource.Id.inches_edit_form_field)]
         private Droid.VelsaVio.Controls.EditTextFormFieldViewInline InchesEditFormField { get; set; }
 
-        [InjectView(Resource.Id.continueButton)]
+        [InjectView(Resource.Id.continue_button)]
         private Button ContinueButton { get; set; }
 
-        [InjectView(Resource.Id.skipButton)]
+        [InjectView(Resource.Id.skip_button)]
         private Button SkipButton { get; set; }
 
         public BareCustomerDetailsVM ViewModel
@@ -56,7 +56,7 @@ namespace Droid.App.Activities.AccountOnboarding
         }
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.customer_details, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_customer_details, null);
             Cheeseknife.Inject(this, _view);
             // The number class gives a numeric keypad; it does not allow decimal or signed entry.
             WeightEditFormField.FormField.InputType = Android.Text.InputTypes.ClassNumber;

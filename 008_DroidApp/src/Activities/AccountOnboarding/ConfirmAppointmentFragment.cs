@@ -78,16 +78,16 @@ namespace Droid.App.Activities.AccountOnboarding
         [InjectView(Resource.Id.tv_select_a_payment_method_desc)]
         private TextView SelectPaymentMethodDescTextView { get; set; }
 
-        [InjectView(Resource.Id.sp_payment_method)]
+        [InjectView(Resource.Id.payment_method_spinner)]
         private Spinner PaymentMethodSpinner { get; set; }
 
-        [InjectView(Resource.Id.tv_comm_pref_header)]
+        [InjectView(Resource.Id.comm_pref_header_text_view)]
         private TextView CommPrefHeaderTextView { get; set; }
 
-        [InjectView(Resource.Id.tv_comm_pref_desc)]
+        [InjectView(Resource.Id.comm_pref_desc_text_view)]
         private TextView CommPrefDescTextView { get; set; }
 
-        [InjectView(Resource.Id.tv_comm_pref)]
+        [InjectView(Resource.Id.comm_pref_text_view)]
         private TextView CommPrefTextView { get; set; }
 
         [InjectView(Resource.Id.tv_confirm_appt_details_one)]
@@ -96,10 +96,10 @@ namespace Droid.App.Activities.AccountOnboarding
         [InjectView(Resource.Id.tv_confirm_appt_details_two)]
         private TextView ConfirmApptDetailsTwoTextView { get; set; }
 
-        [InjectView(Resource.Id.btn_add_payment_method)]
+        [InjectView(Resource.Id.add_payment_method_button)]
         private Button AddPaymentMethodButton { get; set; }
 
-        [InjectView(Resource.Id.btn_confirm)]
+        [InjectView(Resource.Id.confirm_button)]
         private Button ConfirmButton { get; set; }
 
         [InjectView(Resource.Id.pmv_add_payment_view)]
@@ -124,7 +124,7 @@ namespace Droid.App.Activities.AccountOnboarding
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.two_column_secondary_appt_confirm_payment_confirmation, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_confirm_appointment, null);
             Cheeseknife.Inject(this, _view);
 
             // The embedded payment view shares this fragment's view model, so card fields typed

@@ -31,58 +31,58 @@ namespace Droid.App.Activities.AccountOnboarding
         [InjectView(Resource.Id.scrollView)]
         protected ScrollView ScrollView { get; set; }
 
-        [InjectView(Resource.Id.titleTextView)]
+        [InjectView(Resource.Id.title_text_view)]
         protected TextView TitleTextView { get; set; }
 
-        [InjectView(Resource.Id.convictionHeaderTextView)]
+        [InjectView(Resource.Id.conviction_header_text_view)]
         protected TextView ConvictionHeaderTextView { get; set; }
 
-        [InjectView(Resource.Id.vehicleInfoHeaderTextView)]
+        [InjectView(Resource.Id.vehicle_info_header_text_view)]
         protected TextView VehicleInfoHeaderTextView { get; set; }
 
-        [InjectView(Resource.Id.stateDescTextView)]
+        [InjectView(Resource.Id.state_desc_text_view)]
         protected TextView StateDescTextView { get; set; }
 
-        [InjectView(Resource.Id.stateSpinner)]
+        [InjectView(Resource.Id.state_spinner)]
         protected Spinner StateSpinner { get; set; }
 
-        [InjectView(Resource.Id.stateErrorTextView)]
+        [InjectView(Resource.Id.state_error_text_view)]
         protected TextView StateErrorTextView { get; set; }
 
-        [InjectView(Resource.Id.countyDescTextView)]
+        [InjectView(Resource.Id.county_desc_text_view)]
         protected TextView CountyDescTextView { get; set; }
 
-        [InjectView(Resource.Id.countySpinner)]
+        [InjectView(Resource.Id.county_spinner)]
         protected Spinner CountySpinner { get; set; }
 
-        [InjectView(Resource.Id.countyErrorTextView)]
+        [InjectView(Resource.Id.county_error_text_view)]
         protected TextView CountyErrorTextView { get; set; }
 
         [InjectView(Resource.Id.termsAndConditionsCheckBox)]
         protected CheckBox TermsAndConditionsCheckBox { get; set; }
 
-        [InjectView(Resource.Id.viewTermsAndConditionsButton)]
+        [InjectView(Resource.Id.view_terms_and_conditions_button)]
         protected Button ViewTermsAndConditionsButton { get; set; }
 
-        [InjectView(Resource.Id.continueButton)]
+        [InjectView(Resource.Id.continue_button)]
         protected Button ContinueButton { get; set; }
 
         [InjectView(Resource.Id.cancelButton)]
         protected Button CancelButton { get; set; }
 
-        [InjectView(Resource.Id.caseNumberEditText)]
+        [InjectView(Resource.Id.case_number_edit_text)]
         protected EditText CaseNumberEditText { get; set; }
 
-        [InjectView(Resource.Id.caseNumberTextView)]
+        [InjectView(Resource.Id.case_number_text_view)]
         protected TextView CaseNumberTextView { get; set; }
 
         [InjectView(Resource.Id.stateCountyLayout)]
         protected LinearLayout StateCountyLayout { get; set; }
 
-        [InjectView(Resource.Id.referenceCodeInputLayout)]
+        [InjectView(Resource.Id.reference_code_input_layout)]
         protected LinearLayout ReferenceCodeInputLayout { get; set; }
 
-        [InjectView(Resource.Id.referenceCodeDataLayout)]
+        [InjectView(Resource.Id.reference_code_data_layout)]
         protected LinearLayout ReferenceCodeDataLayout { get; set; }
 
         public new ConvictionSetupVM ViewModel
@@ -110,7 +110,7 @@ namespace Droid.App.Activities.AccountOnboarding
 
         protected override Android.Views.View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.conviction_setup, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_conviction_vehicle_info, null);
 
             // Must run before Localize and any view access; the injected properties are null until
             // then.

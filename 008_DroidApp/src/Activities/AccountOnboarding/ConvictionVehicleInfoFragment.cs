@@ -18,34 +18,34 @@ namespace Droid.App.Activities.AccountOnboarding
     {
         private ViewGroup _view = null;
 
-        [InjectView(Resource.Id.colorDescTextView)]
+        [InjectView(Resource.Id.color_desc_text_view)]
         private TextView ColorDescTextView { get; set; }
 
-        [InjectView(Resource.Id.colorEditText)]
+        [InjectView(Resource.Id.color_edit_text)]
         private EditText ColorEditText { get; set; }
 
-        [InjectView(Resource.Id.colorErrorTextView)]
+        [InjectView(Resource.Id.color_error_text_view)]
         private TextView ColorErrorTextView { get; set; }
 
-        [InjectView(Resource.Id.licensePlateDescTextView)]
+        [InjectView(Resource.Id.license_plate_desc_text_view)]
         private TextView LicensePlateDescTextView { get; set; }
 
-        [InjectView(Resource.Id.licensePlateEditText)]
+        [InjectView(Resource.Id.license_plate_edit_text)]
         private EditText LicensePlateEditText { get; set; }
 
-        [InjectView(Resource.Id.licensePlateErrorTextView)]
+        [InjectView(Resource.Id.license_plate_error_text_view)]
         private TextView LicensePlateErrorTextView { get; set; }
 
-        [InjectView(Resource.Id.vinDescTextView)]
+        [InjectView(Resource.Id.vin_desc_text_view)]
         private TextView VinDescTextView { get; set; }
 
-        [InjectView(Resource.Id.vinEditText)]
+        [InjectView(Resource.Id.vin_edit_text)]
         private EditText VinEditText { get; set; }
 
-        [InjectView(Resource.Id.vinErrorTextView)]
+        [InjectView(Resource.Id.vin_error_text_view)]
         private TextView VinErrorTextView { get; set; }
 
-        [InjectView(Resource.Id.vehicleInfoLayout)]
+        [InjectView(Resource.Id.vehicle_info_layout)]
         private LinearLayout VehicleInfoLayout { get; set; }
 
         /// <summary>

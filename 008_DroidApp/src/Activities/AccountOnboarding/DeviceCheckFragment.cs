@@ -17,13 +17,13 @@ namespace Droid.App.Activities.AccountOnboarding
     public class DeviceCheckFragment : BaseFragment
     {
         private ViewGroup _view;
-        [InjectView(Resource.Id.titleTextView)]
+        [InjectView(Resource.Id.title_text_view)]
         private TextView TitleTextView { get; set; }
-        [InjectView(Resource.Id.subtitleTextView)]
+        [InjectView(Resource.Id.subtitle_text_view)]
         private TextView SubtitleTextView { get; set; }
-        [InjectView(Resource.Id.yesButton)]
+        [InjectView(Resource.Id.yes_button)]
         private Button YesButton { get; set; }
-        [InjectView(Resource.Id.noButton)]
+        [InjectView(Resource.Id.no_button)]
         private Button NoButton { get; set; }
 
         public NewAccountSetupVM ViewModel
@@ -33,7 +33,7 @@ namespace Droid.App.Activities.AccountOnboarding
         }
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.device_check, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_device_check, null);
             Cheeseknife.Inject(this, _view);
             Localize();
             return _view;

@@ -22,22 +22,22 @@ namespace Droid.App.Activities.AccountOnboarding
 
         #region UI Binding
 
-        [InjectView(Resource.Id.titleTextView)]
+        [InjectView(Resource.Id.title_text_view)]
         TextView TitleTextView { get; set; }
 
-        [InjectView(Resource.Id.subtitleTextView)]
+        [InjectView(Resource.Id.subtitle_text_view)]
         TextView SubtitleTextView { get; set; }
 
-        [InjectView(Resource.Id.interlockButton)]
+        [InjectView(Resource.Id.interlock_button)]
         Button InterlockButton { get; set; }
 
-        [InjectView(Resource.Id.inHomeButton)]
+        [InjectView(Resource.Id.in_home_button)]
         Button InHomeButton { get; set; }
 
-        [InjectView(Resource.Id.lromButton)]
+        [InjectView(Resource.Id.lrom_button)]
         Button LromButton { get; set; }
 
-        [InjectView(Resource.Id.bareButton)]
+        [InjectView(Resource.Id.bare_button)]
         Button BareButton { get; set; }
 
         #endregion
@@ -58,7 +58,7 @@ namespace Droid.App.Activities.AccountOnboarding
         {
             // Inflated with no parent, so the root's layout parameters come from the fragment
             // container that attaches it.
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.NewAccountTypeSelectionView, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_new_account_type_selection, null);
             Cheeseknife.Inject(this, _view);
 
             Localize();

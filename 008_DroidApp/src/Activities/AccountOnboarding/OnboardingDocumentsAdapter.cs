@@ -67,7 +67,7 @@ namespace Droid.App.Activities.AccountOnboarding
             switch ((DocumentViewType)viewType)
             {
                 case DocumentViewType.Header:
-                    var layout = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.onboarding_documents_header, parent, false);
+                    var layout = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_onboarding_document_section_header, parent, false);
                     layout.LayoutParameters = layoutParams;
                     var headerViewHolder = new OnboardingDocumentsHeaderViewHolder(layout);
                     // Every created holder is kept so that OnClick can clear the highlight on all
@@ -75,7 +75,7 @@ namespace Droid.App.Activities.AccountOnboarding
                     _viewHolders.Add(headerViewHolder);
                     return headerViewHolder;
                 case DocumentViewType.Document:
-                    var documentView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.onboarding_documents_cell, parent, false);
+                    var documentView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_onboarding_document, parent, false);
                     documentView.LayoutParameters = layoutParams;
                     var documentsViewHolder = new OnboardingDocumentsViewHolder(documentView, OnClick);
                     _viewHolders.Add(documentsViewHolder);

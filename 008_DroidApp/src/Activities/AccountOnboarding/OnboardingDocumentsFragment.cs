@@ -41,10 +41,10 @@ namespace Droid.App.Activities.AccountOnboarding
         [InjectView(Resource.Id.recyclerView)]
         private RecyclerView RecyclerView { get; set; }
 
-        [InjectView(Resource.Id.continueButton)]
+        [InjectView(Resource.Id.continue_button)]
         private Button ContinueButton { get; set; }
         
-        [InjectView(Resource.Id.skipButton)]
+        [InjectView(Resource.Id.skip_button)]
         private Button SkipButton { get; set; }
 
         public OnboardingDocumentsVM ViewModel
@@ -55,7 +55,7 @@ namespace Droid.App.Activities.AccountOnboarding
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.onboarding_documents, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_onboarding_documents, null);
             Cheeseknife.Inject(this, _view);
             RecyclerView.SetLayoutManager(new LinearLayoutManager(Activity));
             Localize();

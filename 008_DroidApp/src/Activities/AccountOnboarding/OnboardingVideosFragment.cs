@@ -42,25 +42,25 @@ namespace Droid.App.Activities.AccountOnboarding
         [InjectView(Resource.Id.tv_primary_secondary_title)]
         private TextView TitleTextView { get; set; }
 
-        [InjectView(Resource.Id.btn_continue)]
+        [InjectView(Resource.Id.continue_button)]
         private Button ContinueButton { get; set; }
 
-        [InjectView(Resource.Id.btn_skip)]
+        [InjectView(Resource.Id.skip_button)]
         private Button SkipButton { get; set; }
 
-        [InjectView(Resource.Id.tv_time_ellapsed)]
+        [InjectView(Resource.Id.ellapsed_time_text_view)]
         private TextView EllapsedTimeTextView { get; set; }
 
-        [InjectView(Resource.Id.tv_time_total)]
+        [InjectView(Resource.Id.total_time_text_view)]
         private TextView TotalTimeTextView { get; set; }
 
-        [InjectView(Resource.Id.tv_watching_video)]
+        [InjectView(Resource.Id.watching_video_text_view)]
         private TextView WatchingVideoTextView { get; set; }
 
-        [InjectView(Resource.Id.tv_total_videos)]
+        [InjectView(Resource.Id.total_videos_text_view)]
         private TextView TotalVideosTextView { get; set; }
 
-        [InjectView(Resource.Id.tv_current_video)]
+        [InjectView(Resource.Id.current_video_text_view)]
         private TextView CurrentVideoTextView { get; set; }
 
         private IYouTubePlayer YoutubePlayer { get; set; }
@@ -79,7 +79,7 @@ namespace Droid.App.Activities.AccountOnboarding
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.primary_secondary_onboarding_videos, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_onboarding_videos, null);
             Cheeseknife.Inject(this, _view);
 
             Localize();

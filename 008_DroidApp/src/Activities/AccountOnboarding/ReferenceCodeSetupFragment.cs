@@ -27,31 +27,31 @@ namespace Droid.App.Activities.AccountOnboarding
         [InjectView(Resource.Id.referenceCodeLookUpButton)]
         protected Button ReferenceCodeLookUpButton { get; set; }
 
-        [InjectView(Resource.Id.referenceCodeEditText)]
+        [InjectView(Resource.Id.reference_code_edit_text)]
         protected EditText ReferenceCodeEditText { get; set; }
 
-        [InjectView(Resource.Id.referenceCodeTextView)]
+        [InjectView(Resource.Id.reference_code_text_view)]
         protected TextView ReferenceCodeTextView { get; set; }
 
         [InjectView(Resource.Id.referenceCodeErrorTextView)]
         protected ErrorTextView ReferenceCodeErrorTextView { get; set; }
 
-        [InjectView(Resource.Id.referenceCodeMANameTextView)]
+        [InjectView(Resource.Id.reference_code_ma_name_text_view)]
         protected TextView ReferenceCodeMANameTextView { get; set; }
 
-        [InjectView(Resource.Id.referenceCodeMAStateTextView)]
+        [InjectView(Resource.Id.reference_code_ma_state_text_view)]
         protected TextView ReferenceCodeMAStateTextView { get; set; }
 
-        [InjectView(Resource.Id.referenceCodeMACountyTextView)]
+        [InjectView(Resource.Id.reference_code_ma_county_text_view)]
         protected TextView ReferenceCodeMACountyTextView { get; set; }
 
-        [InjectView(Resource.Id.referenceCodeMANameLabelTextView)]
+        [InjectView(Resource.Id.reference_code_ma_name_label_text_view)]
         protected TextView ReferenceCodeMANameLabelTextView { get; set; }
 
-        [InjectView(Resource.Id.referenceCodeMAStateLabelTextView)]
+        [InjectView(Resource.Id.reference_code_ma_state_label_text_view)]
         protected TextView ReferenceCodeMAStateLabelTextView { get; set; }
 
-        [InjectView(Resource.Id.referenceCodeMACountyLabelTextView)]
+        [InjectView(Resource.Id.reference_code_ma_county_label_text_view)]
         protected TextView ReferenceCodeMACountyLabelTextView { get; set; }
 
         protected override Android.Views.View SetupUI(LayoutInflater inflater)

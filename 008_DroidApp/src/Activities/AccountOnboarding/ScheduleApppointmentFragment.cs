@@ -35,69 +35,69 @@ namespace Droid.App.Activities.AccountOnboarding
         DatePickerDialog _datePickerDialog;
         
         #region Binding Views
-        [InjectView(Resource.Id.ScrollView)] ScrollView ScrollView { get; set; }
+        [InjectView(Resource.Id.scroll_view)] ScrollView ScrollView { get; set; }
 
-        [InjectView(Resource.Id.TitleTextView)] TextView TitleTextView { get; set; }
+        [InjectView(Resource.Id.title_text_view)] TextView TitleTextView { get; set; }
 
-        [InjectView(Resource.Id.InstructionsOneTextView)] TextView InstructionsOneTextView { get; set; }
+        [InjectView(Resource.Id.instructions_one_text_view)] TextView InstructionsOneTextView { get; set; }
 
-        [InjectView(Resource.Id.InstructionsTwoTextView)] TextView InstructionsTwoTextView { get; set; }
+        [InjectView(Resource.Id.instructions_two_text_view)] TextView InstructionsTwoTextView { get; set; }
 
-        [InjectView(Resource.Id.InstructionsThreeTextView)] TextView InstructionsThreeTextView { get; set; }
+        [InjectView(Resource.Id.instructions_three_text_view)] TextView InstructionsThreeTextView { get; set; }
 
-        [InjectView(Resource.Id.PartOfDayDescTextView)] TextView PartOfDayDescTextView { get; set; }
+        [InjectView(Resource.Id.part_of_day_desc_text_view)] TextView PartOfDayDescTextView { get; set; }
 
-        [InjectView(Resource.Id.PartOfDaySpinner)] Spinner PartOfDaySpinner { get; set; }
+        [InjectView(Resource.Id.part_of_day_spinner)] Spinner PartOfDaySpinner { get; set; }
 
-        [InjectView(Resource.Id.PartOfDayErrorTextView)] TextView PartOfDayErrorTextView { get; set; }
+        [InjectView(Resource.Id.part_of_day_error_text_view)] TextView PartOfDayErrorTextView { get; set; }
 
-        [InjectView(Resource.Id.InstallationDateDescTextView)] TextView InstallationDateDescTextView { get; set; }
+        [InjectView(Resource.Id.installation_date_desc_text_view)] TextView InstallationDateDescTextView { get; set; }
 
-        [InjectView(Resource.Id.SelectedInstallationDateTextView)] TextView SelectedInstallationDateTextView { get; set; }
+        [InjectView(Resource.Id.selected_installation_date_text_view)] TextView SelectedInstallationDateTextView { get; set; }
 
-        [InjectView(Resource.Id.SelectInstallationDateButton)] Button SelectInstallationDateButton { get; set; }
+        [InjectView(Resource.Id.select_installation_date_button)] Button SelectInstallationDateButton { get; set; }
 
-        [InjectView(Resource.Id.InstallationDateErrorTextView)] TextView InstallationDateErrorTextView { get; set; }
+        [InjectView(Resource.Id.installation_date_error_text_view)] TextView InstallationDateErrorTextView { get; set; }
 
-        [InjectView(Resource.Id.ZipPostalCodeDescTextView)] TextView ZipPostalCodeDescTextView { get; set; }
+        [InjectView(Resource.Id.zip_postal_code_desc_text_view)] TextView ZipPostalCodeDescTextView { get; set; }
 
-        [InjectView(Resource.Id.ZipPostalCodeEditText)] EditText ZipPostalCodeEditText { get; set; }
+        [InjectView(Resource.Id.zip_postal_code_edit_text)] EditText ZipPostalCodeEditText { get; set; }
 
-        [InjectView(Resource.Id.ZipPostalCodeErrorTextView)] TextView ZipPostalCodeErrorTextView { get; set; }
+        [InjectView(Resource.Id.zip_postal_code_error_text_view)] TextView ZipPostalCodeErrorTextView { get; set; }
 
-        [InjectView(Resource.Id.FindStoresButton)] Button FindStoresButton { get; set; }
+        [InjectView(Resource.Id.find_stores_button)] Button FindStoresButton { get; set; }
 
-        [InjectView(Resource.Id.ServiceCenterLayout)] LinearLayout ServiceCenterLayout { get; set; }
+        [InjectView(Resource.Id.service_center_layout)] LinearLayout ServiceCenterLayout { get; set; }
 
-        [InjectView(Resource.Id.ServiceCenterDescTextView)] TextView ServiceCenterDescTextView { get; set; }
+        [InjectView(Resource.Id.service_center_desc_text_view)] TextView ServiceCenterDescTextView { get; set; }
 
-        [InjectView(Resource.Id.ServiceCenterSpinner)] Spinner ServiceCenterSpinner { get; set; }
+        [InjectView(Resource.Id.service_center_spinner)] Spinner ServiceCenterSpinner { get; set; }
 
-        [InjectView(Resource.Id.ServiceCenterErrorTextView)] TextView ServiceCenterErrorTextView { get; set; }
+        [InjectView(Resource.Id.service_center_error_text_view)] TextView ServiceCenterErrorTextView { get; set; }
 
-        [InjectView(Resource.Id.SelectedServiceCenterDisplayNameTextView)] TextView SelectedServiceCenterDisplayNameTextView { get; set; }
+        [InjectView(Resource.Id.selected_service_center_display_name_text_view)] TextView SelectedServiceCenterDisplayNameTextView { get; set; }
 
-        [InjectView(Resource.Id.UpfrontPaymentLayout)] LinearLayout UpfrontPaymentLayout { get; set; }
+        [InjectView(Resource.Id.upfront_payment_layout)] LinearLayout UpfrontPaymentLayout { get; set; }
 
-        [InjectView(Resource.Id.UpfrontPaymentTitleTextView)] TextView UpfrontPaymentTitleTextView { get; set; }
+        [InjectView(Resource.Id.upfront_payment_title_text_view)] TextView UpfrontPaymentTitleTextView { get; set; }
 
-        [InjectView(Resource.Id.UpfrontPaymentExplanationTextView)] TextView UpfrontPaymentExplanationTextView { get; set; }
+        [InjectView(Resource.Id.upfront_payment_explanation_text_view)] TextView UpfrontPaymentExplanationTextView { get; set; }
 
-        [InjectView(Resource.Id.UpfrontPaymentAmountTextView)] TextView UpfrontPaymentAmountTextView { get; set; }
+        [InjectView(Resource.Id.upfront_payment_amount_text_view)] TextView UpfrontPaymentAmountTextView { get; set; }
 
-        [InjectView(Resource.Id.CommPrefDescTextView)] TextView CommPrefDescTextView { get; set; }
+        [InjectView(Resource.Id.comm_pref_desc_text_view)] TextView CommPrefDescTextView { get; set; }
 
-        [InjectView(Resource.Id.CommPrefSpinner)] Spinner CommPrefSpinner { get; set; }
+        [InjectView(Resource.Id.comm_pref_spinner)] Spinner CommPrefSpinner { get; set; }
 
-        [InjectView(Resource.Id.CommPrefErrorTextView)] TextView CommPrefErrorTextView { get; set; }
+        [InjectView(Resource.Id.comm_pref_error_text_view)] TextView CommPrefErrorTextView { get; set; }
 
-        [InjectView(Resource.Id.ContinueButton)] Button ContinueButton { get; set; }
+        [InjectView(Resource.Id.continue_button)] Button ContinueButton { get; set; }
 
-        [InjectView(Resource.Id.SkipButton)] Button SkipButton { get; set; }
+        [InjectView(Resource.Id.skip_button)] Button SkipButton { get; set; }
 
-        [InjectView(Resource.Id.PromoCodeTextView)] TextView PromoCodeTextView { get; set; }
+        [InjectView(Resource.Id.promo_code_text_view)] TextView PromoCodeTextView { get; set; }
 
-        [InjectView(Resource.Id.PromoCodeEditText)] EditText PromoCodeEditText { get; set; }
+        [InjectView(Resource.Id.promo_code_edit_text)] EditText PromoCodeEditText { get; set; }
         #endregion
 
         public new Domain.ViewModels.ScheduleAppointmentVM ViewModel

@@ -33,10 +33,10 @@ namespace Droid.App.Activities.AutoPay
         [InjectView(Resource.Id.auto_pay_spinner_spinnerformfieldview_accountview)]
         Spinner AccountSpinner { get; set; }
 
-        [InjectView(Resource.Id.auto_pay_active_textview)]
+        [InjectView(Resource.Id.autopay_active_text_view)]
         TextView AutoPayActiveTextView { get; set; }
 
-        [InjectView(Resource.Id.auto_pay_options_header_textview)]
+        [InjectView(Resource.Id.autopay_options_header_text_view)]
         TextView AutoPayOptionsHeaderTextView { get; set; }
 
         [InjectView(Resource.Id.auto_pay_description_textview)]
@@ -45,7 +45,7 @@ namespace Droid.App.Activities.AutoPay
         [InjectView(Resource.Id.auto_pay_terms_description_textview)]
         TextView AutoPayTermsDescriptionTextView { get; set; }
 
-        [InjectView(Resource.Id.auto_pay_view_terms_button)]
+        [InjectView(Resource.Id.autopay_view_terms_button)]
         Button AutoPayViewTermsButton { get; set; }
 
         [InjectView(Resource.Id.auto_pay_spinner_spinnerformfieldview_paymentmethodview)]
@@ -63,10 +63,10 @@ namespace Droid.App.Activities.AutoPay
         [InjectView(Resource.Id.auto_pay_nextpaymentdue_description_textview)]
         TextView NextPaymentDueDateDescriptionTextView { get; set; }
 
-        [InjectView(Resource.Id.auto_pay_nextpaymentdue_textview)]
+        [InjectView(Resource.Id.autopay_next_payment_due_text_view)]
         TextView NextPaymentDueDateTextView { get; set; }
 
-        [InjectView(Resource.Id.auto_pay_paymentmethod_view)]
+        [InjectView(Resource.Id.autopay_payment_method_view)]
         PaymentMethodView PaymentMethodView { get; set; }
 
         [InjectView(Resource.Id.auto_pay_activate_button)]
@@ -87,13 +87,13 @@ namespace Droid.App.Activities.AutoPay
         [InjectView(Resource.Id.auto_pay_past_due_textview)]
         TextView AutoPayOverdueTextView { get; set; }
 
-        [InjectView(Resource.Id.auto_pay_inactive_textview)]
+        [InjectView(Resource.Id.autopay_inactive_text_view)]
         TextView AutoPayInActiveTextView { get; set; }
 
         [InjectView(Resource.Id.auto_pay_update_button)]
         Button UpdateAutoPayButton { get; set; }
 
-        [InjectView(Resource.Id.auto_pay_disabled_overlay_view)]
+        [InjectView(Resource.Id.autopay_disabled_overlay_view)]
         View AutoPayDisabledOverlayView { get; set; }
 
         [InjectView(Resource.Id.auto_pay_stopautopay_button)]
@@ -102,7 +102,7 @@ namespace Droid.App.Activities.AutoPay
         [InjectView(Resource.Id.auto_pay_notimeextensions_textview)]
         TextView NoTimeExtensionsTextView { get; set; }
 
-        [InjectView(Resource.Id.auto_pay_payment_layout)]
+        [InjectView(Resource.Id.autopay_payment_layout)]
         LinearLayout PaymentLayout { get; set; }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace Droid.App.Activities.AutoPay
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.autopay, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_autopay, null);
 
             // Injection must run before any injected view is used below.
             Cheeseknife.Inject(this, _view);

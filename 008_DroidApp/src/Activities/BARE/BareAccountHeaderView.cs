@@ -28,30 +28,30 @@ namespace Droid.App.Activities.BARE
         /// </summary>
         public BareAccountHeaderView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
-            var view = LayoutInflater.From(Context).Inflate(Resource.Layout.BareAccountHeaderView, this);
+            var view = LayoutInflater.From(Context).Inflate(Resource.Layout.card_bare_account_summary, this);
             Cheeseknife.Inject(this, view);
             SetupUI();
         }
 
-        [InjectView(Resource.Id.rootLayout)]
+        [InjectView(Resource.Id.root_layout)]
         LinearLayout _rootLayout { get; set; }
 
-        [InjectView(Resource.Id.accountNameTextView)]
+        [InjectView(Resource.Id.account_name_text_view)]
         TextView _accountNameTextView { get; set; }
 
-        [InjectView(Resource.Id.accountStatusTextView)]
+        [InjectView(Resource.Id.account_status_text_view)]
         TextView _accountStatusTextView { get; set; }
 
-        [InjectView(Resource.Id.lastConnectionDateTextView)]
+        [InjectView(Resource.Id.last_connection_date_text_view)]
         TextView _lastConnectionDateTextView { get; set; }
 
-        [InjectView(Resource.Id.consumptionWindowLayout)]
+        [InjectView(Resource.Id.consumption_window_layout)]
         LinearLayout _consumptionWindowLayout { get; set; }
 
-        [InjectView(Resource.Id.lastConnectionDateDescTextView)]
+        [InjectView(Resource.Id.last_connection_date_desc_text_view)]
         TextView _lastConnectionDateDescTextView { get; set; }
 
-        [InjectView(Resource.Id.consumptionWindowLabelTextView)]
+        [InjectView(Resource.Id.consumption_window_label_text_view)]
         TextView _consumptionWindowLabelTextView { get; set; }
 
         [InjectView(Resource.Id.consumptionWindowEllapsedTime)]

@@ -60,7 +60,7 @@ namespace Droid.App.Activities.BARE
         [InjectView(Resource.Id.contaminantButton)]
         private ImageButton _contaminant { get; set; }
 
-        [InjectView(Resource.Id.contaminantTextView)]
+        [InjectView(Resource.Id.contaminant_text_view)]
         private TextView _contaminantTextView { get; set; }
 
         [InjectView(Resource.Id.waterEventsButton)]
@@ -99,7 +99,7 @@ namespace Droid.App.Activities.BARE
             {
                 if (ViewModel.IsWearingDevice)
                 {
-                    _userInteraction.SetImageResource(Resource.Drawable.WearDevice);
+                    _userInteraction.SetImageResource(Resource.Drawable.wear_device);
                     _userInteractionTextView.Text = Resource.TakeOffDevice;
 
                 }
@@ -115,7 +115,7 @@ namespace Droid.App.Activities.BARE
         {
             // Inflated with no parent, so layout params from the root element in the XML are not
             // applied against a container here.
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.BareAccountSummaryFragment, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_account_summary, null);
 
             // Injection must come before any use of the injected fields. The header is only
             // initialized after it has been injected.

@@ -24,16 +24,16 @@ namespace Droid.App.Activities.BARE
             set => base.ViewModel = value;
         }
 
-        [InjectView(Resource.Id.scanButton)]
+        [InjectView(Resource.Id.scan_button)]
         ImageButton ScanButton { get; set; }
 
-        [InjectView(Resource.Id.textViewInstructions)]
+        [InjectView(Resource.Id.instructions_text_view)]
         TextView InstructionsTextView { get; set; }
 
         [InjectView(Resource.Id.scanButtonDescriptionTextView)]
         TextView scanButtonDescriptionTextView { get; set; }
 
-        [InjectView(Resource.Id.continueButton)]
+        [InjectView(Resource.Id.continue_button)]
         Button ContinueButton { get; set; }
 
         protected override void SetupBindings()
@@ -95,7 +95,7 @@ namespace Droid.App.Activities.BARE
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.BareRegistrationFragment, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_register, null);
             Cheeseknife.Inject(this, _view);
 
             // The instructions are read once at setup and are not bound, so later changes to

@@ -34,14 +34,14 @@ namespace Droid.App.Activities.BluetoothModule
                 if (TypedViewModel.CancelEnabled)
                 {
                     SupportActionBar.SetHomeButtonEnabled(true);
-                    SupportActionBar.SetHomeAsUpIndicator(Droid.Resource.Drawable.close);
+                    SupportActionBar.SetHomeAsUpIndicator(Resource.Drawable.close);
                 }
                 else
                 {
                     SupportActionBar.SetHomeButtonEnabled(false);
                     // The icon is swapped as well as disabled so no close button remains visible
                     // while cancel is off.
-                    SupportActionBar.SetHomeAsUpIndicator(Droid.Resource.Drawable.clear);
+                    SupportActionBar.SetHomeAsUpIndicator(Resource.Drawable.clear);
                 }
             });
         }

@@ -31,7 +31,7 @@ namespace Droid.App.Activities.BluetoothModule
         [InjectView(Resource.Id.tvP2)]
         TextView _instructionTextView2 { get; set; }
 
-        [InjectView(Resource.Id.btn_Continue)]
+        [InjectView(Resource.Id.continue_button)]
         private Button _continueButton { get; set; }
 
         protected static Logger Logger { get; } = LogManager.GetCurrentClassLogger();
@@ -63,7 +63,7 @@ namespace Droid.App.Activities.BluetoothModule
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup) inflater.Inflate(Resource.Layout.Wizard, null);
+            _view = (ViewGroup) inflater.Inflate(Resource.Layout.fragment_ble_wizard, null);
             Cheeseknife.Inject(this, _view);
             return _view;
         }

@@ -18,33 +18,33 @@ namespace Droid.App.Activities.ChangePassword
     public class ChangePasswordFragment : BaseFragment
     {
         ViewGroup _view;
-        [InjectView(Resource.Id.TitleTextView)]
+        [InjectView(Resource.Id.title_text_view)]
         TextView TitleTextView { get; set; }
-        [InjectView(Resource.Id.ImportantInfoLayout)]
+        [InjectView(Resource.Id.important_info_layout)]
         LinearLayout ImportantInfoLayout { get; set; }
-        [InjectView(Resource.Id.ImportantInfoTextView)]
+        [InjectView(Resource.Id.important_info_text_view)]
         TextView ImportantInfoTextView { get; set; }
-        [InjectView(Resource.Id.InstructionsTextView)]
+        [InjectView(Resource.Id.instructions_text_view)]
         TextView InstructionsTextView { get; set; }
-        [InjectView(Resource.Id.CurrentPasswordDescTextView)]
+        [InjectView(Resource.Id.current_password_desc_text_view)]
         TextView CurrentPasswordDescTextView { get; set; }
-        [InjectView(Resource.Id.NewPasswordDescTextView)]
+        [InjectView(Resource.Id.new_password_desc_text_view)]
         TextView NewPasswordDescTextView { get; set; }
-        [InjectView(Resource.Id.VerifyPasswordDescTextView)]
+        [InjectView(Resource.Id.verify_password_desc_text_view)]
         TextView VerifyPasswordDescTextView { get; set; }
-        [InjectView(Resource.Id.CurrentPasswordEditText)]
+        [InjectView(Resource.Id.current_password_edit_text)]
         EditText CurrentPasswordEditText { get; set; }
-        [InjectView(Resource.Id.NewPasswordEditText)]
+        [InjectView(Resource.Id.new_password_edit_text)]
         EditText NewPasswordEditText { get; set; }
-        [InjectView(Resource.Id.VerifyPasswordEditText)]
+        [InjectView(Resource.Id.verify_password_edit_text)]
         EditText VerifyPasswordEditText { get; set; }
-        [InjectView(Resource.Id.CurrentPasswordErrorTextView)]
+        [InjectView(Resource.Id.current_password_error_text_view)]
         TextView CurrentPasswordErrorTextView { get; set; }
-        [InjectView(Resource.Id.NewPasswordErrorTextView)]
+        [InjectView(Resource.Id.new_password_error_text_view)]
         TextView NewPasswordErrorTextView { get; set; }
-        [InjectView(Resource.Id.VerifyPasswordErrorTextView)]
+        [InjectView(Resource.Id.verify_password_error_text_view)]
         TextView VerifyPasswordErrorTextView { get; set; }
-        [InjectView(Resource.Id.ChangePasswordButton)]
+        [InjectView(Resource.Id.change_password_button)]
         Button ChangePasswordButton { get; set; }
 
         public new Domain.ViewModels.ChangePasswordVM ViewModel

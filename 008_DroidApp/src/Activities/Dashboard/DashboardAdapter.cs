@@ -59,7 +59,7 @@ namespace Droid.App.Activities.Dashboard
             // reordering the enum breaks this.
             if (viewType == 0)
             {
-                View headerView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.recycler_view_dashboard_header, parent, false);
+                View headerView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_dashboard_header, parent, false);
                 return new DashboardHeaderViewHolder(headerView);
             }
             
@@ -69,15 +69,15 @@ namespace Droid.App.Activities.Dashboard
                 // holder keeps whichever layout it got first.
                 if (IsLoading)
                 {
-                    View loadingView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.recycler_view_dashboard_loading_data, parent, false);
+                    View loadingView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_dashboard_loading, parent, false);
                     return new DashboardLoadDataViewHolder(loadingView);
                 }
                 
-                View addAccountView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.recycler_view_dashboard_add_accounts, parent, false);
+                View addAccountView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_dashboard_add_account, parent, false);
                 return new DashboardAddAccountViewHolder(addAccountView);
             }
 
-            View accountSummaryItemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.recycler_view_dashboard_account_summary, parent, false);
+            View accountSummaryItemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_dashboard_account_summary, parent, false);
             return new DashboardAccountSummaryViewHolder(accountSummaryItemView);
         }
 

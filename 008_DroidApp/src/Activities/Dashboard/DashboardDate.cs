@@ -23,11 +23,11 @@ namespace Droid.App.Activities.Dashboard
 		/// </summary>
 		public DashboardDate(Context context, IAttributeSet attrs) : base(context, attrs)
 		{
-			var layout = LayoutInflater.From(context).Inflate(Resource.Layout.view_dashboard_date_separator, this);
+			var layout = LayoutInflater.From(context).Inflate(Resource.Layout.dashboard_date, this);
 
-			DescriptionTextView = layout.FindViewById<TextView>(Resource.Id.description_textView);
+			DescriptionTextView = layout.FindViewById<TextView>(Resource.Id.description_text_view);
 			DateWindowView = layout.FindViewById<LinearLayout>(Resource.Id.dateWindow);
-			DateTextView = layout.FindViewById<TextView>(Resource.Id.date_textView);
+			DateTextView = layout.FindViewById<TextView>(Resource.Id.date_text_view);
 		}
 	}
 }

@@ -22,7 +22,7 @@ namespace Droid.App.Activities.Dashboard
 
 			View view = null;
 			view = LayoutInflater.From(context).Inflate(
-				isExpanded ? Resource.Layout.view_dashboard_main_tile : Resource.Layout.view_dashboard_tile, this);
+				isExpanded ? Resource.Layout.dashboard_long_tile : Resource.Layout.dashboard_tile, this);
 
 			EventTileLayout = view.FindViewById<LinearLayout>(Resource.Id.event_tile_layout);
 			DescriptionTextView = view.FindViewById<TextView>(Resource.Id.description_text_view);

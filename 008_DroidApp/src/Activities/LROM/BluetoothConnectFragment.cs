@@ -23,19 +23,19 @@ namespace Droid.App.Activities.LROM
 	/// </summary>
 	public class BluetoothConnectFragment : TestWindowTimerBaseFragment<BluetoothConnectVM>
 	{
-		protected override int LayoutId { get; } = Resource.Layout.lrom_bluetooth_connect_fragment;
+		protected override int LayoutId { get; } = Resource.Layout.fragment_bluetooth_connect;
 
 		[InjectView(2131362592)]
 		private ImageView DeviceImageView { get; set; }
 		[InjectView(2131362787)]
 		private ImageView LogoImageView { get; set; }
-		[InjectView(Resource.Id.titleTextView)]
+		[InjectView(Resource.Id.title_text_view)]
 		private TextView TitleTextView { get; set; }
 		[InjectView(2131362371)]
 		private TextView InstructionsTextView { get; set; }
 		[InjectView(Resource.Id.loadingProgressBar)]
 		private ProgressBar ConnectionProgressBar { get; set; }
-		[InjectView(Resource.Id.deviceBatteryHeader)]
+		[InjectView(Resource.Id.device_battery_header)]
 		private RelativeLayout deviceBatteryHeader { get; set; }
 		[InjectView(Resource.Id.batteryImageView)]
 		private ImageView batteryImageView { get; set; }

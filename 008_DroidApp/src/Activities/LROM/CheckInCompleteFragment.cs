@@ -14,10 +14,10 @@ namespace Droid.App.Activities.LROM
 {
     public class CheckInCompleteFragment : LROMBaseFragment<CheckInCompleteVM>
     {
-        protected override int LayoutId => Resource.Layout.LROM_Checkin_Complete;
+        protected override int LayoutId => Resource.Layout.fragment_check_in_complete;
 
 
-        [InjectView(Resource.Id.hideView)]
+        [InjectView(Resource.Id.hide_view)]
         private View HideView { get; set; }
 
         [InjectView(Resource.Id.completeTitleTextView)]

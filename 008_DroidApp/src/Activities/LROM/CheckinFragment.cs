@@ -37,7 +37,7 @@ namespace Droid.App.Activities.LROM
         /// </summary>
         private CameraFaceTrackingService _cameraFaceTrackingService;
 
-        protected override int LayoutId => Resource.Layout.Check_in;
+        protected override int LayoutId => Resource.Layout.fragment_check_in;
 
         /// <summary>
         /// <see cref="BoundingBoxView"/> all logic regarding drawing the bounding box of the
@@ -54,13 +54,13 @@ namespace Droid.App.Activities.LROM
         [InjectView(Resource.Id.video_flash_overlay)]
         public View VideoFlashView { get; set; }
 
-        [InjectView(Resource.Id.video_flash_btn)]
+        [InjectView(Resource.Id.video_flash_button)]
         public ImageButton VideoFlashButton { get; set; }
 
         [InjectView(Resource.Id.camera_preview_texture)]
         public AutoFitTextureView PreviewTexture { get; set; }
 
-        [InjectView(Resource.Id.retry_key_phrase_btn)]
+        [InjectView(Resource.Id.retry_key_phrase_button)]
         private Button RetryKeyPhraseButton { get; set; }
 
         [InjectView(Resource.Id.brac_header_card_progressbar)]
@@ -69,13 +69,13 @@ namespace Droid.App.Activities.LROM
         [InjectView(Resource.Id.footerTextView)]
         private TextView FooterTextView { get; set; }
 
-        [InjectView(Resource.Id.step_one_tv)]
+        [InjectView(Resource.Id.step_one_text_view)]
         private TextView StepOneTextView { get; set; }
 
-        [InjectView(Resource.Id.step_two_tv)]
+        [InjectView(Resource.Id.step_two_text_view)]
         private TextView StepTwoTextView { get; set; }
 
-        [InjectView(Resource.Id.step_three_tv)]
+        [InjectView(Resource.Id.step_three_text_view)]
         private TextView StepThreeTextView { get; set; }
 
         [InjectView(Resource.Id.device_battery_header)]

@@ -19,7 +19,7 @@ namespace Droid.App.Activities.LROM
 	/// </summary>
 	public class CheckinInstructionsFragment : TestWindowTimerBaseFragment<CheckInInstructionsVM>
 	{
-		protected override int LayoutId{ get; } = Resource.Layout.lrom_checkin_instructions_fragment;
+		protected override int LayoutId{ get; } = Resource.Layout.fragment_checkin_instructions;
 
 		private TextView StepOneHeaderTextView { get; set; }
 
@@ -32,9 +32,9 @@ namespace Droid.App.Activities.LROM
 		private TextView StepTwoInstructionsTextView { get; set; }
 		private TextView StepThreeInstructionsTextView { get; set; }
 
-		[InjectView(Resource.Id.titleTextView)]
+		[InjectView(Resource.Id.title_text_view)]
 		private TextView TitleTextView { get; set; }
-		[InjectView(Resource.Id.summaryTextView)]
+		[InjectView(Resource.Id.summary_text_view)]
 		private TextView SummaryTextView { get; set; }
 
 		[InjectView(2131362369)]
@@ -45,7 +45,7 @@ namespace Droid.App.Activities.LROM
 		private View InstructionThreeCard { get; set; }
 		[InjectView(Resource.Id.loadingProgressBar)]
 		private ProgressBar LoadingProgressBar { get; set; }
-		[InjectView(Resource.Id.deviceBatteryHeader)]
+		[InjectView(Resource.Id.device_battery_header)]
 		private RelativeLayout deviceBatteryHeader { get; set; }
 		[InjectView(Resource.Id.batteryImageView)]
 		private ImageView batteryImageView { get; set; }

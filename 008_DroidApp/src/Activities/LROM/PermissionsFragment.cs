@@ -17,7 +17,7 @@ namespace Droid.App.Activities.LROM
 	/// </summary>
 	public class PermissionsFragment : TestWindowTimerBaseFragment<PermissionsVM>
 	{
-		protected override int LayoutId { get; } = Resource.Layout.lrom_permissions_fragment;
+		protected override int LayoutId { get; } = Resource.Layout.fragment_permissions;
 
 		private ImageButton BluetoothButton { get; set; }
 		private TextView BluetoothTextView { get; set; }
@@ -34,21 +34,21 @@ namespace Droid.App.Activities.LROM
 		private ImageButton SpeechRecognitionButton { get; set; }
 		private TextView SpeechRecognitionTextView { get; set; }
 
-		[InjectView(Resource.Id.instructionsTextView)]
+		[InjectView(Resource.Id.instructions_text_view)]
 		private TextView InstructionsTextView { get; set; }
-		[InjectView(Resource.Id.bluetoothCard)]
+		[InjectView(Resource.Id.bluetooth_card)]
 		private View BluetoothCard { get; set; }
-		[InjectView(Resource.Id.locationCard)]
+		[InjectView(Resource.Id.location_card)]
 		private View LocationCard { get; set; }
-		[InjectView(Resource.Id.microphoneCard)]
+		[InjectView(Resource.Id.microphone_card)]
 		private View MicrophoneCard { get; set; }
-		[InjectView(Resource.Id.speechRecognitionCard)]
+		[InjectView(Resource.Id.speech_recognition_card)]
 		private View SpeechRecognitionCard { get; set; }
-		[InjectView(Resource.Id.cameraCard)]
+		[InjectView(Resource.Id.camera_card)]
 		private View CameraCard { get; set; }
-		[InjectView(Resource.Id.networkCard)]
+		[InjectView(Resource.Id.network_card)]
 		private View NetworkCard { get; set; }
-		[InjectView(Resource.Id.writeCard)]
+		[InjectView(Resource.Id.write_card)]
 		private View WriteCard { get; set; }
 
 		protected override void SetupBindings()

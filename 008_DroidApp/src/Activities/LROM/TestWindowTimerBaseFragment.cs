@@ -101,9 +101,9 @@ namespace Droid.App.Activities.LROM
 		{
 			internal View View { get; private set; }
 
-			[InjectView(Resource.Id.backButton)]
+			[InjectView(Resource.Id.back_button)]
 			internal Button BackButton { get; private set; }
-			[InjectView(Resource.Id.timeRemainingTextView)]
+			[InjectView(Resource.Id.time_remaining_text_view)]
 			internal TextView TimeRemainingTextView { get; private set; }
 
 			internal TimerHeaderViewHolder(View view)

@@ -18,21 +18,21 @@ namespace Droid.App.Activities.ManagePaymentMethods
     public partial class ManagePaymentMethodsFragment : BaseFragment
     {
         ViewGroup _view;
-        [InjectView(Resource.Id.ScrollView)]
+        [InjectView(Resource.Id.scroll_view)]
         ScrollView ScrollView { get; set; }
-        [InjectView(Resource.Id.TitleTextView)]
+        [InjectView(Resource.Id.title_text_view)]
         TextView TitleTextView { get; set; }
-        [InjectView(Resource.Id.PaymentMethodDescTextView)]
+        [InjectView(Resource.Id.payment_method_desc_text_view)]
         TextView PaymentMethodDescTextView { get; set; }
-        [InjectView(Resource.Id.PaymentMethodSpinner)]
+        [InjectView(Resource.Id.payment_method_spinner)]
         Spinner PaymentMethodSpinner { get; set; }
-        [InjectView(Resource.Id.PaymentMethodErrorTextView)]
+        [InjectView(Resource.Id.payment_method_error_text_view)]
         TextView PaymentMethodErrorTextView { get; set; }
-        [InjectView(Resource.Id.AddPaymentMethodButton)]
+        [InjectView(Resource.Id.add_payment_method_button)]
         Button AddPaymentMethodButton { get; set; }
-        [InjectView(Resource.Id.DeletePaymentMethodButton)]
+        [InjectView(Resource.Id.delete_payment_method_button)]
         Button DeletePaymentMethodButton { get; set; }
-        [InjectView(Resource.Id.AddPaymentMethodView)]
+        [InjectView(Resource.Id.add_payment_method_view)]
         PaymentMethodView AddPaymentMethodView { get; set; }
 
         public new Domain.ViewModels.PaymentMethodsVM ViewModel

@@ -28,9 +28,9 @@ namespace Droid.App.Activities.Notes
         public NoteViewHolder(View view) : base(view)
         {
             _headerLayout = view.FindViewById<LinearLayout>(Resource.Id.header);
-            _dateTextView = view.FindViewById<TextView>(Resource.Id.dateTextView);
-            _noteTextView = view.FindViewById<TextView>(Resource.Id.noteTextView);
-            _typeTextView = view.FindViewById<TextView>(Resource.Id.typeTextView);
+            _dateTextView = view.FindViewById<TextView>(Resource.Id.date_text_view);
+            _noteTextView = view.FindViewById<TextView>(Resource.Id.note_text_view);
+            _typeTextView = view.FindViewById<TextView>(Resource.Id.type_text_view);
         }
 
         public NoteVM ViewModel { get; set; }

@@ -25,37 +25,37 @@ namespace Droid.App.Activities.Notes
 
         NotesRecyclerAdapter _notesAdapter;
 
-        [InjectView(Resource.Id.titleTextView)]
+        [InjectView(Resource.Id.title_text_view)]
         TextView TitleTextView { get; set; }
 
-        [InjectView(Resource.Id.addButton)]
+        [InjectView(Resource.Id.add_button)]
         Button AddButton { get; set; }
 
-        [InjectView(Resource.Id.newDataLayout)]
+        [InjectView(Resource.Id.new_data_layout)]
         LinearLayout NewDataLayout { get; set; }
 
-        [InjectView(Resource.Id.promptTextView)]
+        [InjectView(Resource.Id.prompt_text_view)]
         TextView PromptTextView { get; set; }
 
-        [InjectView(Resource.Id.noteEditText)]
+        [InjectView(Resource.Id.note_edit_text)]
         EditText NoteEditText { get; set; }
 
-        [InjectView(Resource.Id.characterCountTextView)]
+        [InjectView(Resource.Id.character_count_text_view)]
         TextView CharacterCountTextView { get; set; }
 
-        [InjectView(Resource.Id.saveButton)]
+        [InjectView(Resource.Id.save_button)]
         Button SaveButton { get; set; }
 
         [InjectView(Resource.Id.cancelButton)]
         Button CancelButton { get; set; }
 
-        [InjectView(Resource.Id.bannerTextView)]
+        [InjectView(Resource.Id.banner_text_view)]
         TextView BannerTextView { get; set; }
 
-        [InjectView(Resource.Id.notesRecyclerView)]
+        [InjectView(Resource.Id.notes_recycler_view)]
         RecyclerView NotesRecyclerView { get; set; }
 
-        [InjectView(Resource.Id.noDataTextView)]
+        [InjectView(Resource.Id.no_data_text_view)]
         TextView NoDataTextView { get; set; }
 
         public NotesVM ViewModel

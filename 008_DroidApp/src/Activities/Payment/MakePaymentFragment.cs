@@ -31,8 +31,8 @@ namespace Droid.App.Activities.Payment
 		private ViewGroup _view;
 		private TimeExtensionAdapter timeExtensionAdapter;
 		private TimeExtensionAdapter autopayExtensionAdapter;
-		[InjectView(Resource.Id.NoElligibleAccountsLayout)] private LinearLayout NoElligibleAccountsLayout { get; set; }
-		[InjectView(Resource.Id.NoElligibleAccountsTextView)] private TextView NoElligibleAccountsTextView { get; set; }
+		[InjectView(Resource.Id.no_elligible_accounts_layout)] private LinearLayout NoElligibleAccountsLayout { get; set; }
+		[InjectView(Resource.Id.no_elligible_accounts_text_view)] private TextView NoElligibleAccountsTextView { get; set; }
 		[InjectView(Resource.Id.make_payment_scroll_view)] private NestedScrollView ScrollView { get; set; }
 		[InjectView(Resource.Id.title_text_view)] private TextView TitleTextView { get; set; }
 		[InjectView(Resource.Id.account_form_field)] private SpinnerFormFieldView AccountFormField { get; set; }
@@ -46,10 +46,10 @@ namespace Droid.App.Activities.Payment
 		[InjectView(Resource.Id.account_balance_header_layout)] private LinearLayout AccountBalanceHeaderLayout { get; set; }
 		[InjectView(Resource.Id.account_balance_header_text_view)] private TextView AccountBalanceHeaderTextView { get; set; }
 		[InjectView(Resource.Id.balance_due_layout)] private LinearLayout BalanceDueLayout { get; set; }
-		[InjectView(Resource.Id.AlertImageView)] private ImageView AlertImageView { get; set; }
-		[InjectView(Resource.Id.tvAccountBalanceTitle)] private TextView AccountBalanceTitleTextView { get; set; }
-		[InjectView(Resource.Id.tvAccountBalance)] private TextView AccountBalanceTextView { get; set; }
-		[InjectView(Resource.Id.tvAccountBalanceInfo)] private TextView AccountBalanceInfoTextView { get; set; }
+		[InjectView(Resource.Id.alert_image_view)] private ImageView AlertImageView { get; set; }
+		[InjectView(Resource.Id.account_balance_title_text_view)] private TextView AccountBalanceTitleTextView { get; set; }
+		[InjectView(Resource.Id.account_balance_text_view)] private TextView AccountBalanceTextView { get; set; }
+		[InjectView(Resource.Id.account_balance_info_text_view)] private TextView AccountBalanceInfoTextView { get; set; }
 		[InjectView(Resource.Id.payment_amount_form_field)] private EditTextFormFieldView PaymentAmountFormField { get; set; }
 		[InjectView(Resource.Id.activate_account_alert_header_layout)] private LinearLayout ActivateAccountAlertHeaderLayout { get; set; }
 		[InjectView(Resource.Id.activate_account_alert_header_text_view)] private TextView ActivateAccountAlertHeaderText { get; set; }
@@ -68,21 +68,21 @@ namespace Droid.App.Activities.Payment
 		[InjectView(Resource.Id.autopay_content_layout)] private LinearLayout AutopayContentLayout { get; set; }
 		[InjectView(Resource.Id.autopay_instructions_text_view)] private TextView AutopayInstructionsTextView { get; set; }
 		[InjectView(Resource.Id.terms_and_conditions_button)] private Button TermsAndConditionsButton { get; set; }
-		[InjectView(Resource.Id.sign_up_for_autopay_checkbox)] private CheckBox SignUpForAutopayCheckBox { get; set; }
-		[InjectView(Resource.Id.autopay_options_recyclerview)] private RecyclerView AutopayOptionsRecyclerView { get; set; }
-		[InjectView(Resource.Id.purchase_breath_check_device_header_layout)] private LinearLayout PurchaseBreathCheckDeviceHeaderLayout { get; set; }
-		[InjectView(Resource.Id.purchase_breath_check_device_header_text_view)] private TextView PurchaseBreathCheckDeviceHeaderTextView { get; set; }
-		[InjectView(Resource.Id.purchase_breath_check_device_layout)] private LinearLayout PurchaseBreathCheckDeviceLayout { get; set; }
-		[InjectView(Resource.Id.purchase_breath_check_device_instruction_text_view)] private TextView PurchaseBreathCheckDeviceInstructionTextView { get; set; }
-		[InjectView(Resource.Id.purchase_breath_check_device_checkbox)] private CheckBox PurchaseBreathCheckDeviceCheckbox { get; set; }
+		[InjectView(Resource.Id.sign_up_for_autopay_check_box)] private CheckBox SignUpForAutopayCheckBox { get; set; }
+		[InjectView(Resource.Id.autopay_options_recycler_view)] private RecyclerView AutopayOptionsRecyclerView { get; set; }
+		[InjectView(Resource.Id.purchase_breathcheck_device_header_layout)] private LinearLayout PurchaseBreathCheckDeviceHeaderLayout { get; set; }
+		[InjectView(Resource.Id.purchase_breathcheck_device_header_text_view)] private TextView PurchaseBreathCheckDeviceHeaderTextView { get; set; }
+		[InjectView(Resource.Id.purchase_breathcheck_device_layout)] private LinearLayout PurchaseBreathCheckDeviceLayout { get; set; }
+		[InjectView(Resource.Id.purchase_breathcheck_device_instruction_text_view)] private TextView PurchaseBreathCheckDeviceInstructionTextView { get; set; }
+		[InjectView(Resource.Id.purchase_breathcheck_device_checkbox)] private CheckBox PurchaseBreathCheckDeviceCheckbox { get; set; }
 		[InjectView(Resource.Id.unlock_code_header_layout)] private LinearLayout UnlockCodeHeaderLayout { get; set; }
 		[InjectView(Resource.Id.unlock_code_header_text_view)] private TextView UnlockCodeHeaderTextView { get; set; }
 		[InjectView(Resource.Id.unlock_code_unavailable_header_text_view)] private TextView UnlockCodeUnavailableHeaderTextView { get; set; }
 		[InjectView(Resource.Id.unlock_code_content_layout)] private LinearLayout UnlockCodeContentLayout { get; set; }
 		[InjectView(Resource.Id.yes_unlock_code_layout)] private LinearLayout YesUnlockCodeView { get; set; }
 		[InjectView(Resource.Id.no_unlock_code_layout)] private LinearLayout NoUnlockCodeView { get; set; }
-		[InjectView(Resource.Id.tvYesUnlockCode)] private TextView YesUnlockCodeTextView { get; set; }
-		[InjectView(Resource.Id.tvNoUnlockCode)] private TextView NoUnlockCodeTextView { get; set; }
+		[InjectView(Resource.Id.yes_unlock_code_text_view)] private TextView YesUnlockCodeTextView { get; set; }
+		[InjectView(Resource.Id.no_unlock_code_text_view)] private TextView NoUnlockCodeTextView { get; set; }
 		[InjectView(Resource.Id.yes_no_unlock_code_needed_layout)] private LinearLayout YesNoUnlockCodeNeededLayout { get; set; }
 		[InjectView(Resource.Id.unlock_code_ineligible_text_view)] private TextView UnlockCodeInelligibleTextView { get; set; }
 		[InjectView(Resource.Id.unlock_code_needed_options_layout)] private LinearLayout UnlockCodeNeededLayout { get; set; }

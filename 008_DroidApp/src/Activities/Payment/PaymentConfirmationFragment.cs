@@ -44,10 +44,10 @@ namespace Droid.App.Activities.Payment
 
 		private ViewGroup _view;
 
-		[InjectView(Resource.Id.TitleTextView)]
+		[InjectView(Resource.Id.title_text_view)]
 		private TextView TitleTextView { get; set; }
 
-		[InjectView(Resource.Id.AccountNameSubTitleTextView)]
+		[InjectView(Resource.Id.account_name_sub_title_text_view)]
 		private TextView AccountNameSubTitleTextView { get; set; }
 
 		[InjectView(Resource.Id.NextPhysicalServiceDateTextView)]
@@ -59,79 +59,79 @@ namespace Droid.App.Activities.Payment
 		[InjectView(Resource.Id.AutoPayDetailsContentLayout)]
 		private LinearLayout AutoPayDetailsContentLayout { get; set; }
 
-		[InjectView(Resource.Id.AutoPayDetailsHeaderTextView)]
+		[InjectView(Resource.Id.autopay_details_header_text_view)]
 		private TextView AutoPayDetailsHeaderTextView { get; set; }
 
-		[InjectView(Resource.Id.AutoPayAmountLineItemView)]
+		[InjectView(Resource.Id.autopay_amount_line_item_view)]
 		private LineItemView AutoPayAmountLineItemView { get; set; }
 
-		[InjectView(Resource.Id.AutoPayFrequencyLineItemView)]
+		[InjectView(Resource.Id.autopay_frequency_line_item_view)]
 		private LineItemView AutoPayFrequencyLineItemView { get; set; }
 
-		[InjectView(Resource.Id.AutoPayStartDateLineItemView)]
+		[InjectView(Resource.Id.autopay_start_date_line_item_view)]
 		private LineItemView AutoPayStartDateLineItemView { get; set; }
 
-		[InjectView(Resource.Id.ReceiptHeaderTextView)]
+		[InjectView(Resource.Id.receipt_header_text_view)]
 		private TextView ReceiptHeaderTextView { get; set; }
 
 		[InjectView(Resource.Id.LineItemRecyclerView)]
 		private RecyclerView LineItemRecyclerView { get; set; }
 
-		[InjectView(Resource.Id.SubTotalLineSubItemView)]
+		[InjectView(Resource.Id.sub_total_line_sub_item_view)]
 		private LineSubItemView SubTotalLineSubItemView { get; set; }
 
-		[InjectView(Resource.Id.TaxesLineSubItemView)]
+		[InjectView(Resource.Id.taxes_line_sub_item_view)]
 		private LineSubItemView TaxesLineSubItemView { get; set; }
 
-		[InjectView(Resource.Id.TotalLineItemView)]
+		[InjectView(Resource.Id.total_line_item_view)]
 		private LineItemView TotalLineItemView { get; set; }
 
-		[InjectView(Resource.Id.UnlockCodeContentLayout)]
+		[InjectView(Resource.Id.unlock_code_content_layout)]
 		private LinearLayout UnlockCodeContentLayout { get; set; }
 
-		[InjectView(Resource.Id.UnlockCodeHeaderTextView)]
+		[InjectView(Resource.Id.unlock_code_header_text_view)]
 		private TextView UnlockCodeHeaderTextView { get; set; }
 
-		[InjectView(Resource.Id.UnlockCodeWorksOnceTextView)]
+		[InjectView(Resource.Id.unlock_code_works_once_text_view)]
 		private TextView UnlockCodeWorksOnceTextView { get; set; }
 
-		[InjectView(Resource.Id.UnlockCodeCountingDownTextView)]
+		[InjectView(Resource.Id.unlock_code_counting_down_text_view)]
 		private TextView UnlockCodeCountingDownTextView { get; set; }
 
-		[InjectView(Resource.Id.UnlockCodeDoNotUseTextView)]
+		[InjectView(Resource.Id.unlock_code_do_not_use_text_view)]
 		private TextView UnlockCodeDoNotUseTextView { get; set; }
 
-		[InjectView(Resource.Id.UnlockCodeReadCarefullyTextView)]
+		[InjectView(Resource.Id.unlock_code_read_carefully_text_view)]
 		private TextView UnlockCodeReadCarefullyTextView { get; set; }
 
-		[InjectView(Resource.Id.UnlockCodeInstruction1)]
+		[InjectView(Resource.Id.unlock_code_instruction_1)]
 		private TextView UnlockCodeInstruction1 { get; set; }
 
-		[InjectView(Resource.Id.UnlockCodeInstruction2)]
+		[InjectView(Resource.Id.unlock_code_instruction_2)]
 		private TextView UnlockCodeInstruction2 { get; set; }
 
-		[InjectView(Resource.Id.UnlockCodeInstruction3)]
+		[InjectView(Resource.Id.unlock_code_instruction_3)]
 		private TextView UnlockCodeInstruction3 { get; set; }
 
 		[InjectView(Resource.Id.UnlockCodeDescriptionTextView)]
 		private TextView UnlockCodeDescriptionTextView { get; set; }
 
-		[InjectView(Resource.Id.UnlockCodeTextView)]
+		[InjectView(Resource.Id.unlock_code_text_view)]
 		private TextView UnlockCodeTextView { get; set; }
 
-		[InjectView(Resource.Id.ContinueButton)]
+		[InjectView(Resource.Id.continue_button)]
 		private Button ContinueButton { get; set; }
 
-		[InjectView(Resource.Id.NextStepsLayout)]
+		[InjectView(Resource.Id.next_steps_layout)]
 		private LinearLayout NextStepsLayout { get; set; }
 
-		[InjectView(Resource.Id.NextStepsHeaderTextView)]
+		[InjectView(Resource.Id.next_steps_header_text_view)]
 		private TextView NextStepsHeaderTextView { get; set; }
 
-		[InjectView(Resource.Id.NextStepsPromptTextView)]
+		[InjectView(Resource.Id.next_steps_prompt_text_view)]
 		private TextView NextStepsPromptTextView { get; set; }
 
-		[InjectView(Resource.Id.NextStepsActionButton)]
+		[InjectView(Resource.Id.next_steps_action_button)]
 		private Button NextStepsActionButton { get; set; }
 		#endregion
 
@@ -141,7 +141,7 @@ namespace Droid.App.Activities.Payment
 		{
 			// The view is inflated with no parent, so the root's layout params come from the
 			// fragment's host rather than from a container.
-			_view = (ViewGroup) inflater.Inflate(Resource.Layout.payment_confirmation_fragment, null);
+			_view = (ViewGroup) inflater.Inflate(Resource.Layout.fragment_payment_confirmation, null);
 			// Must run before anything else touches the injected views, since every view property
 			// is null until injection.
 			Cheeseknife.Inject(this, _view);

@@ -45,22 +45,22 @@ namespace Droid.App.Activities.Profile
         [InjectView(Resource.Id.name_text_view)]
         TextView NameTextView { get; set; }
 
-        [InjectView(Resource.Id.driversLicense_desc_text_view)]
+        [InjectView(Resource.Id.drivers_license_desc_text_view)]
         TextView DriversLicenseDescTextView { get; set; }
 
         [InjectView(Resource.Id.driversLicenseState_desc_text_view)]
         TextView DriversLicenseStateDescTextView { get; set; }
 
-        [InjectView(Resource.Id.dateOfBirth_desc_text_view)]
+        [InjectView(Resource.Id.date_of_birth_desc_text_view)]
         TextView DateOfBirthDescTextView { get; set; }
 
         [InjectView(Resource.Id.email_desc_text_view)]
         TextView EmailDescTextView { get; set; }
 
-        [InjectView(Resource.Id.verifyEmail_desc_text_view)]
+        [InjectView(Resource.Id.verify_email_desc_text_view)]
         TextView VerifyEmailDescTextView { get; set; }
 
-        [InjectView(Resource.Id.unverifiedEmail_desc_text_view)]
+        [InjectView(Resource.Id.unverified_email_desc_text_view)]
         TextView UnverifiedEmailDescTextView { get; set; }
 
         [InjectView(Resource.Id.phone_desc_text_view)]
@@ -69,22 +69,22 @@ namespace Droid.App.Activities.Profile
         [InjectView(Resource.Id.altPhone_desc_text_view)]
         TextView AltPhoneDescTextView { get; set; }
 
-        [InjectView(Resource.Id.nearestRelativeName_desc_text_view)]
+        [InjectView(Resource.Id.nearest_relative_name_desc_text_view)]
         TextView NearestRelativeNameDescTextView { get; set; }
 
         [InjectView(Resource.Id.nearestRelative_info_button)]
         ImageButton RelativeInfoButton { get; set; }
 
-        [InjectView(Resource.Id.nearestRelativePhone_desc_text_view)]
+        [InjectView(Resource.Id.nearest_relative_phone_desc_text_view)]
         TextView NearestRelativePhoneDescTextView { get; set; }
 
         [InjectView(Resource.Id.email_error_text_view)]
         TextView EmailErrorTextView { get; set; }
 
-        [InjectView(Resource.Id.verifyEmail_error_text_view)]
+        [InjectView(Resource.Id.verify_email_error_text_view)]
         TextView VerifyEmailErrorTextView { get; set; }
 
-        [InjectView(Resource.Id.unverifiedEmail_error_text_view)]
+        [InjectView(Resource.Id.unverified_email_error_text_view)]
         TextView UnverifiedEmailErrorTextView { get; set; }
 
         [InjectView(Resource.Id.phone_error_text_view)]
@@ -93,28 +93,28 @@ namespace Droid.App.Activities.Profile
         [InjectView(Resource.Id.altPhone_error_text_view)]
         TextView AltPhoneErrorTextView { get; set; }
 
-        [InjectView(Resource.Id.nearestRelativeName_error_text_view)]
+        [InjectView(Resource.Id.nearest_relative_name_error_text_view)]
         TextView NearestRelativeNameErrorTextView { get; set; }
 
-        [InjectView(Resource.Id.nearestRelativePhone_error_text_view)]
+        [InjectView(Resource.Id.nearest_relative_phone_error_text_view)]
         TextView NearestRelativePhoneErrorTextView { get; set; }
 
-        [InjectView(Resource.Id.driversLicense_edit_text)]
+        [InjectView(Resource.Id.drivers_license_edit_text)]
         EditText DriversLicenseEditText { get; set; }
 
         [InjectView(Resource.Id.driversLicenseState_edit_text)]
         EditText DriversLicenseStateEditText { get; set; }
 
-        [InjectView(Resource.Id.dateOfBirth_edit_text)]
+        [InjectView(Resource.Id.date_of_birth_edit_text)]
         EditText DateOfBirthEditText { get; set; }
 
         [InjectView(Resource.Id.email_edit_text)]
         EditText EmailEditText { get; set; }
 
-        [InjectView(Resource.Id.verifyEmail_edit_text)]
+        [InjectView(Resource.Id.verify_email_edit_text)]
         EditText VerifyEmailEditText { get; set; }
 
-        [InjectView(Resource.Id.unverifiedEmail_edit_text)]
+        [InjectView(Resource.Id.unverified_email_edit_text)]
         EditText UnverifiedEmailEditText { get; set; }
 
         [InjectView(Resource.Id.phone_edit_text)]
@@ -123,10 +123,10 @@ namespace Droid.App.Activities.Profile
         [InjectView(Resource.Id.altPhone_edit_text)]
         EditText AltPhoneEditText { get; set; }
 
-        [InjectView(Resource.Id.nearestRelativeName_edit_text)]
+        [InjectView(Resource.Id.nearest_relative_name_edit_text)]
         EditText NearestRelativeNameEditText { get; set; }
 
-        [InjectView(Resource.Id.nearestRelativePhone_edit_text)]
+        [InjectView(Resource.Id.nearest_relative_phone_edit_text)]
         EditText NearestRelativePhoneEditText { get; set; }
 
         [InjectView(Resource.Id.mailing_address_view)]
@@ -153,7 +153,7 @@ namespace Droid.App.Activities.Profile
         [InjectView(Resource.Id.take_photo_button)]
         Button TakePhotoButton { get; set; }
 
-        [InjectView(Resource.Id.communicationPreferencesHeader_text_view)]
+        [InjectView(Resource.Id.communication_preferences_header_text_view)]
         TextView CommunicationPreferencesHeaderTextView { get; set; }
 
         [InjectView(Resource.Id.communicationPreferences_recycler_view)]
@@ -177,7 +177,7 @@ namespace Droid.App.Activities.Profile
         /// </summary>
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.profile_fragment_layout, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_profile, null);
             Cheeseknife.Inject(this, _view);
 
             PhoneEditText.AddPhoneNumberFormattingWatcher();

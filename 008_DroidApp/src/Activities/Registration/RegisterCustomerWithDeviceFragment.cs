@@ -31,7 +31,7 @@ namespace Droid.App.Activities.Registration
 
 		#region UI Properties
 
-		[InjectView(Resource.Id.ScrollView)]
+		[InjectView(Resource.Id.scroll_view)]
 		private ScrollView ScrollView { get; set; }
 
 		TextView TitleTextView { get; set; }
@@ -60,7 +60,7 @@ namespace Droid.App.Activities.Registration
 		[InjectView (Resource.Id.termsAndConditionsCheckBox)]
 		protected CheckBox TermsAndConditionsCheckBox { get; set; }
 
-		[InjectView(Resource.Id.termsAndConditionsButton)]
+		[InjectView(Resource.Id.terms_and_conditions_button)]
 		protected Button ViewTermsAndConditionsButton { get; set; }
 
 		#endregion
@@ -87,35 +87,35 @@ namespace Droid.App.Activities.Registration
 		/// </summary>
 		protected override View SetupUI(LayoutInflater inflater)
 		{
-			_view = (ViewGroup)inflater.Inflate(Resource.Layout.RegisterCustomerWithDeviceFragment, null);
+			_view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_register_customer_with_device, null);
 
 			Cheeseknife.Inject(this, _view);
 
 			TitleTextView = _view.FindViewById<TextView>(Resource.Id.tvTitleRegister);
 			SubtitleTextView = _view.FindViewById<TextView>(Resource.Id.tvRegSubtitle);
 
-			EmailDescTextView = _view.FindViewById<TextView>(Resource.Id.tvEmailDesc);
-			EmailEditText = _view.FindViewById<EditText>(Resource.Id.etEmail);
-			EmailErrorTextView = _view.FindViewById<TextView>(Resource.Id.tvEmailError);
+			EmailDescTextView = _view.FindViewById<TextView>(Resource.Id.email_desc_text_view);
+			EmailEditText = _view.FindViewById<EditText>(Resource.Id.email_edit_text);
+			EmailErrorTextView = _view.FindViewById<TextView>(Resource.Id.email_error_text_view);
 
-			VerifyEmailDescTextView = _view.FindViewById<TextView>(Resource.Id.tvVerifyEmailDesc);
-			VerifyEmailEditText = _view.FindViewById<EditText>(Resource.Id.etVerifyEmail);
-			VerifyEmailErrorTextView = _view.FindViewById<TextView>(Resource.Id.tvEmailVerifyError);
+			VerifyEmailDescTextView = _view.FindViewById<TextView>(Resource.Id.verify_email_desc_text_view);
+			VerifyEmailEditText = _view.FindViewById<EditText>(Resource.Id.verify_email_edit_text);
+			VerifyEmailErrorTextView = _view.FindViewById<TextView>(Resource.Id.verify_email_error_text_view);
 
-			PasswordDescTextView = _view.FindViewById<TextView>(Resource.Id.tvPasswordDesc);
-			PasswordEditText = _view.FindViewById<EditText>(Resource.Id.etPassword);
-			PasswordErrorTextView = _view.FindViewById<TextView>(Resource.Id.tvPasswordError);
+			PasswordDescTextView = _view.FindViewById<TextView>(Resource.Id.password_desc_text_view);
+			PasswordEditText = _view.FindViewById<EditText>(Resource.Id.password_edit_text);
+			PasswordErrorTextView = _view.FindViewById<TextView>(Resource.Id.password_error_text_view);
 
-			VerifyPasswordDescTextView = _view.FindViewById<TextView>(Resource.Id.tvVerifyPasswordDesc);
-			VerifyPasswordEditText = _view.FindViewById<EditText>(Resource.Id.etVerifyPassword);
-			VerifyPasswordErrorTextView = _view.FindViewById<TextView>(Resource.Id.tvPasswordVerifyError);
+			VerifyPasswordDescTextView = _view.FindViewById<TextView>(Resource.Id.verify_password_desc_text_view);
+			VerifyPasswordEditText = _view.FindViewById<EditText>(Resource.Id.verify_password_edit_text);
+			VerifyPasswordErrorTextView = _view.FindViewById<TextView>(Resource.Id.verify_password_error_text_view);
 
-			DeviceSerialNumberDescTextView = _view.FindViewById<TextView>(Resource.Id.tvDeviceSerialNumberDesc);
-			DeviceSerialNumberEditText = _view.FindViewById<EditText>(Resource.Id.etDeviceSerialNumber);
-			DeviceSerialNumberErrorTextView = _view.FindViewById<TextView>(Resource.Id.tvDeviceSerialNumberError);
+			DeviceSerialNumberDescTextView = _view.FindViewById<TextView>(Resource.Id.device_serial_number_desc_text_view);
+			DeviceSerialNumberEditText = _view.FindViewById<EditText>(Resource.Id.device_serial_number_edit_text);
+			DeviceSerialNumberErrorTextView = _view.FindViewById<TextView>(Resource.Id.device_serial_number_error_text_view);
 
-			RegisterButton = _view.FindViewById<Button>(Resource.Id.btnRegister);
-			DeviceSerialNumberInfoButton = _view.FindViewById<ImageButton>(Resource.Id.btnDeviceSerialNumberInfo);
+			RegisterButton = _view.FindViewById<Button>(Resource.Id.register_button);
+			DeviceSerialNumberInfoButton = _view.FindViewById<ImageButton>(Resource.Id.device_serial_number_info_button);
 
 			TitleTextView.Text = Domain.Resource.Register;
 			SubtitleTextView.Text = Domain.Resource.ExistingCustomer;

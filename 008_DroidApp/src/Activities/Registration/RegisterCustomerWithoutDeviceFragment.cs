@@ -68,7 +68,7 @@ namespace Droid.App.Activities.Registration
         [InjectView(Resource.Id.termsAndConditionsCheckBox)]
         protected CheckBox TermsAndConditionsCheckBox { get; set; }
 
-        [InjectView(Resource.Id.viewTermsAndConditionsButton)]
+        [InjectView(Resource.Id.view_terms_and_conditions_button)]
         protected Button ViewTermsAndConditionsButton { get; set; }
 
         public new ExistingCustomerWithoutDeviceVM ViewModel
@@ -91,7 +91,7 @@ namespace Droid.App.Activities.Registration
         {
             // The layout is inflated with no parent, so the root's layout params from the XML are
             // not applied here; the base fragment decides how the returned view is attached.
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.RegisterNewCustomerFragment, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_register_customer_without_device, null);
             // Injection must run right after inflation, before the terms checkbox and button are
             // used in StyleTermsAndConditions or SetupEventHandlers, or those properties are still
             // null.
@@ -123,17 +123,17 @@ namespace Droid.App.Activities.Registration
             EmailEditText = _view.FindViewById<EditText>(Resource.Id.registerNewCustomerScreen_emailEditText);
             EmailErrorTextView = _view.FindViewById<TextView>(Resource.Id.newCustomerScreen_emailErrorTextView);
 
-            VerifyEmailDescTextView = _view.FindViewById<TextView>(Resource.Id.verifyEmailDescTextView);
-            VerifyEmailEditText = _view.FindViewById<EditText>(Resource.Id.verifyEmailEditText);
-            VerifyEmailErrorTextView = _view.FindViewById<TextView>(Resource.Id.verifyEmailErrorTextView);
+            VerifyEmailDescTextView = _view.FindViewById<TextView>(Resource.Id.verify_email_desc_text_view);
+            VerifyEmailEditText = _view.FindViewById<EditText>(Resource.Id.verify_email_edit_text);
+            VerifyEmailErrorTextView = _view.FindViewById<TextView>(Resource.Id.verify_email_error_text_view);
 
             PasswordDescTextView = _view.FindViewById<TextView>(Resource.Id.newCustomerScreen_passwordDescTextView);
             PasswordEditText = _view.FindViewById<EditText>(Resource.Id.registerNewCustomerScreen_passwordEditText);
             PasswordErrorTextView = _view.FindViewById<TextView>(Resource.Id.newCustomerScreen_passwordErrorTextView);
 
-            VerifyPasswordDescTextView = _view.FindViewById<TextView>(Resource.Id.verifyPasswordDescTextView);
-            VerifyPasswordEditText = _view.FindViewById<EditText>(Resource.Id.verifyPasswordEditText);
-            VerifyPasswordErrorTextView = _view.FindViewById<TextView>(Resource.Id.verifyPasswordErrorTextView);
+            VerifyPasswordDescTextView = _view.FindViewById<TextView>(Resource.Id.verify_password_desc_text_view);
+            VerifyPasswordEditText = _view.FindViewById<EditText>(Resource.Id.verify_password_edit_text);
+            VerifyPasswordErrorTextView = _view.FindViewById<TextView>(Resource.Id.verify_password_error_text_view);
 
             SelectDateOfBirthButton = _view.FindViewById<Button>(Resource.Id.registerNewCustomerScreen_selectDateOfBirthButton);
 

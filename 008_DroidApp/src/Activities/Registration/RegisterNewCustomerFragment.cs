@@ -50,24 +50,24 @@ namespace Droid.App.Activities.Registration
         [InjectView(Resource.Id.alt_phone_desc_text_view)] private TextView AltPhoneDescTextView { get; set; }
 
         // errors
-        [InjectView(Resource.Id.first_name_error_tv)] private TextView FirstNameErrorTextView { get; set; }
-        [InjectView(Resource.Id.last_name_error_tv)] private TextView LastNameErrorTextView { get; set; }     
+        [InjectView(Resource.Id.first_name_error_text_view)] private TextView FirstNameErrorTextView { get; set; }
+        [InjectView(Resource.Id.last_name_error_text_view)] private TextView LastNameErrorTextView { get; set; }     
         [InjectView(Resource.Id.date_of_birth_error_text_view)] private TextView DateOfBirthErrorTextView { get; set; }            
-        [InjectView(Resource.Id.email_error_tv)] private TextView EmailErrorTextView { get; set; }  
-        [InjectView(Resource.Id.verify_email_error_tv)] private TextView VerifyEmailErrorTextView { get; set; }    
-        [InjectView(Resource.Id.password_error_tv)] private TextView PasswordErrorTextView { get; set; } 
-        [InjectView(Resource.Id.verify_password_error_tv)] private TextView VerifyPasswordErrorTextView { get; set; }
+        [InjectView(Resource.Id.email_error_text_view)] private TextView EmailErrorTextView { get; set; }  
+        [InjectView(Resource.Id.verify_email_error_text_view)] private TextView VerifyEmailErrorTextView { get; set; }    
+        [InjectView(Resource.Id.password_error_text_view)] private TextView PasswordErrorTextView { get; set; } 
+        [InjectView(Resource.Id.verify_password_error_text_view)] private TextView VerifyPasswordErrorTextView { get; set; }
         [InjectView(Resource.Id.gender_error_text_view)] private TextView GenderErrorTextView { get; set; }
-        [InjectView(Resource.Id.phone_number_error_tv)] private TextView PhoneErrorTextView { get; set; }
+        [InjectView(Resource.Id.phone_number_error_text_view)] private TextView PhoneErrorTextView { get; set; }
         [InjectView(Resource.Id.alt_phone_error_tv)] private TextView AltPhoneErrorTextView { get; set; }
 
         // fields
-        [InjectView(Resource.Id.first_name_et)] private EditText FirstNameEditText { get; set; }
-        [InjectView(Resource.Id.last_name_et)] private EditText LastNameEditText { get; set; }
-        [InjectView(Resource.Id.email_et)] private EditText EmailEditText { get; set; }
-        [InjectView(Resource.Id.verify_email_et)] private EditText VerifyEmailEditText { get; set; }
-        [InjectView(Resource.Id.password_et)] private EditText PasswordEditText { get; set; }
-        [InjectView(Resource.Id.verify_password_et)] private EditText VerifyPasswordEditText { get; set; }
+        [InjectView(Resource.Id.first_name_edit_text)] private EditText FirstNameEditText { get; set; }
+        [InjectView(Resource.Id.last_name_edit_text)] private EditText LastNameEditText { get; set; }
+        [InjectView(Resource.Id.email_edit_text)] private EditText EmailEditText { get; set; }
+        [InjectView(Resource.Id.verify_email_edit_text)] private EditText VerifyEmailEditText { get; set; }
+        [InjectView(Resource.Id.password_edit_text)] private EditText PasswordEditText { get; set; }
+        [InjectView(Resource.Id.verify_password_edit_text)] private EditText VerifyPasswordEditText { get; set; }
         [InjectView(Resource.Id.phone_et)] private EditText PhoneEditText { get; set; }
         [InjectView(Resource.Id.alt_phone_et)] private EditText AltPhoneEditText { get; set; }
 
@@ -101,7 +101,7 @@ namespace Droid.App.Activities.Registration
         /// </summary>
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.rigester_new_customer_layout, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_register_new_user, null);
             Cheeseknife.Inject(this, _view);
 
             // Both address views bind to their own view models, so the view model must already be

@@ -33,10 +33,10 @@ namespace Droid.App.Activities.Store
         [InjectView(Resource.Id.tvPaymentMethodLabel)]
         private TextView _paymentMethodLabel { get; set; }
 
-        [InjectView(Resource.Id.spPaymentMethod)]
+        [InjectView(Resource.Id.payment_method_spinner)]
         private Spinner _paymentMethodSpinner { get; set; }
 
-        [InjectView(Resource.Id.btnAddPaymentMethod)]
+        [InjectView(Resource.Id.add_payment_method_button)]
         private Button _addPaymentMethodButton { get; set; }
 
         [InjectView(Resource.Id.paymentMethodView)]
@@ -48,10 +48,10 @@ namespace Droid.App.Activities.Store
         [InjectView(Resource.Id.chkShipToPhysicalAddress)]
         private CheckBox _shipToPhysicalAddress { get; set; }
 
-        [InjectView(Resource.Id.shippingAddressView)]
+        [InjectView(Resource.Id.shipping_address_view)]
         private AddressLookupView _shippingAddressView { get; set; }
 
-        [InjectView(Resource.Id.btnPlaceOrder)]
+        [InjectView(Resource.Id.place_order_button)]
         private Button _placeOrderButton { get; set; }
 
         public CheckoutVM ViewModel
@@ -62,7 +62,7 @@ namespace Droid.App.Activities.Store
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.Store_Checkout, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_checkout, null);
             Cheeseknife.Inject(this, _view);
 
             // The cart view is switched to its checkout mode right after it is bound to the cart.

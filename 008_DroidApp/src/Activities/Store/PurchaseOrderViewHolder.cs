@@ -39,10 +39,10 @@ namespace Droid.App.Activities.Store
         {
             _view = view;
 
-            this._productNameView = this._view.FindViewById<TextView>(Resource.Id.productName);
-            this._productImageView = this._view.FindViewById<ImageView>(Resource.Id.productImage);
+            this._productNameView = this._view.FindViewById<TextView>(Resource.Id.product_name);
+            this._productImageView = this._view.FindViewById<ImageView>(Resource.Id.product_image);
             this._priceTextView = this._view.FindViewById<TextView>(Resource.Id.price);
-            this._productDescriptionView = this._view.FindViewById<TextView>(Resource.Id.productDescription);
+            this._productDescriptionView = this._view.FindViewById<TextView>(Resource.Id.product_description);
             this._addToCartButton = this._view.FindViewById<Button>(Resource.Id.btnAddToCart);
 
             this.Localize();

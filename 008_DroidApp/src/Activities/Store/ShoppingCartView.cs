@@ -31,45 +31,45 @@ namespace Droid.App.Activities.Store
         [InjectView(Resource.Id.shoppingCartPreviewHeader)]
         RelativeLayout _shoppingCartPreviewHeader { get; set; }
 
-        [InjectView(Resource.Id.subtotalPreview)]
+        [InjectView(Resource.Id.subtotal_preview)]
         TextView _subtotalPreview { get; set; }
 
-        [InjectView(Resource.Id.itemCount)]
+        [InjectView(Resource.Id.item_count)]
         TextView _itemCount { get; set; }
 
-        [InjectView(Resource.Id.toggleShoppingCart)]
+        [InjectView(Resource.Id.toggle_shopping_cart)]
         Button _toggleShoppingCart { get; set; }
 
-        [InjectView(Resource.Id.shoppingCartDetail)]
+        [InjectView(Resource.Id.shopping_cart_detail)]
         LinearLayout _shoppingCartDetail { get; set; }
 
-        [InjectView(Resource.Id.shoppingCartRecyclerView)]
+        [InjectView(Resource.Id.shopping_cart_recycler_view)]
         RecyclerView _recyclerView { get; set; }
 
         RecyclerView.LayoutManager RecyclerViewLayoutManager { get; set; }
 
-        [InjectView(Resource.Id.subtotalLabel)]
+        [InjectView(Resource.Id.subtotal_label)]
         TextView _subtotalLabel { get; set; }
 
-        [InjectView(Resource.Id.subtotalPrice)]
+        [InjectView(Resource.Id.subtotal_price)]
         TextView _subtotalPrice { get; set; }
 
-        [InjectView(Resource.Id.taxLabel)]
+        [InjectView(Resource.Id.tax_label)]
         TextView _taxLabel { get; set; }
 
-        [InjectView(Resource.Id.taxPrice)]
+        [InjectView(Resource.Id.tax_price)]
         TextView _taxPrice { get; set; }
 
-        [InjectView(Resource.Id.shippingLabel)]
+        [InjectView(Resource.Id.shipping_label)]
         TextView _shippingLabel { get; set; }
 
-        [InjectView(Resource.Id.shippingPrice)]
+        [InjectView(Resource.Id.shipping_price)]
         TextView _shippingPrice { get; set; }
 
-        [InjectView(Resource.Id.totalLabel)]
+        [InjectView(Resource.Id.total_label)]
         TextView _totalLabel { get; set; }
 
-        [InjectView(Resource.Id.totalPrice)]
+        [InjectView(Resource.Id.total_price)]
         TextView _totalPrice { get; set; }
 
         [InjectView(Resource.Id.clearCart)]
@@ -90,7 +90,7 @@ namespace Droid.App.Activities.Store
         {
             // Inflating with this view as root attaches the layout's children here, so Cheeseknife
             // must inject after inflation or the view properties stay null.
-            var view = LayoutInflater.From(Context).Inflate(Resource.Layout.ShoppingCartView, this);
+            var view = LayoutInflater.From(Context).Inflate(Resource.Layout.fragment_shopping_cart, this);
             Cheeseknife.Inject(this, view);
 
             // The detail section starts collapsed, which matches the ShowCart label that Localize

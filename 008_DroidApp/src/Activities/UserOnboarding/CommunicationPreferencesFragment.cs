@@ -16,18 +16,18 @@ namespace Droid.App.Activities.UserOnboarding
     {
         private ViewGroup _view = null;
 
-        [InjectView(Resource.Id.titleTextView)] private TextView TitleTextView { get; set; }
+        [InjectView(Resource.Id.title_text_view)] private TextView TitleTextView { get; set; }
         [InjectView(Resource.Id.communicationDescriptionTextView)] private TextView CommunicationDescriptionTextView { get; set; }
         [InjectView(Resource.Id.emailDescriptionTextView)] private TextView EmailDescriptionTextView { get; set; }
-        [InjectView(Resource.Id.emailRadioGroup)] private RadioGroup EmailRadioGroup { get; set; }
+        [InjectView(Resource.Id.email_radio_group)] private RadioGroup EmailRadioGroup { get; set; }
         [InjectView(Resource.Id.emailYesRadioButton)] private RadioButton EmailYesRadioButton { get; set; }
         [InjectView(Resource.Id.emailNoRadioButton)] private RadioButton EmailNoRadioButton { get; set; }
         [InjectView(Resource.Id.textDescriptionTextView)] private TextView TextDescriptionTextView { get; set; }
-        [InjectView(Resource.Id.textRadioGroup)] private RadioGroup TextRadioGroup { get; set; }
+        [InjectView(Resource.Id.text_radio_group)] private RadioGroup TextRadioGroup { get; set; }
         [InjectView(Resource.Id.textYesRadioButton)] private RadioButton TextYesRadioButton { get; set; }
         [InjectView(Resource.Id.textNoRadioButton)] private RadioButton TextNoRadioButton { get; set; }
-        [InjectView(Resource.Id.textDisclaimerTextView)] private TextView TextDisclaimerTextView { get; set; }
-        [InjectView(Resource.Id.continueButton)] private Button ContinueButton { get; set; }
+        [InjectView(Resource.Id.text_disclaimer_text_view)] private TextView TextDisclaimerTextView { get; set; }
+        [InjectView(Resource.Id.continue_button)] private Button ContinueButton { get; set; }
 
         public new CommunicationPreferencesVM ViewModel { get => (CommunicationPreferencesVM)base.ViewModel; set => base.ViewModel = value; }
 

@@ -30,35 +30,35 @@ namespace Droid.App.Activities.UserOnboarding
         private ViewGroup _view = null;
 
         [InjectView(Resource.Id.scrollView)] private ScrollView ScrollView { get; set; }
-        [InjectView(Resource.Id.titleTextView)] private TextView TitleTextView { get; set; }
+        [InjectView(Resource.Id.title_text_view)] private TextView TitleTextView { get; set; }
         [InjectView(Resource.Id.customerInformationDescriptionTextView)] private TextView CustomerInformationDescriptionTextView { get; set; }
         [InjectView(Resource.Id.driverInformationDescriptionTextView)] private TextView DriverInformationDescriptionTextView { get; set; }
-        [InjectView(Resource.Id.driversLicenseField)] private Droid.VelsaVio.Controls.EditTextFormFieldView DriversLicenseField { get; set; }
+        [InjectView(Resource.Id.drivers_license_field)] private Droid.VelsaVio.Controls.EditTextFormFieldView DriversLicenseField { get; set; }
         [InjectView(Resource.Id.driversLicenseStateField)] private Droid.VelsaVio.Controls.SpinnerFormFieldView DriversLicenseStateField { get; set; }
-        [InjectView(Resource.Id.residencyDurationField)] private Droid.VelsaVio.Controls.SpinnerFormFieldView ResidencyDurationField { get; set; }
+        [InjectView(Resource.Id.residency_duration_field)] private Droid.VelsaVio.Controls.SpinnerFormFieldView ResidencyDurationField { get; set; }
         [InjectView(Resource.Id.nearestRelativeNameDescriptionTextView)] private TextView NearestRelativeNameDescriptionTextView { get; set; }
         [InjectView(Resource.Id.relativeInfo)] private ImageButton RelativeInfoButton { get; set; }
-        [InjectView(Resource.Id.nearestRelativeNameEditText)] private EditText NearestRelativeNameEditText { get; set; }
-        [InjectView(Resource.Id.nearestRelativeNameErrorTextView)] private Droid.VelsaVio.Controls.ErrorTextView NearestRelativeNameErrorTextView { get; set; }
+        [InjectView(Resource.Id.nearest_relative_name_edit_text)] private EditText NearestRelativeNameEditText { get; set; }
+        [InjectView(Resource.Id.nearest_relative_name_error_text_view)] private Droid.VelsaVio.Controls.ErrorTextView NearestRelativeNameErrorTextView { get; set; }
         [InjectView(Resource.Id.nearestRelativePhoneField)] private Droid.VelsaVio.Controls.EditTextFormFieldView NearestRelativePhoneField { get; set; }
-        [InjectView(Resource.Id.employerNameField)] private Droid.VelsaVio.Controls.EditTextFormFieldView EmployerNameField { get; set; }
-        [InjectView(Resource.Id.employerPhoneField)] private Droid.VelsaVio.Controls.EditTextFormFieldView EmployerPhoneField { get; set; }
+        [InjectView(Resource.Id.employer_name_field)] private Droid.VelsaVio.Controls.EditTextFormFieldView EmployerNameField { get; set; }
+        [InjectView(Resource.Id.employer_phone_field)] private Droid.VelsaVio.Controls.EditTextFormFieldView EmployerPhoneField { get; set; }
         [InjectView(Resource.Id.employmentStartDateDescriptionTextView)] private TextView EmploymentStartDateDescriptionTextView { get; set; }
-        [InjectView(Resource.Id.selectEmploymentStartDateButton)] private Button SelectEmploymentStartDateButton { get; set; }
-        [InjectView(Resource.Id.employmentStartDateTextView)] private TextView EmploymentStartDateTextView { get; set; }
-        [InjectView(Resource.Id.employmentStartDateErrorTextView)] private TextView EmploymentStartDateErrorTextView { get; set; }
+        [InjectView(Resource.Id.select_employment_start_date_button)] private Button SelectEmploymentStartDateButton { get; set; }
+        [InjectView(Resource.Id.employment_start_date_text_view)] private TextView EmploymentStartDateTextView { get; set; }
+        [InjectView(Resource.Id.employment_start_date_error_text_view)] private TextView EmploymentStartDateErrorTextView { get; set; }
         [InjectView(Resource.Id.attorneyInformationDescriptionTextView)] private TextView AttorneyInformationDescriptionTextView { get; set; }
-        [InjectView(Resource.Id.attorneyFirstNameField)] private Droid.VelsaVio.Controls.EditTextFormFieldView AttorneyFirstNameField { get; set; }
-        [InjectView(Resource.Id.attorneyLastNameField)] private Droid.VelsaVio.Controls.EditTextFormFieldView AttorneyLastNameField { get; set; }
-        [InjectView(Resource.Id.attorneyPhoneField)] private Droid.VelsaVio.Controls.EditTextFormFieldView AttorneyPhoneField { get; set; }
-        [InjectView(Resource.Id.attorneyEmailField)] private Droid.VelsaVio.Controls.EditTextFormFieldView AttorneyEmailField { get; set; }
-        [InjectView(Resource.Id.continueButton)] private Button ContinueButton { get; set; }
-        [InjectView(Resource.Id.skipButton)] private Button SkipButton { get; set; }
+        [InjectView(Resource.Id.attorney_first_name_field)] private Droid.VelsaVio.Controls.EditTextFormFieldView AttorneyFirstNameField { get; set; }
+        [InjectView(Resource.Id.attorney_last_name_field)] private Droid.VelsaVio.Controls.EditTextFormFieldView AttorneyLastNameField { get; set; }
+        [InjectView(Resource.Id.attorney_phone_field)] private Droid.VelsaVio.Controls.EditTextFormFieldView AttorneyPhoneField { get; set; }
+        [InjectView(Resource.Id.attorney_email_field)] private Droid.VelsaVio.Controls.EditTextFormFieldView AttorneyEmailField { get; set; }
+        [InjectView(Resource.Id.continue_button)] private Button ContinueButton { get; set; }
+        [InjectView(Resource.Id.skip_button)] private Button SkipButton { get; set; }
         public new CustomerInformationVM ViewModel { get => (CustomerInformationVM)base.ViewModel; set => base.ViewModel = value; }
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_customer_info, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_customer_information, null);
             Cheeseknife.Inject(this, _view);
             // Phone formatting watchers are attached to the inner edit texts, which exist only
             // once Cheeseknife has injected the views.

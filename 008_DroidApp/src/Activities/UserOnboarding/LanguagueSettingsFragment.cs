@@ -20,10 +20,10 @@ namespace Droid.App.Activities.UserOnboarding
     {
         private ViewGroup _view = null;
 
-        [InjectView(Resource.Id.titleTextView)] private TextView TitleTextView { get; set; }
+        [InjectView(Resource.Id.title_text_view)] private TextView TitleTextView { get; set; }
         [InjectView(Resource.Id.communicationDescriptionTextView)] private TextView CommunicationDescriptionTextView { get; set; }
-        [InjectView(Resource.Id.languageSpinner)] private Spinner LanguageSpinner { get; set; }
-        [InjectView(Resource.Id.continueButton)] private Button ContinueButton { get; set; }
+        [InjectView(Resource.Id.language_spinner)] private Spinner LanguageSpinner { get; set; }
+        [InjectView(Resource.Id.continue_button)] private Button ContinueButton { get; set; }
         public new LanguageSettingsVM ViewModel { get => (LanguageSettingsVM)base.ViewModel; set => base.ViewModel = value; }
 
         protected override View SetupUI(LayoutInflater inflater)

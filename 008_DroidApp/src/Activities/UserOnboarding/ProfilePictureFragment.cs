@@ -36,7 +36,7 @@ namespace Droid.App.Activities.UserOnboarding
 
         #region Views
 
-        [InjectView(Resource.Id.titleTextView)]
+        [InjectView(Resource.Id.title_text_view)]
         private TextView TitleTextView { get; set; }
 
         [InjectView(Resource.Id.profilePicLayout)]
@@ -51,22 +51,22 @@ namespace Droid.App.Activities.UserOnboarding
         [InjectView(Resource.Id.professionalTextView)]
         private TextView ProfessionalPictureDescriptionView { get; set; }
 
-        [InjectView(Resource.Id.rotateLeftButton)]
+        [InjectView(Resource.Id.rotate_left_button)]
 		private ImageButton RotateLeftButton { get; set; }
 
-		[InjectView(Resource.Id.rotateRightButton)]
+		[InjectView(Resource.Id.rotate_right_button)]
 		private ImageButton RotateRightButton { get; set; }
 
-		[InjectView(Resource.Id.takePhotoButton)]
+		[InjectView(Resource.Id.take_photo_button)]
         private Button TakePhotoButton { get; set; }
 
-        [InjectView(Resource.Id.selectPhotoButton)]
+        [InjectView(Resource.Id.select_photo_button)]
         private Button SelectPhotoButton { get; set; }
 
-        [InjectView(Resource.Id.continueButton)]
+        [InjectView(Resource.Id.continue_button)]
         private Button ContinueButton { get; set; }
 
-        [InjectView(Resource.Id.skipButton)]
+        [InjectView(Resource.Id.skip_button)]
         private Button SkipButton { get; set; }
 
         #endregion
@@ -87,7 +87,7 @@ namespace Droid.App.Activities.UserOnboarding
 		{
 			// Inflated without a parent, so the layout's root layout params are ignored; the base
 			// fragment attaches the returned view.
-			_view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_profile_picture, null);
+			_view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_onboarding_profile_picture, null);
 			// Injection must run before Localize and before any binding or handler setup touches
 			// the view properties, which stay null until then.
 			Inject(this, _view);

@@ -36,7 +36,7 @@ namespace Droid.App.Activities.UserOnboarding
         [InjectView(Resource.Id.scrollView)]
         private ScrollView ScrollView { get; set; }
 
-        [InjectView(Resource.Id.titleTextView)]
+        [InjectView(Resource.Id.title_text_view)]
         private TextView TitleTextView { get; set; }
 
         [InjectView(Resource.Id.referralFirstName)]
@@ -48,10 +48,10 @@ namespace Droid.App.Activities.UserOnboarding
         [InjectView(Resource.Id.referralType)]
         private SpinnerFormFieldView ReferralTypeField { get; set; }
 
-        [InjectView(Resource.Id.continueButton)]
+        [InjectView(Resource.Id.continue_button)]
         private Button ContinueButton { get; set; }
 
-        [InjectView(Resource.Id.skipButton)]
+        [InjectView(Resource.Id.skip_button)]
         private Button SkipButton { get; set; }
 
         #endregion
@@ -70,7 +70,7 @@ namespace Droid.App.Activities.UserOnboarding
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_referral, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_referral_information, null);
             Inject(this, _view);
 
             //Hide by default

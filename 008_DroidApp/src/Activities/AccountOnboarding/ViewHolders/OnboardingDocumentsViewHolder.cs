@@ -27,9 +27,9 @@ namespace Droid.App.Activities.AccountOnboarding.ViewHolders
         public OnboardingDocumentsViewHolder(View view, Action<int> listener) : base(view)
         {
             _view = view;
-            TitleView = _view.FindViewById<TextView>(Resource.Id.titleTextView);
-            StatusView = _view.FindViewById<TextView>(Resource.Id.statusTextView);
-            HorizontalLayout = _view.FindViewById<LinearLayout>(Resource.Id.horizontalLayout);
+            TitleView = _view.FindViewById<TextView>(Resource.Id.title_text_view);
+            StatusView = _view.FindViewById<TextView>(Resource.Id.status_text_view);
+            HorizontalLayout = _view.FindViewById<LinearLayout>(Resource.Id.horizontal_layout);
             Layout = _view.FindViewById<LinearLayout>(Resource.Id.layout);
             // Holds the file names in a container made in code, added once per holder and refilled
             // on every bind.

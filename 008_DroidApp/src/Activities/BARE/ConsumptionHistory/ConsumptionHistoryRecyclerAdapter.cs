@@ -124,7 +124,7 @@ namespace Droid.App.Activities.BARE.ConsumptionHistory
         {
             if (viewType == ITEM_VIEW_TYPE)
             {
-                var view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.listitem_consumptionhistory, parent, false);
+                var view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_bare_consumption_history, parent, false);
                 var viewHolder = new ConsumptionHistoryRecyclerViewHolder(view);
                 // The delegate is copied when the holder is created. Assigning OnClick later does
                 // not reach holders that already exist.
@@ -133,7 +133,7 @@ namespace Droid.App.Activities.BARE.ConsumptionHistory
             }
             else
             {
-                var headerview = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.listitem_consuptiomnhistoryheader, parent, false);
+                var headerview = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_bare_consumption_history_header, parent, false);
                 var headerviewHolder = new ConsumptionHistoryRecyclerHeaderViewHolder(headerview);
                 return headerviewHolder;
             }

@@ -21,13 +21,13 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
 
         [InjectView(Resource.Id.prompt_text_view)] TextView promptTextView;
 
-        [InjectView(Resource.Id.less_than_layout)] LinearLayout lessThanLayout;
-        [InjectView(Resource.Id.less_than_text_view)] TextView lessThanTextView;
-        [InjectView(Resource.Id.less_than_description_text_view)] TextView lessThanDescriptionTextView;
+        [InjectView(Resource.Id.lessThanLayout)] LinearLayout lessThanLayout;
+        [InjectView(Resource.Id.lessThanTextView)] TextView lessThanTextView;
+        [InjectView(Resource.Id.lessThanDescriptionTextView)] TextView lessThanDescriptionTextView;
 
-        [InjectView(Resource.Id.more_than_layout)] LinearLayout moreThanLayout;
-        [InjectView(Resource.Id.more_than_text_view)] TextView moreThanTextView;
-        [InjectView(Resource.Id.more_than_description_text_view)] TextView moreThanDescriptionTextView;
+        [InjectView(Resource.Id.moreThanLayout)] LinearLayout moreThanLayout;
+        [InjectView(Resource.Id.moreThanTextView)] TextView moreThanTextView;
+        [InjectView(Resource.Id.moreThanDescriptionTextView)] TextView moreThanDescriptionTextView;
 
         public ConsumptionEventBaseVM ViewModel
         {
@@ -43,7 +43,7 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
         protected override View SetupUI(LayoutInflater inflater)
         {
             // Inflated without a parent, so the layout root's params are ignored.
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_beer_amount, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_beer_amount, null);
             Cheeseknife.Inject(this, _view);
 
             Localize();

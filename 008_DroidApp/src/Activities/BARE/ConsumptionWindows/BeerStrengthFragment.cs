@@ -22,17 +22,17 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
 
         [InjectView(Resource.Id.prompt_text_view)] TextView promptTextView;
 
-        [InjectView(Resource.Id.low_abv_layout)] LinearLayout lowABVLayout;
-        [InjectView(Resource.Id.low_abv_text_view)] TextView lowABVTextView;
-        [InjectView(Resource.Id.low_abv_description_text_view)] TextView lowABVDescriptionTextView;
+        [InjectView(Resource.Id.lowABVLayout)] LinearLayout lowABVLayout;
+        [InjectView(Resource.Id.lowABVTextView)] TextView lowABVTextView;
+        [InjectView(Resource.Id.lowABVDescriptionTextView)] TextView lowABVDescriptionTextView;
 
-        [InjectView(Resource.Id.medium_abv_layout)] LinearLayout mediumABVLayout;
-        [InjectView(Resource.Id.medium_abv_text_view)] TextView mediumABVTextView;
-        [InjectView(Resource.Id.medium_abv_description_text_view)] TextView mediumABVDescriptionTextView;
+        [InjectView(Resource.Id.mediumABVLayout)] LinearLayout mediumABVLayout;
+        [InjectView(Resource.Id.mediumABVTextView)] TextView mediumABVTextView;
+        [InjectView(Resource.Id.mediumABVDescriptionTextView)] TextView mediumABVDescriptionTextView;
 
-        [InjectView(Resource.Id.high_abv_layout)] LinearLayout highABVLayout;
-        [InjectView(Resource.Id.high_abv_text_view)] TextView highABVTextView;
-        [InjectView(Resource.Id.high_abv_description_text_view)] TextView highABVDescriptionTextView;
+        [InjectView(Resource.Id.highABVLayout)] LinearLayout highABVLayout;
+        [InjectView(Resource.Id.highABVTextView)] TextView highABVTextView;
+        [InjectView(Resource.Id.highABVDescriptionTextView)] TextView highABVDescriptionTextView;
 
 
 
@@ -50,7 +50,7 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
         protected override View SetupUI(LayoutInflater inflater)
         {
             // Injection below needs this inflated view; the layout must contain every injected id.
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_beer_strength, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_beer_strength, null);
             Cheeseknife.Inject(this, _view);
 
             Localize();

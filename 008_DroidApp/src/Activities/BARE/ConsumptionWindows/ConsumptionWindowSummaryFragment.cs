@@ -44,7 +44,7 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
         {
             // The layout is inflated with no parent, so layout params from its root are not
             // applied against a container.
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_consumption_window_summary, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_consumption_window_summary, null);
             // Injection must run before anything below touches the injected views, or they are
             // still null.
             Cheeseknife.Inject(this, _view);
@@ -102,7 +102,7 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
         /// </summary>
         View SetEmptyListView(){
             // Hide items in list
-            var row = LayoutInflater.From(Context).Inflate(Resource.Layout.consumption_data_row, null);
+            var row = LayoutInflater.From(Context).Inflate(Resource.Layout.cell_consumption_event_entry, null);
             var drinkTypeTextView = row.FindViewById(Resource.Id.drink_type) as TextView;
             var drinkStrengthTextView = row.FindViewById(Resource.Id.drink_strength_lbl) as TextView;
             var drinkTimeTextView = row.FindViewById(Resource.Id.drink_time) as TextView;
@@ -134,7 +134,7 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
             ConsumptionEvent _event;
 
             public ConsumptionEventAdapter(Context context, List<ConsumptionEvent> events)
-                : base(context, Resource.Layout.consumption_data_row, events)
+                : base(context, Resource.Layout.cell_consumption_event_entry, events)
             {}
 
             public override View GetView(int position, View convertView, ViewGroup parent)
@@ -145,7 +145,7 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
                 // from an earlier event carries over.
                 if (convertView == null)
                 {
-                    convertView = LayoutInflater.From(Context).Inflate(Resource.Layout.consumption_data_row, null);
+                    convertView = LayoutInflater.From(Context).Inflate(Resource.Layout.cell_consumption_event_entry, null);
                 }
 
                 drinkTypeTextView = convertView.FindViewById(Resource.Id.drink_type) as TextView;

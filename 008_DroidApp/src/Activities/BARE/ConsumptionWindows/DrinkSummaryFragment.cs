@@ -22,7 +22,7 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
         ViewGroup _view;
         TimePickerDialog _timePickerDialog;
 
-        [InjectView(Resource.Id.promptTextView)]
+        [InjectView(Resource.Id.prompt_text_view)]
         readonly TextView promptTextView;
 
         #region DRINK_TYPES
@@ -104,7 +104,7 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
         /// </summary>
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.drink_summary_fragment, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_drink_summary, null);
             Cheeseknife.Inject(this, _view);
 
             Localize();

@@ -22,11 +22,11 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
 
         [InjectView(Resource.Id.prompt_text_view)] TextView promptTextView;
 
-        [InjectView(Resource.Id.single_layout)] LinearLayout singleLayout;
-        [InjectView(Resource.Id.single_text_view)] TextView singleTextView;
+        [InjectView(Resource.Id.singleLayout)] LinearLayout singleLayout;
+        [InjectView(Resource.Id.singleTextView)] TextView singleTextView;
 
-        [InjectView(Resource.Id.double_layout)] LinearLayout doubleLayout;
-        [InjectView(Resource.Id.double_text_view)] TextView doubleTextView;
+        [InjectView(Resource.Id.doubleLayout)] LinearLayout doubleLayout;
+        [InjectView(Resource.Id.doubleTextView)] TextView doubleTextView;
 
         public ConsumptionEventBaseVM ViewModel
         {
@@ -41,7 +41,7 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_hardliquor_strength, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_hard_liquor_strength, null);
             Cheeseknife.Inject(this, _view);
 
             Localize();

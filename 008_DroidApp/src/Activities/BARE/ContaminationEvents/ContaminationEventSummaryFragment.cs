@@ -29,7 +29,7 @@ namespace Droid.App.Activities.BARE.ContaminationEvents
 
         #region XML Elements
 
-        [InjectView(Resource.Id.promptTextView)]
+        [InjectView(Resource.Id.prompt_text_view)]
         TextView promptTextView { get; set; }
 
         [InjectView(Resource.Id.contaminantTypeImageView)]
@@ -78,7 +78,7 @@ namespace Droid.App.Activities.BARE.ContaminationEvents
         {
             // Inflated with no parent; Cheeseknife then fills the fields, which must happen before
             // Localize reads them.
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.f_contaminationevents_contaminationsummary, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_contaminant_summary, null);
             Cheeseknife.Inject(this, _view);
 
             Localize();

@@ -52,7 +52,7 @@ namespace Droid.App.Activities.BARE.DeviceManagement
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.BareManageDevicesFragment, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_device_management, null);
             Cheeseknife.Inject(this, _view);
             return _view;
         }
@@ -159,7 +159,7 @@ namespace Droid.App.Activities.BARE.DeviceManagement
 
             private View ConfigureActiveHeader()
             {
-                View view = LayoutInflater.From(Context).Inflate(Resource.Layout.BareManageDevicesHeader, null);
+                View view = LayoutInflater.From(Context).Inflate(Resource.Layout.cell_bare_device_management_header, null);
                 TextView name = view.FindViewById(Resource.Id.headerText) as TextView;
                 name.Text = Domain.Resource.ActiveDevice;
                 return view;
@@ -167,7 +167,7 @@ namespace Droid.App.Activities.BARE.DeviceManagement
 
             private View ConfigureInactiveHeader()
             {
-                View view = LayoutInflater.From(Context).Inflate(Resource.Layout.BareManageDevicesHeader, null);
+                View view = LayoutInflater.From(Context).Inflate(Resource.Layout.cell_bare_device_management_header, null);
                 TextView name = view.FindViewById(Resource.Id.headerText) as TextView;
                 name.Text = Domain.Resource.RemovedDevices;
                 return view;
@@ -179,7 +179,7 @@ namespace Droid.App.Activities.BARE.DeviceManagement
             /// </summary>
             private View ConfigureActiveUnitAssociationView(UnitAssociation unitAssociation)
             {
-                View view = LayoutInflater.From(Context).Inflate(Resource.Layout.BareManageDevicesActiveItem, null);
+                View view = LayoutInflater.From(Context).Inflate(Resource.Layout.cell_bare_device_management_active, null);
                 Button button = view.FindViewById(Resource.Id.actionButton) as Button;
                 TextView text = view.FindViewById(Resource.Id.lineOneText) as TextView;
                 TextView status = view.FindViewById(Resource.Id.statusText) as TextView;
@@ -208,7 +208,7 @@ namespace Droid.App.Activities.BARE.DeviceManagement
 
             private View ConfigureInactiveUnitAssociationView(UnitAssociation unitAssociation)
             {
-                View view = LayoutInflater.From(Context).Inflate(Resource.Layout.BareManageDevicesInactiveItem, null);
+                View view = LayoutInflater.From(Context).Inflate(Resource.Layout.cell_bare_device_management_inactive, null);
                 TextView text = view.FindViewById(Resource.Id.lineOneText) as TextView;
                 TextView status = view.FindViewById(Resource.Id.statusText) as TextView;
                 TextView date = view.FindViewById(Resource.Id.removedDateText) as TextView;

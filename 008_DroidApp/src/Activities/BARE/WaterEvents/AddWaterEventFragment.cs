@@ -17,25 +17,25 @@ namespace Droid.App.Activities.BARE.WaterEvents
     {
         ViewGroup _view;
 
-        [InjectView(Resource.Id.promptTextView)]
+        [InjectView(Resource.Id.prompt_text_view)]
         readonly TextView promptTextView;
 
-        [InjectView(Resource.Id.dishesLayout)]
+        [InjectView(Resource.Id.dishes_layout)]
         readonly LinearLayout dishesLayout;
 
-        [InjectView(Resource.Id.dishesTextView)]
+        [InjectView(Resource.Id.dishes_textview)]
         readonly TextView dishesTextView;
 
-        [InjectView(Resource.Id.showerLayout)]
+        [InjectView(Resource.Id.shower_layout)]
         readonly LinearLayout showerLayout;
 
-        [InjectView(Resource.Id.showerTextView)]
+        [InjectView(Resource.Id.shower_textview)]
         readonly TextView showerTextView;
 
-        [InjectView(Resource.Id.otherLayout)]
+        [InjectView(Resource.Id.other_layout)]
         readonly LinearLayout otherLayout;
 
-        [InjectView(Resource.Id.otherTextView)]
+        [InjectView(Resource.Id.other_textview)]
         readonly TextView otherTextView;
 
         public new AddWaterEventVM ViewModel
@@ -49,7 +49,7 @@ namespace Droid.App.Activities.BARE.WaterEvents
         /// </summary>
         protected override View SetupUI(LayoutInflater inflater)
         {
-            _view = (ViewGroup)inflater.Inflate(Resource.Layout.add_water_event_fragment, null);
+            _view = (ViewGroup)inflater.Inflate(Resource.Layout.fragment_bare_add_water_event, null);
             Cheeseknife.Inject(this, _view);
 
             Localize();

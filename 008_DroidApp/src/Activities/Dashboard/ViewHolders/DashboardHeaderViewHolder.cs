@@ -30,8 +30,8 @@ namespace Droid.App.Activities.Dashboard.ViewHolders
         {
             _nameTextView = view.FindViewById<TextView>(Resource.Id.nameTextView);
             _settingsImageButton = view.FindViewById<ImageButton>(Resource.Id.settingsImageButton);
-            _profilePictureImageView = view.FindViewById<ImageView>(Resource.Id.profilePictureImageView);
-            _noProfilePictureImageView = view.FindViewById<ImageView>(Resource.Id.noProfilePictureImageView);
+            _profilePictureImageView = view.FindViewById<ImageView>(Resource.Id.profile_picture_image_view);
+            _noProfilePictureImageView = view.FindViewById<ImageView>(Resource.Id.no_profile_picture_image_view);
         }
 
         /// <summary>

@@ -44,12 +44,12 @@ namespace Droid.App.Activities.BARE.ConsumptionHistory.Details
 
         protected override View SetupUI(LayoutInflater inflater)
         {
-            var view = (ViewGroup) inflater.Inflate(Resource.Layout.FenverexFragment_List, null);
+            var view = (ViewGroup) inflater.Inflate(Resource.Layout.fragment_bare_consumption_history_details, null);
             Cheeseknife.Inject(this, view);
 
             // The header is added before the adapter is set in the binding, so it sits at position
             // 0 and shifts every event by one.
-            var headerLayout = inflater.Inflate(Resource.Layout.ConsumptionHistoryListHeader, null);
+            var headerLayout = inflater.Inflate(Resource.Layout.header_bare_consumption_history_details, null);
             _eventsListView.AddHeaderView(headerLayout);
             _eventsListView.EmptyView = _emptyListTextView;
             _eventsListView.SetHeaderDividersEnabled(true);
@@ -180,7 +180,7 @@ namespace Droid.App.Activities.BARE.ConsumptionHistory.Details
     /// </summary>
     public class ConsumptionEventAdapter: ArrayAdapter<ConsumptionHistoryEventEntryVM>
     {
-        public ConsumptionEventAdapter(Android.Content.Context context, List<ConsumptionHistoryEventEntryVM> events): base(context, Resource.Layout.ConsumptionHistoryEventListViewItem, events)
+        public ConsumptionEventAdapter(Android.Content.Context context, List<ConsumptionHistoryEventEntryVM> events): base(context, Resource.Layout.cell_bare_consumption_history_event_entry, events)
         {}
 
         public override Android.Views.View GetView(int position, Android.Views.View convertView, Android.Views.ViewGroup parent)
@@ -188,7 +188,7 @@ namespace Droid.App.Activities.BARE.ConsumptionHistory.Details
             var consumptionEvent = GetItem(position);
             // Reuses a recycled row when one is given, so every field below is always set again.
             if (convertView == null) {
-                convertView = LayoutInflater.From(Context).Inflate(Resource.Layout.ConsumptionHistoryEventListViewItem, null);
+                convertView = LayoutInflater.From(Context).Inflate(Resource.Layout.cell_bare_consumption_history_event_entry, null);
             }
             
             var typeTextView = convertView.FindViewById<TextView>(Resource.Id.eventType);
