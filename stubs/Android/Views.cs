@@ -308,7 +308,7 @@ namespace Android.Views
         }
         internal virtual void OnFocusChanged(bool gainFocus) { }
 
-        public virtual View FindViewById(int id) => Id == id ? this : null;
+        public virtual View FindViewById(int id) => id != -1 && Id == id ? this : null;
         public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;
         public T FindViewWithTag<T>(Java.Lang.Object tag) where T : View => null;
 
@@ -454,6 +454,7 @@ namespace Android.Views
 
         public override View FindViewById(int id)
         {
+            if (id == -1) return null;
             if (Id == id) return this;
             foreach (var c in _children)
             {
