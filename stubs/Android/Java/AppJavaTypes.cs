@@ -59,6 +59,8 @@ namespace Java.Lang
     public sealed class Integer : Object
     {
         public Integer(int value) { Value = value; Java.Interop.JavaRuntime.Bind(this, value); }
+        /// <summary>Java's Integer(String): the decimal text parsed (NumberFormatException → FormatException).</summary>
+        public Integer(string s) : this(int.Parse(s, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture)) { }
         internal Integer(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { Value = Convert.ToInt32(Java.Interop.JavaRuntime.Resolve(Handle)); }
         public int Value { get; }
         public int IntValue() => Value;
