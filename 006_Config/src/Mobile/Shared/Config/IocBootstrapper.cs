@@ -35,7 +35,7 @@ namespace Mobile.Shared.Config
             container.RegisterType<ILogger, Logger>();
 
             //register domain
-            _ = Domain.AutoMapper.Mapper; // builds the maps and initialises the static Mapper
+            _ = global::Domain.AutoMapper.Mapper; // builds the maps and initialises the static Mapper
             ((IUnityContainer)IocContainer.GetContainer()).RegisterType<CustomerService>();
             ((IUnityContainer)IocContainer.GetContainer()).RegisterType<UserService>();
             ((IUnityContainer)IocContainer.GetContainer()).RegisterType<AccountService>();
