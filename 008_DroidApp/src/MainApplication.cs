@@ -17,6 +17,7 @@ using Mobile.Shared.Domain.Services;
 using Shiny;
 using Application = Android.App.Application;
 using Microsoft.AppCenter;
+using Unity;
 
 namespace Droid.App
 {

@@ -9,6 +9,7 @@ using Domain.Exceptions;
 using Domain.Interfaces;
 using Domain.Models.NavigationParameters;
 using NLog;
+using Infrastructure.Error;
 
 namespace Droid.App.Services
 {

@@ -5,6 +5,7 @@ using Com.Bellevia.Breathcheck.Operation;
 using Domain.Enums;
 using Domain.Exceptions;
 using Domain.Interfaces;
+using Infrastructure.Error;
 
 namespace Droid.App.Services
 {

@@ -23,6 +23,7 @@ using Mobile.Shared.Domain.Services;
 using System.Threading.Tasks;
 using Domain.Utils;
 using Domain.Services.Interfaces;
+using VelsaVio.Enums;
 
 namespace Droid.App.Services
 {

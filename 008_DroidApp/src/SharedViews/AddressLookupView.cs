@@ -122,9 +122,9 @@ namespace Droid.App.SharedViews
 
             if(ViewModel != null)
             {
-                _bindingService.BindValidatedProperty<ValidatedProperty<string>, EditTextFormFieldView>(() => ViewModel.Address1, () => AddressOneFormField);
+                _bindingService.BindValidatedProperty(() => ViewModel.Address1, () => AddressOneFormField);
                 _bindingService.SetTwoWayBinding<string>(() => AddressTwoFormField.FormField.Text, () => ViewModel.Address2);
-                _bindingService.BindValidatedProperty<ValidatedProperty<string>, EditTextFormFieldView>(() => ViewModel.Zip, () => ZipFormField);
+                _bindingService.BindValidatedProperty(() => ViewModel.Zip, () => ZipFormField);
 
                 _bindingService.SetBinding(() => ViewModel.AddressCountry.IsValid, () =>
                 {

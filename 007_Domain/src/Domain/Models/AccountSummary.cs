@@ -33,6 +33,9 @@ namespace Domain.Models
         public bool PastServiceDate { get; set; }
         public bool IsInConsumptionWindow { get; set; }
         public bool HasBluetoothModule { get; set; }
+        public int? Odometer { get; set; }
+        public bool ShowEventSummary { get; set; }
+        public bool HideCompleteProfileButton { get; set; }
         public string Year { get; set; }
         public string Make { get; set; }
         public string Model { get; set; }

@@ -8,5 +8,6 @@ namespace Domain.Models
         public PurchaseItem PurchaseItem { get; set; }
         public bool IsActive { get; set; }
         public string PaymentMethodId { get; set; }
+        public DateTime? NextScheduledPayment { get; set; }
     }
 }

@@ -6,7 +6,7 @@ namespace Domain.Models
     public class MonetaryTransaction
     {
         public decimal Amount { get; set; }
-        public DateTime Date { get; set; }
+        public DateTime? Date { get; set; }
         public string Description { get; set; }
         public List<MonetaryTransactionItem> Items { get; set; }
     }

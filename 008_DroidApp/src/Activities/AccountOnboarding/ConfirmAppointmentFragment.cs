@@ -266,7 +266,7 @@ namespace Droid.App.Activities.AccountOnboarding
             {
                 ServiceCenterTextView.Text = ViewModel.Appointment.Store.Name;
 
-                var apptAddress = $@"{ViewModel.Appointment.Store.AddressLine1} {ViewModel.Appointment.Store.AddressLine2} {ViewModel.Appointment.Store.City} {ViewModel.Appointment.Store.State} {ViewModel.Appointment.Store.PostalCode}";
+                var apptAddress = $@"{ViewModel.Appointment.Store.AddressLine} {ViewModel.Appointment.Store.City} {ViewModel.Appointment.Store.State} {ViewModel.Appointment.Store.PostalCode}";
                 ApptLocationTextView.Text = apptAddress;
 
                 // PartOfDay is stored as a number and cast to the enum, so the enum member name is

@@ -212,9 +212,8 @@ namespace Droid.App.Activities.AccountOnboarding
             {
                 var store = ViewModel.SelectedStore.Value;
                 SelectedServiceCenterDisplayNameTextView.Visibility = ViewStates.Visible;
-                // Parts are joined with single spaces, so an empty AddressLine2 leaves a double
-                // space.
-                SelectedServiceCenterDisplayNameTextView.Text = store.AddressLine1 + " " + store.AddressLine2 + " " + 
+                // Parts are joined with single spaces.
+                SelectedServiceCenterDisplayNameTextView.Text = store.AddressLine + " " + 
                     store.City + " " + store.State + " " + store.PostalCode;
                 ViewModel.GetUpfrontPaymentAmount();
             }

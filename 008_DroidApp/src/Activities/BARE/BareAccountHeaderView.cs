@@ -145,10 +145,10 @@ namespace Droid.App.Activities.BARE
 
         void Localize()
         {
-            _consumptionWindowLabelTextView.Text = Resource.ConsumptionWindowTime;
-            _lastConnectionDateDescTextView.Text = Resource.LastConnectionDate;
-            _accountNameTextView.Text = Resource.BareMonitoring;
-            _syncTextView.Text = Resource.SyncInProgress;
+            _consumptionWindowLabelTextView.Text = Domain.Resource.ConsumptionWindowTime;
+            _lastConnectionDateDescTextView.Text = Domain.Resource.LastConnectionDate;
+            _accountNameTextView.Text = Domain.Resource.BareMonitoring;
+            _syncTextView.Text = Domain.Resource.SyncInProgress;
         }
     }
 }

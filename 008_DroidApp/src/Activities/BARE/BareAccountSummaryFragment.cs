@@ -88,8 +88,8 @@ namespace Droid.App.Activities.BARE
             // and its click handler have to stay in step.
             SetBinding(() => ViewModel.IsInConsumptionWindow, () =>
             {
-                if (ViewModel.IsInConsumptionWindow) { _toggleConsumptionTextView.Text = Resource.ViewWindow; }
-                else { _toggleConsumptionTextView.Text = Resource.BeginConsumption; }
+                if (ViewModel.IsInConsumptionWindow) { _toggleConsumptionTextView.Text = Domain.Resource.ViewWindow; }
+                else { _toggleConsumptionTextView.Text = Domain.Resource.BeginConsumption; }
             });
 
             // Both the icon and the caption change together, and the caption names the action a
@@ -99,13 +99,13 @@ namespace Droid.App.Activities.BARE
                 if (ViewModel.IsWearingDevice)
                 {
                     _userInteraction.SetImageResource(Resource.Drawable.wear_device);
-                    _userInteractionTextView.Text = Resource.TakeOffDevice;
+                    _userInteractionTextView.Text = Domain.Resource.TakeOffDevice;
 
                 }
                 else
                 {
                     _userInteraction.SetImageResource(Resource.Drawable.Unwear);
-                    _userInteractionTextView.Text = Resource.WearDevice;
+                    _userInteractionTextView.Text = Domain.Resource.WearDevice;
                 }
             });
         }
@@ -133,7 +133,7 @@ namespace Droid.App.Activities.BARE
         /// </summary>
         void Localize()
         {
-            _deviceManagementTextView.Text = Resource.DeviceManagement;
+            _deviceManagementTextView.Text = Domain.Resource.DeviceManagement;
         }
 
         protected override void SetupEventHandlers()

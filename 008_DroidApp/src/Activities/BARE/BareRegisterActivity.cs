@@ -20,7 +20,7 @@ namespace Droid.App.Activities.BARE
         {
                     // Title and colours are assigned before base.OnCreate, which is where the
                     // toolbar is presumably built from them.
-                    NavigationTitle = Resource.BareDeviceActivation;
+                    NavigationTitle = Domain.Resource.BareDeviceActivation;
                     NavigationToolbarColor = SharedColors.BackgroundBlue.ToDroidColor();
                     NavigationTitleColor = SharedColors.BackgroundGrey.ToDroidColor();
             base.OnCreate(savedInstanceState);

@@ -68,7 +68,7 @@ namespace Droid.App.Activities.BARE
             SetBinding(() => ViewModel.firmwarePercent, () => {
                 if (ViewModel.FirmwareUpdateRequired)
                 {
-                    ContinueButton.Text = Resource.Updating + " " + ViewModel.firmwarePercent.ToString() + "/100 %";
+                    ContinueButton.Text = Domain.Resource.Updating + " " + ViewModel.firmwarePercent.ToString() + "/100 %";
                 }
             });
         }
@@ -101,7 +101,7 @@ namespace Droid.App.Activities.BARE
             // The instructions are read once at setup and are not bound, so later changes to
             // Instructions are not shown.
             InstructionsTextView.Text = ViewModel.Instructions;
-            scanButtonDescriptionTextView.Text = Resource.Scan;
+            scanButtonDescriptionTextView.Text = Domain.Resource.Scan;
             return _view;
         }
     }

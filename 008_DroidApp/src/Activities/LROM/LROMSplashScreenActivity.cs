@@ -62,11 +62,11 @@ namespace Droid.App.Activities.LROM
         {
             base.SetupBindings();
 
-            // The image is swapped each time TestType changes. Any type other than EvriLor gets
-            // the competency frame. The message text is refreshed in the same pass.
+            // The image is swapped each time TestType changes. A check-in test gets the EvriLor
+            // home image, any other type the competency frame. The message text is refreshed in the same pass.
             SetBinding(() => ViewModel.TestType, () =>
             {
-                if (ViewModel.TestType == TestType.EvriLor)
+                if (ViewModel.TestType == TestType.CHECK_IN)
                     SplashImageView.SetImageResource(Resource.Drawable.evrilor_home_screen_no_smart_device);
                 else
                     SplashImageView.SetImageResource(Resource.Drawable.competency_frame_no_smart_device);

@@ -194,7 +194,7 @@ namespace Droid.App.Activities.Notes
                 NoteEditText.ShowErrorHighlight();
                 // The feedback popup is shown with a value of 2000, together with the error
                 // highlight on the field.
-                await _hudService.ShowFeedbackPopup(Domain.Resource.NoEmptyNoteShort, 2000);
+                await _hudService.ShowFeedbackPopup(Domain.Resource.NoEmptyNoteShort, 2000, Mobile.Shared.VelsaVio.Interfaces.IFenverexHudSeverity.Warning);
             }
         }
 

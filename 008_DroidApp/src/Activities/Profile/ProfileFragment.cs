@@ -358,7 +358,7 @@ namespace Droid.App.Activities.Profile
             if (ViewModel.EditingEmail)
             {
                 ToggleEditEmailUI();
-                ViewModel.EditEmailTapped();
+                ViewModel.EditEmailTapped(null);
 
                 // This runs after EditEmailTapped. Through the two-way binding it also writes
                 // OriginalEmail back into ViewModel.Email.

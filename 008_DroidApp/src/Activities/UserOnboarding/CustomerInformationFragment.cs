@@ -130,21 +130,21 @@ namespace Droid.App.Activities.UserOnboarding
             this.TitleTextView.Text = Domain.Resource.CompleteProfile;
             this.CustomerInformationDescriptionTextView.Text = Domain.Resource.CustomerInformation;
             this.DriverInformationDescriptionTextView.Text = Domain.Resource.DriverInformation;
-            this.DriversLicenseField.Initialize(Domain.Resource.DriversLicense, hintText: null, mInputType: InputTypes.ClassText, mPrivateImeOptions: InputTypes.TextFlagCapWords);
-            this.DriversLicenseStateField.Initialize(Domain.Resource.DriversLicenseState, hintText: null);
-            this.ResidencyDurationField.Initialize(Domain.Resource.ResidencyDuration, hintText: null);
+            this.DriversLicenseField.Initialize(Domain.Resource.DriversLicense, errorMessage: null, inputType: InputTypes.ClassText, capitalizationType: InputTypes.TextFlagCapWords);
+            this.DriversLicenseStateField.Initialize(Domain.Resource.DriversLicenseState, errorMessage: null);
+            this.ResidencyDurationField.Initialize(Domain.Resource.ResidencyDuration, errorMessage: null);
             this.NearestRelativeNameDescriptionTextView.Text = Domain.Resource.NearestRelative;
             // Fields given an error string as their second argument show it when validation fails;
             // the others pass hintText null.
-            this.NearestRelativePhoneField.Initialize(Domain.Resource.NearestRelativePhone, Domain.Resource.InvalidPhoneNumber, mInputType: InputTypes.ClassText, mPrivateImeOptions: InputTypes.TextFlagCapWords);
-            this.EmployerNameField.Initialize(Domain.Resource.Employer, hintText: null, mInputType: InputTypes.ClassText, mPrivateImeOptions: InputTypes.TextFlagCapWords);
-            this.EmployerPhoneField.Initialize(Domain.Resource.EmployerPhone, Domain.Resource.InvalidPhoneNumber, mInputType: InputTypes.ClassText, mPrivateImeOptions: InputTypes.TextFlagCapWords);
+            this.NearestRelativePhoneField.Initialize(Domain.Resource.NearestRelativePhone, Domain.Resource.InvalidPhoneNumber, inputType: InputTypes.ClassText, capitalizationType: InputTypes.TextFlagCapWords);
+            this.EmployerNameField.Initialize(Domain.Resource.Employer, errorMessage: null, inputType: InputTypes.ClassText, capitalizationType: InputTypes.TextFlagCapWords);
+            this.EmployerPhoneField.Initialize(Domain.Resource.EmployerPhone, Domain.Resource.InvalidPhoneNumber, inputType: InputTypes.ClassText, capitalizationType: InputTypes.TextFlagCapWords);
             this.EmploymentStartDateDescriptionTextView.Text = Domain.Resource.StartEmployment;
             this.AttorneyInformationDescriptionTextView.Text = Domain.Resource.Attorney;
-            this.AttorneyFirstNameField.Initialize(Domain.Resource.FirstName, hintText: null, mInputType: InputTypes.ClassText, mPrivateImeOptions: InputTypes.TextFlagCapWords);
-            this.AttorneyLastNameField.Initialize(Domain.Resource.LastName, hintText: null, mInputType: InputTypes.ClassText, mPrivateImeOptions: InputTypes.TextFlagCapWords);
-            this.AttorneyPhoneField.Initialize(Domain.Resource.AttorneyPhone, Domain.Resource.InvalidPhoneNumber, mInputType: InputTypes.ClassText, mPrivateImeOptions: InputTypes.TextFlagCapWords);
-            this.AttorneyEmailField.Initialize(Domain.Resource.AttorneyEmail, Domain.Resource.InvalidEmail, mInputType: InputTypes.ClassText, mPrivateImeOptions: InputTypes.TextFlagCapWords);
+            this.AttorneyFirstNameField.Initialize(Domain.Resource.FirstName, errorMessage: null, inputType: InputTypes.ClassText, capitalizationType: InputTypes.TextFlagCapWords);
+            this.AttorneyLastNameField.Initialize(Domain.Resource.LastName, errorMessage: null, inputType: InputTypes.ClassText, capitalizationType: InputTypes.TextFlagCapWords);
+            this.AttorneyPhoneField.Initialize(Domain.Resource.AttorneyPhone, Domain.Resource.InvalidPhoneNumber, inputType: InputTypes.ClassText, capitalizationType: InputTypes.TextFlagCapWords);
+            this.AttorneyEmailField.Initialize(Domain.Resource.AttorneyEmail, Domain.Resource.InvalidEmail, inputType: InputTypes.ClassText, capitalizationType: InputTypes.TextFlagCapWords);
             this.SelectEmploymentStartDateButton.Text = Domain.Resource.SelectDate;
         }
 

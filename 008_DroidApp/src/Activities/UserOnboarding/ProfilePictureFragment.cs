@@ -98,13 +98,13 @@ namespace Droid.App.Activities.UserOnboarding
 
         private void Localize()
         {
-            TitleTextView.Text = Resource.ProfilePicture;
-            ProfilePictureDescriptionView.Text = Resource.ProfilePictureUploadText;
-            ProfessionalPictureDescriptionView.Text = Resource.ProfessionalPictureDescription;
-            TakePhotoButton.Text = Resource.TakePhoto;
-            SelectPhotoButton.Text = Resource.SelectPhoto;
-            ContinueButton.Text = Resource.Continue;
-            SkipButton.Text = Resource.Skip;
+            TitleTextView.Text = Domain.Resource.ProfilePicture;
+            ProfilePictureDescriptionView.Text = Domain.Resource.ProfilePictureUploadText;
+            ProfessionalPictureDescriptionView.Text = Domain.Resource.ProfessionalPictureDescription;
+            TakePhotoButton.Text = Domain.Resource.TakePhoto;
+            SelectPhotoButton.Text = Domain.Resource.SelectPhoto;
+            ContinueButton.Text = Domain.Resource.Continue;
+            SkipButton.Text = Domain.Resource.Skip;
         }
 
         protected override void SetupBindings()
@@ -122,7 +122,7 @@ namespace Droid.App.Activities.UserOnboarding
                     NoProfilePictureImageView.Visibility = ViewStates.Gone;
                     TakePhotoButton.Visibility = ViewStates.Gone;
                     SelectPhotoButton.Visibility = ViewStates.Gone;
-                    ProfilePictureDescriptionView.Text = Resource.ProfilePictureUploadedText;
+                    ProfilePictureDescriptionView.Text = Domain.Resource.ProfilePictureUploadedText;
                     ProfilePictureImageView.SetImageBitmap(PictureExtensions.DecodeStringImage(ViewModel.ExistingProfilePictureString));
                     SkipButton.Visibility = ViewStates.Gone;
                 }
@@ -132,7 +132,7 @@ namespace Droid.App.Activities.UserOnboarding
                     NoProfilePictureImageView.Visibility = ViewStates.Visible;
                     TakePhotoButton.Visibility = ViewStates.Visible;
                     SelectPhotoButton.Visibility = ViewStates.Visible;
-                    ProfilePictureDescriptionView.Text = Resource.ProfilePictureUploadText;
+                    ProfilePictureDescriptionView.Text = Domain.Resource.ProfilePictureUploadText;
                 }
             });
 

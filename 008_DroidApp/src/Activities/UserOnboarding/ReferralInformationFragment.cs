@@ -106,7 +106,7 @@ namespace Droid.App.Activities.UserOnboarding
                     // A prompt entry sits at spinner position 0, so spinner positions are always
                     // one higher than list indexes. For example, position 3 maps to
                     // ReferralTypes[2].
-                    types.Insert(0, Resource.SelectReferralType);
+                    types.Insert(0, Domain.Resource.SelectReferralType);
                     var adapter = new ArrayAdapter<String>(Context, Resource.Layout.custom_spinner_item, types);
                     ReferralTypeField.FormField.Adapter = adapter;
                 }
@@ -188,19 +188,19 @@ namespace Droid.App.Activities.UserOnboarding
 
         private void Localize()
         {
-            TitleTextView.Text = Resource.ReferralInformation;
+            TitleTextView.Text = Domain.Resource.ReferralInformation;
 
-            ReferralFirstNameField.Initialize(Resource.ReferralNameCompany,
-                                              Resource.FieldRequired,
+            ReferralFirstNameField.Initialize(Domain.Resource.ReferralNameCompany,
+                                              Domain.Resource.FieldRequired,
                                               Android.Text.InputTypes.TypeClassText,
                                               Android.Text.InputTypes.TextFlagCapWords);
-            ReferralLastNameField.Initialize(Resource.ReferralLastName,
+            ReferralLastNameField.Initialize(Domain.Resource.ReferralLastName,
                                                null,
                                                Android.Text.InputTypes.TypeClassText,
                                                Android.Text.InputTypes.TextFlagCapWords);
-            ReferralTypeField.Initialize(Resource.ReferralType, Resource.ReferralTypeError);
-            ContinueButton.Text = Resource.Continue;
-            SkipButton.Text = Resource.Skip;
+            ReferralTypeField.Initialize(Domain.Resource.ReferralType, Domain.Resource.ReferralTypeError);
+            ContinueButton.Text = Domain.Resource.Continue;
+            SkipButton.Text = Domain.Resource.Skip;
         }
 
         private async void OnContinue(Object sender, EventArgs e)

@@ -46,7 +46,7 @@ namespace Droid.App.Activities.AccountOnboarding.ViewHolders
             // Clearing first stops a recycled holder from showing the file names of another row.
             DocumentTitles.RemoveAllViews();
             var documentList = ViewModel.DocumentList;
-            foreach (var item in documentList.Select(d => d.FileName))
+            foreach (var item in documentList.Select(d => d.title))
             {
                 var label = new TextView(_view.Context);
                 label.Text = item;

@@ -152,7 +152,7 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
         /// </summary>
         private void ConfigureDrinkTypeView()
         {
-            switch (ViewModel.Request.DrinkType)
+            switch ((DrinkTypes?)ViewModel.Request.DrinkType)
             {
                 case DrinkTypes.Beer:
                     drinkTypeImageView.SetImageResource(Resource.Drawable.beer);
@@ -187,10 +187,10 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
         /// </summary>
         private void ConfigureDrinkStrengthView()
         {
-            switch (ViewModel.Request.DrinkType)
+            switch ((DrinkTypes?)ViewModel.Request.DrinkType)
             {
                 case DrinkTypes.Beer:
-                    switch (ViewModel.Request.DrinkStrength)
+                    switch ((DrinkStrength)ViewModel.Request.DrinkStrength)
                     {
                         case DrinkStrength.LowABV:
                             drinkIntensityImageView.SetImageResource(Resource.Drawable.low_abv);
@@ -222,7 +222,7 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
                     // label still show.
                     drinkIntensityDescriptionTextView.Visibility = ViewStates.Gone;
 
-                    switch (ViewModel.Request.DrinkStrength)
+                    switch ((DrinkStrength)ViewModel.Request.DrinkStrength)
                     {
                         case DrinkStrength.Single:
                             drinkIntensityImageView.SetImageResource(Resource.Drawable._1_5oz);
@@ -241,7 +241,7 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
                     // cocktail ones.
                     drinkIntensityDescriptionTextView.Visibility = ViewStates.Gone;
 
-                    switch (ViewModel.Request.DrinkStrength)
+                    switch ((DrinkStrength)ViewModel.Request.DrinkStrength)
                     {
                         case DrinkStrength.Single:
                             drinkIntensityImageView.SetImageResource(Resource.Drawable._1_5oz_hard_liquor);
@@ -261,9 +261,9 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
         /// </summary>
         private void ConfigureDrinkVolumeView()
         {
-            if (ViewModel.Request.DrinkType == DrinkTypes.Beer)
+            if ((DrinkTypes?)ViewModel.Request.DrinkType == DrinkTypes.Beer)
             {
-                switch (ViewModel.Request.DrinkVolume)
+                switch ((DrinkVolume)ViewModel.Request.DrinkVolume)
                 {
                     case DrinkVolume.TWELVE_OUNCES_OR_LESS:
                         drinkAmountImageView.SetImageResource(Resource.Drawable.beer_12oz_or_less);

@@ -28,7 +28,7 @@ namespace Droid.App.Activities.Dashboard.ViewHolders
                 // type and both flags false mean a new account, not an edit and not coming from
                 // login.
                 AccountOnboardingNavigationHelper.Initialize();
-                AccountOnboardingNavigationHelper.NavigateAccountOnboarding(deviceType: Infrastructure.Enums.DeviceType.None, isEditingProfile: false, comesFromLogin: false);
+                AccountOnboardingNavigationHelper.NavigateAccountOnboarding(deviceType: Infrastructure.Enums.DeviceType.None);
             }));
         }
 

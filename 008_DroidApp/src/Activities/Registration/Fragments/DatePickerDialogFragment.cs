@@ -1,6 +1,7 @@
 using System;
 using Android.App;
 using Android.Icu.Util;
+using CalendarField = Java.Util.CalendarField;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
