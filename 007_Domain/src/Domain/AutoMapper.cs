@@ -55,6 +55,11 @@ namespace Domain
                 // at Map time rather than at startup, because no configuration validation is run.
                 Action<IMapperConfigurationExpression> configure = cfg =>
                 {
+                    // AutoMapper 8 offers System.Linq's private extension methods too, and this
+                    // runtime's constrained ones fail to bind; only the public ones are kept.
+                    ((System.Collections.Generic.List<System.Reflection.MethodInfo>)typeof(Profile)
+                        .GetField("_sourceExtensionMethods", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .GetValue(cfg)).RemoveAll(method => !method.IsPublic);
                     cfg.CreateMap<AccountSummary, BareAccountSummary>();
                     // Reads Store.Id directly, so a request with a null Store cannot be mapped to
                     // a StoreId.
