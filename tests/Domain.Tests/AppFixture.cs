@@ -12,7 +12,6 @@ using Infrastructure.Network.Interfaces;
 using Microsoft.AspNetCore.Builder;
 using Mobile.Shared.VelsaVio.Interfaces;
 using Mobile.Shared.VelsaVio.IoC;
-using Mobile.Shared.VelsaVio.Logging;
 using Unity;
 using VelsaVio.Interfaces;
 using Xunit;
@@ -21,8 +20,8 @@ namespace Domain.Tests
 {
     /// <summary>
     /// The app's domain as the Android app joins it, with the phone's own services recorded
-    /// instead: the stand-in server on a free loopback port, the container filled with the real
-    /// services, session and database.
+    /// instead: the stand-in server on a free loopback port, the container filled by the app's
+    /// IocBootstrapper plus the session, database and task queue that LifecycleService adds.
     /// </summary>
     public class AppFixture : IAsyncLifetime
     {
@@ -39,8 +38,7 @@ namespace Domain.Tests
 
             IocContainer.Dispose();
             var container = IocContainer.GetContainer();
-            container.RegisterInstance<IAppConfig>(new global::Config.AppConfig());
-            container.RegisterType<ILogger, Logger>();
+            Mobile.Shared.Config.IocBootstrapper.RegisterTypes(container);
             container.RegisterInstance(Navigation.Proxy);
             container.RegisterInstance(Hud.Proxy);
             foreach (var platformService in new[] { typeof(IFenverexDialogService), typeof(IFenverexPushNotificationService), typeof(IFenverexDeviceService),
@@ -56,7 +54,6 @@ namespace Domain.Tests
             container.RegisterType<IReliableTaskService, ReliableTaskService>(new Unity.Lifetime.ContainerControlledLifetimeManager());
             container.RegisterType<NavigationFlowService>(new Unity.Lifetime.ContainerControlledLifetimeManager());
             container.RegisterInstance(new Domain.ViewModels.ReliableTaskVM());
-            _ = Domain.AutoMapper.Mapper;
         }
 
         public async Task DisposeAsync() => await Server.DisposeAsync();
