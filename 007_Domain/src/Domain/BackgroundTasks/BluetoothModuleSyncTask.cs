@@ -18,8 +18,8 @@ namespace Domain.BackgroundTasks
 {
     /// <summary>
     /// One sync of a vehicle's Bluetooth module: the phone connects to the module with the given
-    /// serial number and relays its traffic to the gateway the module names, until the module
-    /// disconnects. State, Status and finally Outcome report progress.
+    /// serial number and relays its requests to the gateway the module names, until the module
+    /// closes the gateway (or disconnects). State, Status and finally Outcome report progress.
     /// </summary>
     public class BluetoothModuleSyncTask : INotifyPropertyChanged, IBluetoothModuleCallbacks
     {
@@ -29,6 +29,7 @@ namespace Domain.BackgroundTasks
         private readonly TaskCompletionSource<BluetoothModuleSyncOutcome> _completion = new TaskCompletionSource<BluetoothModuleSyncOutcome>();
         private IBluetoothModuleSDK _sdk;
         private TcpClient _gateway;
+        private bool _failed;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -139,10 +140,7 @@ namespace Domain.BackgroundTasks
 
         public void OnDeviceConnected(IBluetoothModuleDevice device) => SetState(BluetoothModuleSyncState.Connecting, Resource.Connected);
 
-        /// <summary>
-        /// The module disconnects once it has exchanged everything with the gateway.
-        /// </summary>
-        public void OnDeviceDisconnected(IBluetoothModuleDevice device) => _completion.TrySetResult(BluetoothModuleSyncOutcome.Success);
+        public void OnDeviceDisconnected(IBluetoothModuleDevice device) => _completion.TrySetResult(_failed ? BluetoothModuleSyncOutcome.Error : BluetoothModuleSyncOutcome.Success);
 
         public void OnStateChanged(BluetoothModuleTransmissionState state)
         {
@@ -168,6 +166,7 @@ namespace Domain.BackgroundTasks
             {
                 logger.Error(ex, $"Could not connect to gateway {host}:{port}");
                 _sdk.ConnectionToGatewayDown();
+                _completion.TrySetResult(BluetoothModuleSyncOutcome.Error);
             }
         }
 
@@ -194,10 +193,15 @@ namespace Domain.BackgroundTasks
             }
         }
 
+        /// <summary>
+        /// The module closes the gateway once it has exchanged everything, or after a failure it
+        /// has logged.
+        /// </summary>
         public void DisconnectFromGateway()
         {
             CloseGateway();
             _sdk.ConnectionToGatewayDown();
+            _completion.TrySetResult(_failed ? BluetoothModuleSyncOutcome.Error : BluetoothModuleSyncOutcome.Success);
         }
 
         public void OnTotalRequestSizeChanged(int sizeInBytes) => SetState(BluetoothModuleSyncState.Downloading, Resource.Downloading);
@@ -219,7 +223,11 @@ namespace Domain.BackgroundTasks
 
         public bool IsNetworkUp() => Connectivity.NetworkAccess == NetworkAccess.Internet;
 
-        public void LogError(string context, string message) => logger.Error($"{context}: {message}");
+        public void LogError(string context, string message)
+        {
+            _failed = true;
+            logger.Error($"{context}: {message}");
+        }
 
         public void LogDebug(string context, string message) => logger.Debug($"{context}: {message}");
 
