@@ -35,6 +35,7 @@ namespace Domain.Tests
             Server = global::Server.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
             await Server.StartAsync();
             global::Config.AppConfig.clientPortalConfig.BaseApiUrl = Server.Urls.First().TrimEnd('/') + "/";
+            Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_S3", Server.Urls.First());
 
             IocContainer.Dispose();
             var container = IocContainer.GetContainer();

@@ -177,5 +177,23 @@ namespace Domain.Tests
             Assert.True(vm.IsInConsumptionWindow);
             Assert.False(vm.AccountSummary.CurrentConsumptionWindow.IsStopped);
         }
+
+        [Fact]
+        public async Task ACheckInVideoIsUploadedToTheBucketAndThenRemovedFromThePhone()
+        {
+            var login = await Open<LoginVM>();
+            login.Email.Value = Email;
+            login.Password.Value = Password;
+            await login.Login(Email, Password);
+            System.IO.Directory.CreateDirectory(ReliableTasks.MediaUploadTask.MediaDirectory);
+            var video = System.IO.Path.Combine(ReliableTasks.MediaUploadTask.MediaDirectory, Guid.NewGuid() + ".mp4");
+            System.IO.File.WriteAllBytes(video, new byte[] { 1, 2, 3 });
+
+            var outcome = await new ReliableTasks.LromVideoUploadTask(new Models.LROM.CheckInTest { VideoFilePath = video }).Process(default);
+
+            Assert.Equal(Services.Interfaces.ReliableTaskOutcome.Succeeded, outcome);
+            Assert.Equal(new byte[] { 1, 2, 3 }, global::Server.S3Endpoints.Objects.Single(o => o.Key.EndsWith(System.IO.Path.GetFileName(video))).Value);
+            Assert.False(System.IO.File.Exists(video));
+        }
     }
 }
