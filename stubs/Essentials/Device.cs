@@ -71,7 +71,7 @@ namespace Xamarin.Essentials
     {
         // The app is an Android app; the "device" is this machine.
         public static DevicePlatform Platform => DevicePlatform.Android;
-        public static string Model => Environment.OSVersion.Platform.ToString();
+        public static string Model => "Stand-in";
         public static string Manufacturer => "Stand-in";
         public static string Name => Environment.MachineName;
         public static string VersionString => Environment.OSVersion.Version.ToString();

@@ -118,7 +118,7 @@ namespace Domain.Network
         {
             try
             {
-                using var response = await Send(url, body, settings);
+                using var response = await Send(url, body, settings, true);
                 var text = await response.Content.ReadAsStringAsync();
                 var result = ReadEnvelope<R>(text) ?? new BaseResponse<R>(response.StatusCode == HttpStatusCode.Unauthorized
                     ? ApiExceptionCode.AuthorizationFailed
@@ -157,10 +157,11 @@ namespace Domain.Network
         }
 
         /// <summary>
-        /// Sends the request with the session's method and headers; with AllowRetries a request
-        /// that fails on the network is tried up to three times.
+        /// Sends the request with the session's method and headers (asking for JSON when the
+        /// envelope is expected); with AllowRetries a request that fails on the network is tried
+        /// up to three times.
         /// </summary>
-        private async Task<HttpResponseMessage> Send(Uri url, object body, NetworkRequestSettings settings)
+        private async Task<HttpResponseMessage> Send(Uri url, object body, NetworkRequestSettings settings, bool expectsEnvelope = false)
         {
             var content = body == null ? null : JsonConvert.SerializeObject(body);
             var attempts = settings?.AllowRetries == true ? MaxAttempts : 1;
@@ -171,7 +172,7 @@ namespace Domain.Network
                     request.Content = new StringContent(content, Encoding.UTF8, "application/json");
                 foreach (var header in _headers)
                     request.Headers.TryAddWithoutValidation(header.Key, header.Value);
-                if (!_headers.ContainsKey(AcceptHeader))
+                if (expectsEnvelope && !_headers.ContainsKey(AcceptHeader))
                     request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
                 try
