@@ -1,0 +1,35 @@
+#!/usr/bin/env bash
+# Starts the app: builds if needed, starts the stand-in server (stubs/Server) on 127.0.0.1 with its
+# seed, then the host (stubs/AndroidHost), which opens the launcher screen and takes commands from
+# the script file given (e.g. stubs/AndroidHost/scripts/signin.txt) or from standard input.
+# Usage: bash run.sh [script]     (SEED=file.json picks another seed beside the server)
+set -euo pipefail
+script="${1:+$(realpath "$1")}"
+cd "$(dirname "$0")"
+export DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
+# The app's embedded config (006 config.us.json) points at this address.
+url=http://127.0.0.1:5080
+host_dll=stubs/AndroidHost/bin/Debug/net10.0/AndroidHost.dll
+server_dll=stubs/Server/bin/Debug/net10.0/Server.dll
+
+newer=""
+if [ -f "$host_dll" ] && [ -f "$server_dll" ]; then
+  newer=$(find . \( -name bin -o -name obj -o -name .git -o -name tests \) -prune -o -type f \
+    \( -name '*.cs' -o -name '*.csproj' -o -name '*.xml' -o -name '*.json' -o -name '*.props' \) -newer "$host_dll" -print -quit)
+fi
+if [ ! -f "$host_dll" ] || [ ! -f "$server_dll" ] || [ -n "$newer" ]; then
+  dotnet build stubs/Server/Server.csproj -v q -nologo >&2
+  dotnet build stubs/AndroidHost/AndroidHost.csproj -v q -nologo >&2
+fi
+
+dotnet "$server_dll" --urls "$url" --SeedFile "${SEED:-seed.json}" >stubs/Server/obj/server.log 2>&1 &
+server=$!
+trap 'kill $server 2>/dev/null; wait $server 2>/dev/null || true' EXIT
+for _ in $(seq 1 100); do
+  (exec 3<>/dev/tcp/127.0.0.1/5080) 2>/dev/null && break
+  kill -0 $server 2>/dev/null || { echo "The server did not start (see stubs/Server/obj/server.log)." >&2; exit 1; }
+  sleep 0.2
+done
+
+export AWS_ENDPOINT_URL_S3="$url"
+dotnet "$host_dll" ${script:+"$script"}
