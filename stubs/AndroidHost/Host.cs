@@ -1,0 +1,138 @@
+// Stand-in for the phone that runs the app: creates the app's [Application] class as Android would,
+// runs its OnCreate, launches the [Activity(MainLauncher = true)] activity, then plays the user from
+// commands (screen, tap, type, check, select, item, dialog, back, push, wait, quit), each acted on
+// through the Android stand-in's Device and followed by the main loop running until idle.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.Json;
+using Android.App;
+using Android.Headless;
+using Java.Interop;
+
+namespace AndroidHost
+{
+    public class Host
+    {
+        public const string Usage = "commands: screen | tap ID (tap home: the toolbar button) | type ID TEXT | check ID | select ID N | item ID N | dialog TEXT | back | push JSON | wait MS | quit";
+
+        public Application App { get; private set; }
+        public bool Quit { get; private set; }
+
+        string _lastActivity;
+        int _toastsSeen;
+        int _errorsSeen;
+
+        /// <summary>Creates the [Application] class of the app assembly, runs OnCreate and opens the launcher activity.</summary>
+        public string Start(string appAssembly = "Droid.App")
+        {
+            Assembly.Load(new AssemblyName(appAssembly));
+            App = Device.CreateApplication();
+            var launcher = Device.FindLauncherActivity() ?? throw new InvalidOperationException("No [Activity(MainLauncher = true)] in the app");
+            Device.Start(App, launcher);
+            return Changes();
+        }
+
+        /// <summary>Runs one command line and returns what it printed; a failing command gives "error: ...".</summary>
+        public string Execute(string line)
+        {
+            line = line.Trim();
+            if (line.Length == 0 || line.StartsWith("#")) return "";
+            var parts = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+            string Arg(int i) => parts.Length > i ? parts[i] : throw new ArgumentException("missing argument; " + Usage);
+            int Number(int i) => int.TryParse(Arg(i), out var n) ? n : throw new ArgumentException("'" + parts[i] + "' is not a number");
+            try
+            {
+                switch (parts[0].ToLowerInvariant())
+                {
+                    case "screen":
+                        return Device.Screen();
+                    case "tap":
+                        // "home" is the toolbar's home/menu button when no view has that id.
+                        if (Arg(1) == "home" && Device.Find("home") == null) Device.ToolbarHome();
+                        else Device.Tap(Arg(1));
+                        break;
+                    case "type":
+                        Device.Type(Arg(1), parts.Length > 2 ? parts[2] : "");
+                        break;
+                    case "check":
+                        Device.Check(Arg(1));
+                        break;
+                    case "select":
+                        Device.Select(Arg(1), Number(2));
+                        break;
+                    case "item":
+                        Device.TapItem(Arg(1), Number(2));
+                        break;
+                    case "dialog":
+                        Device.AnswerDialog(line.Substring(parts[0].Length).Trim());
+                        break;
+                    case "back":
+                        Device.Back();
+                        break;
+                    case "push":
+                        Push(line.Substring(parts[0].Length).Trim());
+                        break;
+                    case "wait":
+                        Device.Pump(Number(1));
+                        break;
+                    case "quit":
+                    case "exit":
+                        Quit = true;
+                        return "";
+                    default:
+                        return "error: unknown command '" + parts[0] + "'; " + Usage + Environment.NewLine;
+                }
+            }
+            catch (Exception e)
+            {
+                if (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
+                return "error: " + e.Message + Environment.NewLine + Changes();
+            }
+            return Changes();
+        }
+
+        /// <summary>A push from the push service: {"alert": "...", other keys are its extras}.</summary>
+        static void Push(string json)
+        {
+            string alert = null;
+            var extras = new Dictionary<string, string>();
+            using (var doc = JsonDocument.Parse(json.Length == 0 ? "{}" : json))
+                foreach (var p in doc.RootElement.EnumerateObject())
+                {
+                    var value = p.Value.ValueKind == JsonValueKind.String ? p.Value.GetString() : p.Value.GetRawText();
+                    if (p.Name.Equals("alert", StringComparison.OrdinalIgnoreCase)) alert = value;
+                    else extras[p.Name] = value;
+                }
+            JavaSdks.ElnoNix.PushManager.Send(alert, extras);
+            JavaRuntime.Drain();
+            Device.RunUntilIdle();
+        }
+
+        /// <summary>What the last action changed: the screen now shown, open dialogs, new toasts and errors.</summary>
+        string Changes()
+        {
+            var sb = new StringBuilder();
+            var activity = Device.CurrentActivity?.GetType().Name ?? "(none)";
+            if (activity != _lastActivity) sb.AppendLine("activity: " + activity);
+            _lastActivity = activity;
+            foreach (var d in Device.OpenDialogs)
+                sb.AppendLine("dialog: " + (d.Title != null ? "\"" + d.Title + "\" " : "") + (d.Message != null ? "\"" + d.Message + "\" " : "") + "[" + string.Join("] [", d.Buttons) + "]");
+            if (Device.Hud != null) sb.AppendLine("hud: \"" + Device.Hud + "\"");
+            lock (Device.Toasts)
+            {
+                foreach (var t in Device.Toasts.Skip(_toastsSeen)) sb.AppendLine("toast: \"" + t + "\"");
+                _toastsSeen = Device.Toasts.Count;
+            }
+            lock (MainLoop.UnhandledExceptions)
+            {
+                foreach (var e in MainLoop.UnhandledExceptions.Skip(_errorsSeen)) sb.AppendLine("app error: " + e.GetType().Name + ": " + e.Message);
+                _errorsSeen = MainLoop.UnhandledExceptions.Count;
+            }
+            return sb.ToString();
+        }
+    }
+}
