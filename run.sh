@@ -2,7 +2,8 @@
 # Starts the app: builds if needed, starts the stand-in server (stubs/Server) on 127.0.0.1 with its
 # seed, then the host (stubs/AndroidHost), which opens the launcher screen and takes commands from
 # the script file given (e.g. stubs/AndroidHost/scripts/signin.txt) or from standard input.
-# Usage: bash run.sh [script]     (SEED=file.json picks another seed beside the server)
+# Usage: bash run.sh [script]     (SEED=file.json picks another seed beside the server;
+#        PHONE_DATA=dir keeps the phone's stored data there, else each run starts on a fresh phone)
 set -euo pipefail
 script="${1:+$(realpath "$1")}"
 cd "$(dirname "$0")"
@@ -32,4 +33,5 @@ for _ in $(seq 1 100); do
 done
 
 export AWS_ENDPOINT_URL_S3="$url"
+export ESSENTIALS_DATA_DIR="${PHONE_DATA:-$(mktemp -d)}"
 dotnet "$host_dll" ${script:+"$script"}
