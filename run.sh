@@ -19,19 +19,22 @@ if [ -f "$host_dll" ] && [ -f "$server_dll" ]; then
     \( -name '*.cs' -o -name '*.csproj' -o -name '*.xml' -o -name '*.json' -o -name '*.props' \) -newer "$host_dll" -print -quit)
 fi
 if [ ! -f "$host_dll" ] || [ ! -f "$server_dll" ] || [ -n "$newer" ]; then
-  dotnet build stubs/Server/Server.csproj -v q -nologo >&2
-  dotnet build stubs/AndroidHost/AndroidHost.csproj -v q -nologo >&2
+  dotnet build stubs/Server/Server.csproj -v q -nologo -clp:ErrorsOnly >&2
+  dotnet build stubs/AndroidHost/AndroidHost.csproj -v q -nologo -clp:ErrorsOnly >&2
 fi
 
+if (exec 3<>/dev/tcp/127.0.0.1/5080) 2>/dev/null; then
+  echo "Something already listens on 127.0.0.1:5080; stop it first." >&2; exit 1
+fi
+data="${PHONE_DATA:-$(mktemp -d)}"
 dotnet "$server_dll" --urls "$url" --SeedFile "${SEED:-seed.json}" >stubs/Server/obj/server.log 2>&1 &
 server=$!
-trap 'kill $server 2>/dev/null; wait $server 2>/dev/null || true' EXIT
+trap 'kill $server 2>/dev/null; wait $server 2>/dev/null; [ -n "${PHONE_DATA:-}" ] || rm -rf "$data"' EXIT
 for _ in $(seq 1 100); do
   (exec 3<>/dev/tcp/127.0.0.1/5080) 2>/dev/null && break
   kill -0 $server 2>/dev/null || { echo "The server did not start (see stubs/Server/obj/server.log)." >&2; exit 1; }
   sleep 0.2
 done
 
-export AWS_ENDPOINT_URL_S3="$url"
-export ESSENTIALS_DATA_DIR="${PHONE_DATA:-$(mktemp -d)}"
+export AWS_ENDPOINT_URL_S3="$url" ESSENTIALS_DATA_DIR="$data"
 dotnet "$host_dll" ${script:+"$script"}
