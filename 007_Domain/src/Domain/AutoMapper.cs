@@ -10,11 +10,6 @@ using Domain.Models.NavigationParameters;
 using Domain.Models.RequestModels;
 using Domain.Services;
 using Domain.ViewModels;
-using Domain.ViewModels.DeviceSelfSetup;
-using Domain.ViewModels.IgnitionInterlockConvictionVehicleInfoViewModels;
-using Domain.ViewModels.Payment;
-using Domain.ViewModels.PurchaseScreenViewModels;
-using Domain.ViewModels.Purchase_Details;
 using Infrastructure.DTOs;
 using Infrastructure.DTOs.BARE;
 using Infrastructure.DTOs.LROM;
@@ -58,7 +53,7 @@ namespace Domain
 
                 // Any map added here must be declared inside this lambda; a pair not listed throws
                 // at Map time rather than at startup, because no configuration validation is run.
-                _mapper = new MapperConfiguration(cfg =>
+                Action<IMapperConfigurationExpression> configure = cfg =>
                 {
                     cfg.CreateMap<AccountSummary, BareAccountSummary>();
                     // Reads Store.Id directly, so a request with a null Store cannot be mapped to
@@ -455,7 +450,7 @@ namespace Domain
                             dest.ContentList = new System.Collections.Generic.List<System.ValueTuple<byte[], int>>();
                             foreach (var doc in src.DocumentList)
                             {
-                                dest.ContentList.Add((doc.fileBytes, doc.docTypeId));
+                                dest.ContentList.Add((doc.bytes, doc.type));
                             }
                         });
 
@@ -617,7 +612,10 @@ namespace Domain
                             opts.MapFrom(src => src.Type));
 
 
-                }).CreateMapper();
+                };
+                // The static Mapper, which the Mapper.Map calls use, gets the same maps.
+                global::AutoMapper.Mapper.Initialize(configure);
+                _mapper = new MapperConfiguration(configure).CreateMapper();
                 return _mapper;
             }
         }
