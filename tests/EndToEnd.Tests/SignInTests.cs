@@ -1,0 +1,58 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Android.Headless;
+using Config;
+using Domain;
+using Infrastructure.Enums;
+using Xunit;
+
+namespace EndToEnd.Tests
+{
+	public class SignInTests
+	{
+		[Fact(Skip = "008_DroidApp (Droid.App.csproj with MainApplication and SplashActivity) does not compile yet")]
+		public void LauncherLeadsToLoginAndTheSeedCustomerSignsInToTheirAccounts()
+		{
+			// A fresh phone: its stored preferences in a folder of its own.
+			Environment.SetEnvironmentVariable("ESSENTIALS_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
+			// The stand-in server on a free loopback port, and the app's configured API address pointed at it.
+			var server = Server.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
+			server.StartAsync().GetAwaiter().GetResult();
+			try
+			{
+				AppConfig.clientPortalConfig.BaseApiUrl = server.Urls.First().TrimEnd('/') + "/";
+				var host = new AndroidHost.Host();
+				host.Start();
+				WaitFor("LoginActivity");
+
+				host.Execute("type email_et alex.driver@example.com");
+				host.Execute("type password_et wrong-password");
+				host.Execute("tap login_btn");
+				Assert.Equal("LoginActivity", Device.CurrentActivity.GetType().Name);
+				Assert.Equal(ApiExceptionCode.AuthorizationFailed.ToErrorString(), Device.TextOf(Device.Find("important_info_tv")));
+
+				host.Execute("type password_et Passw0rd!");
+				host.Execute("tap login_btn");
+				WaitFor("DashboardActivity");
+				var screen = host.Execute("screen");
+				Assert.Contains("2016 Honda Civic", screen);
+				Assert.Contains("Remote monitoring", screen);
+				Assert.Contains("Alcohol monitoring", screen);
+			}
+			finally
+			{
+				server.StopAsync().GetAwaiter().GetResult();
+			}
+		}
+
+		static void WaitFor(string activity)
+		{
+			var clock = Stopwatch.StartNew();
+			while (Device.CurrentActivity?.GetType().Name != activity && clock.ElapsedMilliseconds < 15000)
+				Device.Pump(100);
+			Assert.Equal(activity, Device.CurrentActivity?.GetType().Name);
+		}
+	}
+}
