@@ -27,14 +27,14 @@ namespace EndToEnd.Tests
 				host.Start();
 				WaitFor("LoginActivity");
 
-				host.Execute("type email_et alex.driver@example.com");
-				host.Execute("type password_et wrong-password");
-				host.Execute("tap login_btn");
+				host.Execute("type email_edit_text alex.driver@example.com");
+				host.Execute("type password_edit_text wrong-password");
+				host.Execute("tap login_button");
 				Assert.Equal("LoginActivity", Device.CurrentActivity.GetType().Name);
-				Assert.Equal(ApiExceptionCode.AuthorizationFailed.ToErrorString(), Device.TextOf(Device.Find("important_info_tv")));
+				Assert.Equal(ApiExceptionCode.AuthorizationFailed.ToErrorString(), Device.TextOf(Device.Find("important_info_text_view")));
 
-				host.Execute("type password_et Passw0rd!");
-				host.Execute("tap login_btn");
+				host.Execute("type password_edit_text Passw0rd!");
+				host.Execute("tap login_button");
 				WaitFor("DashboardActivity");
 				var screen = host.Execute("screen");
 				Assert.Contains("2016 Honda Civic", screen);
