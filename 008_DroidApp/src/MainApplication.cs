@@ -17,6 +17,7 @@ using Mobile.Shared.Domain.Services;
 using Shiny;
 using Application = Android.App.Application;
 using Microsoft.AppCenter;
+using Unity;
 
 namespace Droid.App
 {
@@ -111,7 +112,7 @@ namespace Droid.App
                 // cheap.
                 Instance.Init();
                 var navigationService = IocContainer.GetContainer().Resolve<IFenverexNavigationService>();
-                navigationService.NavigateTo(ViewModelLocator.SplashScreen);
+                navigationService.NavigateTo(ViewModelLocator.Splash);
             }
         }
 

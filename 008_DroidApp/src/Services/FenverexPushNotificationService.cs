@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using ClientPortal.Mobile.Droid;
 using ElnoNix;
 using ElnoNix.Push;
 using System;
@@ -24,6 +23,7 @@ using Mobile.Shared.Domain.Services;
 using System.Threading.Tasks;
 using Domain.Utils;
 using Domain.Services.Interfaces;
+using VelsaVio.Enums;
 
 namespace Droid.App.Services
 {

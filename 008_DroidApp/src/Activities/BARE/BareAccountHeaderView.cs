@@ -4,7 +4,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
-using Droid.App.Activities.SmartStart.FenverexDevice;
 using Droid.VelsaVio.Activities;
 using Droid.VelsaVio.Helpers;
 using Droid.VelsaVio.Layouts;
@@ -146,10 +145,10 @@ namespace Droid.App.Activities.BARE
 
         void Localize()
         {
-            _consumptionWindowLabelTextView.Text = Resource.ConsumptionWindowTime;
-            _lastConnectionDateDescTextView.Text = Resource.LastConnectionDate;
-            _accountNameTextView.Text = Resource.BareMonitoring;
-            _syncTextView.Text = Resource.SyncInProgress;
+            _consumptionWindowLabelTextView.Text = Domain.Resource.ConsumptionWindowTime;
+            _lastConnectionDateDescTextView.Text = Domain.Resource.LastConnectionDate;
+            _accountNameTextView.Text = Domain.Resource.BareMonitoring;
+            _syncTextView.Text = Domain.Resource.SyncInProgress;
         }
     }
 }

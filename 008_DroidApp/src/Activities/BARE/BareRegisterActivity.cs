@@ -1,7 +1,6 @@
 using Android.App;
 using Android.Content.PM;
 using Android.Graphics;
-using Droid.App.Activities.SmartStart.Register;
 using Droid.VelsaVio.Helpers;
 using Domain.ViewModels.BARE;
 using Mobile.Shared.Domain.Resources;
@@ -15,13 +14,13 @@ namespace Droid.App.Activities.BARE
     /// </summary>
     [Activity(Label = "BareRegisterActivity", Theme = "@style/SmartStartTheme",
         ScreenOrientation = ScreenOrientation.Portrait)]
-    public class BareRegisterActivity : Droid.VelsaVio.Activities.BaseToolbarActivity<BareRegisterFragment, BareDeviceActivationVM>
+    public class BareRegisterActivity : BaseToolbarActivity<BareRegisterFragment, BareDeviceActivationVM>
     {
         protected override void OnCreate(Android.OS.Bundle savedInstanceState)
         {
                     // Title and colours are assigned before base.OnCreate, which is where the
                     // toolbar is presumably built from them.
-                    NavigationTitle = Resource.BareDeviceActivation;
+                    NavigationTitle = Domain.Resource.BareDeviceActivation;
                     NavigationToolbarColor = SharedColors.BackgroundBlue.ToDroidColor();
                     NavigationTitleColor = SharedColors.BackgroundGrey.ToDroidColor();
             base.OnCreate(savedInstanceState);
