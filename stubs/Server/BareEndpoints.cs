@@ -48,6 +48,10 @@ namespace Server
 				throw new ApiError(Codes.BadParameters, swap ? "No device is associated to swap." : "A device is already associated.");
 			if (c.Store.Find("Accounts", "DeviceSerialNumber", serial) != null)
 				throw new ApiError(Codes.BadParameters, "The device is associated with an account.");
+			var units = account.Arr("Units");
+			foreach (var unit in units.OfType<JsonObject>().Where(u => u["Unit"].Str("SerialNumber").Is(account.Str("DeviceSerialNumber"))))
+				unit["DeactivationDate"] = DateTime.UtcNow;
+			units.Add(new JsonObject { ["Unit"] = new JsonObject { ["UnitType"] = 11, ["SerialNumber"] = serial }, ["DeactivationDate"] = null });
 			account["DeviceSerialNumber"] = serial;
 			account["TimeZone"] = c.Opt("timeZone");
 			account.Child("Onboarding")["UnitAssociationComplete"] = true;
@@ -213,11 +217,7 @@ namespace Server
 
 			shared.Get("device/UnitAssociations", c =>
 			{
-				var account = c.Account("accountId");
-				var units = account.Arr("Units").Select(u => u.DeepClone()).ToList();
-				if (account.Str("DeviceSerialNumber") != null)
-					units.Add(new JsonObject { ["Unit"] = new JsonObject { ["UnitType"] = 11, ["SerialNumber"] = account.Str("DeviceSerialNumber") } });
-				return new JsonArray(units.ToArray());
+				return c.Account("accountId").Arr("Units").DeepClone();
 			});
 
 			shared.Post("device/CheckFirmware", c =>

@@ -276,7 +276,8 @@ namespace Server
 			shared.Get("Autopay/GetEnrollmentsForCustomer", c =>
 			{
 				var ids = c.Store.Accounts(c.OwnCustomer(c.Q("customerId"))).Select(a => a.Guid("AccountId")).ToHashSet();
-				return c.Store.List("AutopayEnrollments").OfType<JsonObject>().Where(e => ids.Contains(e.Guid("VehicleProgramId"))).Select(e => e.Copy()).ToArray();
+				return c.Store.List("AutopayEnrollments").OfType<JsonObject>().Where(e => ids.Contains(e.Guid("VehicleProgramId")))
+					.Select(e => Reply(c.Store, e)).ToArray();
 			});
 
 			shared.Get("Autopay/CheckAutoPayEligibility", c => Eligibility(c.Account("vehicleProgramId")));
@@ -322,7 +323,16 @@ namespace Server
 			enrollment["PaymentMethodId"] = methodId;
 			enrollment["PurchaseItem"] = Offer(c.Account(enrollment.Guid("VehicleProgramId")), item, true);
 			enrollment["IsActive"] = active;
-			return enrollment.Copy();
+			return Reply(c.Store, enrollment);
+		}
+
+		/// <summary>An enrollment with its next payment: the day before the account's lockout date.</summary>
+		static JsonObject Reply(Store store, JsonObject enrollment)
+		{
+			var reply = enrollment.Copy();
+			var lockout = store.Account(enrollment.Guid("VehicleProgramId"))?.Date("LockoutDate");
+			reply["NextScheduledPayment"] = enrollment.Bool("IsActive") && lockout != null ? lockout.Value.AddDays(-1).UtcDateTime : null;
+			return reply;
 		}
 	}
 }
