@@ -130,6 +130,7 @@ namespace Server
 						account["AccountBalance"] = account.Dec("AccountBalance") - (price - item.Dec("Tax"));
 						break;
 					case AppEnums.TimeExtension:
+					case AppEnums.Daytimelights:
 					case AppEnums.UnlockCode:
 					case AppEnums.ViolationLockoutReset:
 						account["LockoutDate"] = NextLockout(account, Math.Max(1, item.Int("TimeNumeral")), Interval(item.Str("TimeInterval") ?? "Day"));

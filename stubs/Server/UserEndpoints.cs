@@ -235,6 +235,6 @@ namespace Server
 	{
 		public const int IID = 1, INHOM = 2, LROM = 3, BARE = 4, SMI = 6;
 		public const int TimeExtension = 1, UnlockCode = 2, PartialBalance = 3, FullBalance = 4, Deposit = 5,
-			UpfrontPayment = 6, PhysicalItem = 7, ViolationLockoutReset = 8;
+			UpfrontPayment = 6, PhysicalItem = 7, ViolationLockoutReset = 8, Daytimelights = 9;
 	}
 }
