@@ -4,7 +4,8 @@
 // listening to INotifyPropertyChanged on each object of the chain; a change copies the value to the
 // target (OneWay/TwoWay) and runs the WhenSourceChanges action. TwoWay bindings copy target changes
 // back, watching the target's change event (TextChanged for a TextView's Text, CheckedChange for a
-// CompoundButton's Checked, or the one named with ObserveTargetEvent). Detach removes every handler.
+// CompoundButton's Checked, or the one named with ObserveTargetEvent); a view's own Text/Checked as the
+// source is watched through the same events. Detach removes every handler.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -58,6 +59,7 @@ namespace GalaSoft.MvvmLight.Helpers
                 if (Mode == BindingMode.TwoWay) ObserveDefaultTargetEvent();
             }
             if (Mode == BindingMode.OneTime) _source.Detach();
+            else ObserveDefaultSourceEvent();
         }
 
         /// <summary>The source's current value (the fallback value when the chain is broken).</summary>
@@ -78,7 +80,7 @@ namespace GalaSoft.MvvmLight.Helpers
         public Binding<TSource, TTarget> ObserveSourceEvent(string eventName = null)
         {
             var owner = _source.LastOwner;
-            if (owner != null && eventName != null) Subscribe(owner, eventName, () => OnSourceChanged());
+            if (owner != null && eventName != null && eventName != DefaultEvent(owner, _source.LastMemberName)) Subscribe(owner, eventName, () => OnSourceChanged());
             return this;
         }
 
@@ -98,12 +100,23 @@ namespace GalaSoft.MvvmLight.Helpers
         {
             if (_targetEventObserved || _target == null) return;
             var owner = _target.LastOwner;
-            var name = _target.LastMemberName;
-            string evt = null;
-            if (owner is Android.Widget.TextView && name == "Text") evt = "TextChanged";
-            else if (owner is Android.Widget.CompoundButton && name == "Checked") evt = "CheckedChange";
+            var evt = DefaultEvent(owner, _target.LastMemberName);
             if (evt != null) { Subscribe(owner, evt, UpdateSourceFromTarget); _targetEventObserved = true; }
             // An INotifyPropertyChanged target is already watched by its chain.
+        }
+
+        /// <summary>A view's own property as the source (EditText.Text, CheckBox.Checked) is watched through its change event.</summary>
+        void ObserveDefaultSourceEvent()
+        {
+            var evt = DefaultEvent(_source.LastOwner, _source.LastMemberName);
+            if (evt != null) Subscribe(_source.LastOwner, evt, () => OnSourceChanged());
+        }
+
+        static string DefaultEvent(object owner, string name)
+        {
+            if (owner is Android.Widget.TextView && name == "Text") return "TextChanged";
+            if (owner is Android.Widget.CompoundButton && name == "Checked") return "CheckedChange";
+            return null;
         }
 
         void Subscribe(object owner, string eventName, Action handler)
