@@ -158,7 +158,7 @@ namespace Server
 				var files = new[] { "DocumentStatusRequired", "DocumentStatusOptional" }.SelectMany(k => (b[k] as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>()).ToList();
 				if (files.Count == 0 || files.Any(f => (f["ContentList"] as JsonArray)?.Count is null or 0))
 					throw new ApiError(Codes.DocumentUploadFailure, "A document has no content.");
-				return files.Select(f =>
+				foreach (var f in files)
 				{
 					var id = c.Store.Next();
 					c.Store.List("AcquiredDocuments").Add(new JsonObject
@@ -170,8 +170,9 @@ namespace Server
 						["CreatedOn"] = DateTime.UtcNow, ["Verified"] = false, ["ClientSubmitted"] = b.Bool("ClientSubmitted"),
 						["SourceApplication"] = b.Str("SourceApplication"), ["ContentList"] = f["ContentList"].DeepClone(),
 					});
-					return id.ToString();
-				}).ToArray();
+				}
+				// The answer is the status list of the documents that failed: all were stored.
+				return Array.Empty<string>();
 			});
 
 			cp.Get("sentryfile/GetAcquiredDocuments", c =>

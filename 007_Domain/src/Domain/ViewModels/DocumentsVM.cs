@@ -188,8 +188,7 @@ namespace Domain.ViewModels
             {
                 _hudService.Show("");
                 DataServiceResponse<List<DocumentType>> documentTypeResult = await _accountService.GetNonOnboardingDocumentTypes();
-                // Writes the field directly, so no property change is raised for DocumentTypes.
-                _documentTypes = documentTypeResult.Data;
+                DocumentTypes = documentTypeResult.Data;
 
                 DataServiceResponse<List<Shared.Domain.Models.Documents.CustomerAcquiredDocument>> response =
                                 await _accountService.GetClientCreatedCustomerDocuments(

@@ -14,7 +14,7 @@ namespace Domain.Models.Documents
         public string VehicleProgramId { get; set; }
         public bool ClientSubmitted { get; set; }
         public string SourceApplication { get; set; }
-        public List<CustomerDocument> DocumentStatusRequired { get; set; }
-        public List<CustomerDocument> DocumentStatusOptional { get; set; }
+        public List<CustomerDocument> DocumentStatusRequired { get; set; } = new List<CustomerDocument>();
+        public List<CustomerDocument> DocumentStatusOptional { get; set; } = new List<CustomerDocument>();
     }
 }
