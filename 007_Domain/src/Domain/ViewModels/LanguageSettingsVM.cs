@@ -99,7 +99,7 @@ namespace Domain.ViewModels
                     {
                         _hudService.ShowAlert(Resource.UnknownError, Resource.Ok, () =>
                         {
-                            _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.LanguageSettings);
+                            _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingLanguage);
                         });
                         return;
                     }
@@ -114,7 +114,7 @@ namespace Domain.ViewModels
                     {
                         _hudService.ShowAlert(Resource.UnknownError, Resource.Ok, () =>
                         {
-                            _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.LanguageSettings);
+                            _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingLanguage);
                         });
                         return;
                     }
@@ -124,7 +124,7 @@ namespace Domain.ViewModels
                 {
                     _hudService.ShowAlert(ex.CustomerMessage(), Resource.Ok, () =>
                     {
-                        _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.LanguageSettings);
+                        _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingLanguage);
                     });
                     ex.LogAndTrack();
                     return;
@@ -136,7 +136,7 @@ namespace Domain.ViewModels
                 }
 
                 // Reached only when both server calls succeeded.
-                _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.LanguageSettings);
+                _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingLanguage);
             }
         }
 
