@@ -192,7 +192,9 @@ namespace Droid.VelsaVio.Activities
         }
 
         public ViewModelLocator? ActivityKey { get; private set; }
-        public ViewModelLocator? NextPageKey { get; set; }
+        // One key for the whole app: set on the screen navigating away, taken by the screen it opens.
+        static ViewModelLocator? _nextPageKey;
+        public ViewModelLocator? NextPageKey { get => _nextPageKey; set => _nextPageKey = value; }
 
         protected void SetBinding<T>(System.Linq.Expressions.Expression<Func<T>> expression, Action action) =>
             _bindingService.SetBinding(expression, action);

@@ -54,6 +54,8 @@ namespace Droid.VelsaVio.OSServices
             {
                 lock (_pagesByKey)
                 {
+                        // A screen opened by key answers that key; one opened otherwise is found by its type.
+                        if (BaseActivity.CurrentActivity?.ActivityKey is ViewModelLocator key) return key;
                         // When no registered type matches the current activity, or there is no
                         // current activity, this yields None rather than throwing.
                         try

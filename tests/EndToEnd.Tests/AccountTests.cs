@@ -1,0 +1,170 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Android.Headless;
+using Config;
+using Xunit;
+
+namespace EndToEnd.Tests
+{
+	/// <summary>
+	/// The signed-in customer's own jobs: notes, documents, profile, password, and the user and
+	/// account onboarding flows, each driven through the app with the stand-in server in process.
+	/// </summary>
+	public class AccountTests : IDisposable
+	{
+		const string Email = "alex.driver@example.com";
+
+		Microsoft.AspNetCore.Builder.WebApplication _server;
+		AndroidHost.Host _host;
+
+		Server.Store Store => (Server.Store)_server.Services.GetService(typeof(Server.Store));
+		JsonObject Customer => Store.CustomerByEmail(Email);
+
+		/// <summary>A fresh phone and server (changed first by <paramref name="setup"/>), then the seed customer signs in.</summary>
+		void SignIn(Action<Server.Store> setup = null, string landsOn = "DashboardActivity")
+		{
+			Environment.SetEnvironmentVariable("ESSENTIALS_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
+			_server = Server.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
+			_server.StartAsync().GetAwaiter().GetResult();
+			setup?.Invoke(Store);
+			AppConfig.clientPortalConfig.BaseApiUrl = _server.Urls.First().TrimEnd('/') + "/";
+			Device.Reset();
+			_host = new AndroidHost.Host();
+			_host.Start();
+			if (Device.Find("continue_button") != null) Do("tap continue_button");
+			Do("type email_edit_text " + Email);
+			Do("type password_edit_text Passw0rd!");
+			Do("tap login_button");
+			WaitFor(landsOn);
+		}
+
+		string Do(string line)
+		{
+			var result = _host.Execute(line);
+			Assert.DoesNotContain("error:", result);
+			return result;
+		}
+
+		static void WaitFor(string activity)
+		{
+			var clock = Stopwatch.StartNew();
+			while (Device.CurrentActivity?.GetType().Name != activity && clock.ElapsedMilliseconds < 15000)
+				Device.Pump(100);
+			Assert.Equal(activity, Device.CurrentActivity?.GetType().Name);
+		}
+
+		public void Dispose() => _server?.StopAsync().GetAwaiter().GetResult();
+
+		[Fact]
+		public void AddedNoteIsListedFirstAndKeptByTheServer()
+		{
+			SignIn();
+			Do("tap home");
+			Do("tap notes");
+			WaitFor("NotesActivity");
+			Assert.Equal(Android.Views.ViewStates.Gone, Device.Find("new_data_layout").Visibility);
+
+			Do("tap add_button");
+			Do("type note_edit_text Blew 0.00 before work");
+			Do("tap save_button");
+
+			Assert.Contains("\"Blew 0.00 before work\"", Device.Describe(Device.Find("note_text_view")));
+			Assert.Contains(Store.List("Notes").OfType<JsonObject>(), n => (string)n["Message"] == "Blew 0.00 before work");
+		}
+
+		[Fact]
+		public void UploadedDocumentIsListedForTheAccount()
+		{
+			SignIn();
+			var file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "letter.pdf");
+			File.WriteAllText(file, "%PDF-1.4");
+			((Plugin.FilePicker.FilePickerImplementation)Plugin.FilePicker.CrossFilePicker.Current).NextFile = file;
+			Do("tap home");
+			Do("tap documents");
+			WaitFor("DocumentsActivity");
+
+			Do("select account_selector 1");
+			Do("tap add_button");
+			Do("tap documentButton");
+			Assert.Equal("letter.pdf", Device.TextOf(Device.Find("filename_view")));
+			Do("select pending_document_types_dropdown 2");
+			Do("type new_document_editText DOL letter");
+			Do("tap save_button");
+
+			var screen = Do("screen");
+			Assert.Contains("\"DOL letter\"", screen);
+			Assert.Contains("\"DMVLetters\"", screen);
+			Assert.Null(Device.TopDialog);
+		}
+
+		[Fact]
+		public void ProfileEditIsSavedToTheCustomer()
+		{
+			SignIn();
+			Do("tap home");
+			Do("tap profile");
+			WaitFor("ProfileActivity");
+
+			Do("type nearest_relative_name_edit_text Jamie Driver");
+			Do("type phone_edit_text 2065550199");
+			Do("tap save_changes_button");
+
+			Assert.Equal("Jamie Driver", (string)Customer["NextOfKinName"]);
+			Assert.Equal("206-555-0199", (string)Customer["CellPhone"]);
+		}
+
+		[Fact]
+		public void ChangedPasswordReplacesTheOldOne()
+		{
+			SignIn();
+			Do("tap home");
+			Do("tap change_password");
+			WaitFor("ChangePasswordActivity");
+
+			Do("type current_password_edit_text Passw0rd!");
+			Do("type new_password_edit_text Secr3tPass");
+			Do("type verify_password_edit_text Secr3tPass");
+			Do("tap change_password_button");
+
+			Assert.Equal(Domain.Resource.ChangePasswordSuccess, Device.TextOf(Device.Find("important_info_text_view")));
+			Assert.Equal("Secr3tPass", (string)Customer["Password"]);
+		}
+
+		[Fact]
+		public void UserOnboardingRunsEachUnfinishedStepOnceThenOpensTheDashboard()
+		{
+			// A customer who has done none of the steps and has no photo yet.
+			SignIn(store =>
+			{
+				var c = store.CustomerByEmail(Email);
+				c["UserOnboarding"] = new JsonObject();
+				c.Remove("ReferenceImage");
+			}, landsOn: "CommunicationPreferencesActivity");
+
+			Do("check emailYesRadioButton");
+			Do("check textNoRadioButton");
+			Do("tap continue_button");
+			WaitFor("LanguageSettingsActivity");
+			Do("tap continue_button");
+			WaitFor("ProfilePictureActivity");
+			Do("tap take_photo_button");
+			Do("tap continue_button");
+			WaitFor("CustomerInformationActivity");
+			Do("select residency_duration_field 3");
+			Do("tap continue_button");
+			WaitFor("ReferralInformationActivity");
+			Do("select referralType 3");
+			Do("tap continue_button");
+			WaitFor("DashboardActivity");
+
+			var steps = Customer["UserOnboarding"].AsObject();
+			Assert.All(new[] { "CommunicationPrefsComplete", "LanguageSettingsComplete", "CustomerProfilePictureComplete", "CustomerInformationComplete", "CustomerReferralComplete" },
+				step => Assert.True((bool)steps[step], step));
+			Assert.All(Customer["CommunicationSubscription"].AsArray(), s => Assert.False((bool)s["CanSendSms"]));
+			Assert.NotNull(Customer["ReferenceImage"]);
+		}
+	}
+}
