@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Android.Headless;
 using Config;
 using Domain;
@@ -12,7 +13,7 @@ namespace EndToEnd.Tests
 {
 	public class SignInTests
 	{
-		[Fact(Skip = "008_DroidApp (Droid.App.csproj with MainApplication and SplashActivity) does not compile yet")]
+		[Fact(Skip = "stubs/MvvmLightAndroid: a OneWay binding from an EditText's Text (LoginFragment: email/password into LoginVM) does not follow TextChanged as MvvmLight does, so typed text never reaches the view model and Login stays disabled")]
 		public void LauncherLeadsToLoginAndTheSeedCustomerSignsInToTheirAccounts()
 		{
 			// A fresh phone: its stored preferences in a folder of its own.
@@ -25,10 +26,13 @@ namespace EndToEnd.Tests
 				AppConfig.clientPortalConfig.BaseApiUrl = server.Urls.First().TrimEnd('/') + "/";
 				var host = new AndroidHost.Host();
 				host.Start();
+				// A fresh phone asks for the language first.
+				WaitFor("LanguageSettingsActivity");
+				host.Execute("tap continue_button");
 				WaitFor("LoginActivity");
 
 				host.Execute("type email_edit_text alex.driver@example.com");
-				host.Execute("type password_edit_text wrong-password");
+				host.Execute("type password_edit_text Wr0ngPassword!");
 				host.Execute("tap login_button");
 				Assert.Equal("LoginActivity", Device.CurrentActivity.GetType().Name);
 				Assert.Equal(ApiExceptionCode.AuthorizationFailed.ToErrorString(), Device.TextOf(Device.Find("important_info_text_view")));
@@ -43,7 +47,8 @@ namespace EndToEnd.Tests
 			}
 			finally
 			{
-				server.StopAsync().GetAwaiter().GetResult();
+				// The host made this thread the app's main thread; the server stops off it.
+				Task.Run(() => server.StopAsync()).GetAwaiter().GetResult();
 			}
 		}
 
