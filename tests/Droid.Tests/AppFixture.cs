@@ -15,6 +15,9 @@ namespace Droid.Tests
         static readonly object _lock = new object();
         static bool _started;
 
+        /// <summary>The activities open once the start had settled.</summary>
+        public static System.Type[] StartedActivities { get; private set; }
+
         public static void Start()
         {
             lock (_lock)
@@ -24,6 +27,7 @@ namespace Droid.Tests
                     return;
                 Environment.SetEnvironmentVariable("ESSENTIALS_DATA_DIR", Path.Combine(Path.GetTempPath(), "droid-tests-" + Guid.NewGuid()));
                 Device.Start(new MainApplication(IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer), Device.FindLauncherActivity());
+                StartedActivities = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(Android.App.ActivityStack.Activities, a => a.GetType()));
                 _started = true;
             }
         }

@@ -2,6 +2,7 @@ using System.Linq;
 using Android.App;
 using Android.Headless;
 using Droid.App.Activities;
+using Droid.App.Activities.UserOnboarding;
 using Droid.VelsaVio.OSServices;
 using Mobile.Shared.VelsaVio.Interfaces;
 using Mobile.Shared.VelsaVio.IoC;
@@ -20,9 +21,9 @@ namespace Droid.Tests
 
             Assert.Equal(typeof(SplashActivity), Device.FindLauncherActivity());
             Assert.IsType<FenverexNavigationService>(IocContainer.GetContainer().Resolve<IFenverexNavigationService>());
-            System.Console.WriteLine(string.Join(",", ActivityStack.Activities.Select(a => a.GetType().Name)));
-            System.Console.WriteLine(Device.Screen());
-            foreach (var e in MainLoop.UnhandledExceptions) System.Console.WriteLine(e);
+            // The launcher ran the splash flow: with no language chosen yet it opens language
+            // settings over itself.
+            Assert.Equal(new[] { typeof(SplashActivity), typeof(LanguageSettingsActivity) }, AppFixture.StartedActivities);
         }
     }
 }
