@@ -24,6 +24,8 @@ namespace Droid.App.Services
         private static readonly Logger logger = LogManager.GetCurrentClassLogger();
         private readonly BareAPI _api;
         private IBareDeviceCallbacks _callbacks;
+        private bool _connected;
+        private bool _connecting;
 
         public BareDeviceService()
         {
@@ -34,7 +36,8 @@ namespace Droid.App.Services
 
         #region IBareDeviceService
         /// <summary>
-        /// True from the first log record the device sends until it reports the transmission done.
+        /// True from the moment a connected device is asked for its log until it reports the
+        /// transmission done.
         /// </summary>
         public bool IsTransmitting { get; private set; }
 
@@ -49,6 +52,7 @@ namespace Droid.App.Services
         public void Disconnect()
         {
             IsTransmitting = false;
+            _connecting = false;
             _api.Disconnect();
         }
         #endregion
@@ -62,17 +66,42 @@ namespace Droid.App.Services
                 _callbacks?.OnStoppedScan();
         }
 
-        public void OnDiscoveredDevice(Com.Bellevia.Bare.Sdk.Operation.Device device) => _callbacks?.OnDiscovered(new BareDeviceWrapper(device));
+        /// <summary>
+        /// The first device found is connected to; the scan stops there.
+        /// </summary>
+        public void OnDiscoveredDevice(Com.Bellevia.Bare.Sdk.Operation.Device device)
+        {
+            _callbacks?.OnDiscovered(new BareDeviceWrapper(device));
+            if (!_connected && !_connecting)
+            {
+                _connecting = true;
+                _api.StopScan();
+                _api.Connect(device);
+            }
+        }
 
-        public void OnConnectedToDevice(Com.Bellevia.Bare.Sdk.Operation.Device device) => _callbacks?.OnConnected(new BareDeviceWrapper(device));
+        public void OnConnectedToDevice(Com.Bellevia.Bare.Sdk.Operation.Device device)
+        {
+            _connecting = false;
+            _connected = true;
+            _callbacks?.OnConnected(new BareDeviceWrapper(device));
+        }
 
         public void OnDisconnectedFromDevice(Com.Bellevia.Bare.Sdk.Operation.Device device)
         {
+            _connected = false;
             IsTransmitting = false;
             _callbacks?.OnDisconnected();
         }
 
-        public void OnDeviceReady() => logger.Trace("BARE device ready");
+        /// <summary>
+        /// A ready device is asked for the events it has logged since they were last sent.
+        /// </summary>
+        public void OnDeviceReady()
+        {
+            IsTransmitting = true;
+            _api.Transmit(true);
+        }
 
         public void OnBatteryLevelUpdated(int level) => _callbacks?.OnBatteryLevelUpdated(level);
 
@@ -82,11 +111,7 @@ namespace Droid.App.Services
 
         public void OnDeactivated() => _callbacks?.OnDeactivated();
 
-        public void OnLogReceived(SmrLog log)
-        {
-            IsTransmitting = true;
-            _callbacks?.OnLogReceived(new BareDeviceLog(log));
-        }
+        public void OnLogReceived(SmrLog log) => _callbacks?.OnLogReceived(new BareDeviceLog(log));
 
         public void OnTransmitted()
         {
@@ -114,6 +139,7 @@ namespace Droid.App.Services
         /// </summary>
         public void OnEncounteredError(Com.Bellevia.Bare.Sdk.Model.BareError error)
         {
+            _connecting = false;
             var type = error.ErrorType == Com.Bellevia.Bare.Sdk.Model.BareError.GattError ? BareErrorType.Bluetooth : BareErrorType.Device;
             _callbacks?.OnError(new Domain.Exceptions.BareError(type, error.ErrorCode, error.ErrorDescription));
         }

@@ -19,6 +19,8 @@ namespace Droid.App.Services
     {
         private readonly BreathCheckAPI _api;
         private IBreathCheckCallbacks _callbacks;
+        private BreathCheckDevice _connectedDevice;
+        private bool _connecting;
 
         public event Action<string, NLog.LogLevel> OnLogMessage;
 
@@ -35,28 +37,65 @@ namespace Droid.App.Services
 
         public void RemoveCallbacks() => _callbacks = null;
 
-        public void StartScan() => _api.StartScan();
+        /// <summary>
+        /// With a device already connected, the caller is told so at once instead of scanning.
+        /// </summary>
+        public void StartScan()
+        {
+            if (_connectedDevice != null)
+                _callbacks?.OnDeviceConnected(new BreathCheckDeviceWrapper(_connectedDevice));
+            else
+                _api.StartScan();
+        }
 
         public void StopScan() => _api.StopScan();
 
-        public void Disconnect() => _api.Disconnect();
+        public void Disconnect()
+        {
+            _connecting = false;
+            _api.Disconnect();
+        }
         #endregion
 
         #region IBreathCheckAPICallback
         public void OnScanning(bool scanning) => _callbacks?.OnScanning(scanning);
 
-        public void OnDiscoveredDevice(BreathCheckDevice device) => _callbacks?.OnDiscoveredDevice(new BreathCheckDeviceWrapper(device));
+        /// <summary>
+        /// The first device found is connected to; the scan stops there.
+        /// </summary>
+        public void OnDiscoveredDevice(BreathCheckDevice device)
+        {
+            _callbacks?.OnDiscoveredDevice(new BreathCheckDeviceWrapper(device));
+            if (_connectedDevice == null && !_connecting)
+            {
+                _connecting = true;
+                _api.StopScan();
+                _api.Connect(device);
+            }
+        }
 
-        public void OnConnectedToDevice(BreathCheckDevice device) => _callbacks?.OnDeviceConnected(new BreathCheckDeviceWrapper(device));
+        public void OnConnectedToDevice(BreathCheckDevice device)
+        {
+            _connecting = false;
+            _connectedDevice = device;
+            _callbacks?.OnDeviceConnected(new BreathCheckDeviceWrapper(device));
+        }
 
-        public void OnDisconnectedFromDevice(BreathCheckDevice device) => _callbacks?.OnDeviceDisconnected(new BreathCheckDeviceWrapper(device));
+        public void OnDisconnectedFromDevice(BreathCheckDevice device)
+        {
+            _connectedDevice = null;
+            _callbacks?.OnDeviceDisconnected(new BreathCheckDeviceWrapper(device));
+        }
 
-        public void OnDeviceReady() => _callbacks?.OnTestReady();
+        public void OnDeviceReady() { }
 
         public void OnBatteryLevelUpdated(int level) => _callbacks?.OnDeviceBatteryLevelUpdated(level);
 
-        public void OnEncounteredError(BrACError error) =>
+        public void OnEncounteredError(BrACError error)
+        {
+            _connecting = false;
             _callbacks?.OnDeviceError(new BreathCheckError(BreathCheckErrorType.Device, error.ErrorCode, error.ErrorDescription));
+        }
 
         public void OnTestPreparing() => _callbacks?.OnTestPreparing();
 
