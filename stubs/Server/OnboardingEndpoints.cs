@@ -10,7 +10,7 @@ namespace Server
 	public static class OnboardingEndpoints
 	{
 		/// <summary>Customer fields that are the server's own and not part of CustomerDto.</summary>
-		static readonly string[] Private = { "Password", "VerifyToken", "VerifyTokenExpires", "ResetToken", "RegistrationToken", "ReferenceImage",
+		static readonly string[] Private = { "Password", "VerifyToken", "VerifyTokenExpires", "RegistrationToken", "ReferenceImage",
 			"Devices", "UserOnboarding", "Referral", "UserId", "EmailVerified", "DiagnosticLoggingEnabled", "StoreEnabled" };
 
 		static readonly string[] UserSteps = { "CommunicationPrefsComplete", "LanguageSettingsComplete", "CustomerInformationComplete",

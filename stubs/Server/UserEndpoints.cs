@@ -86,24 +86,24 @@ namespace Server
 				return true;
 			}, auth: false);
 
+			// A temporary password is mailed; it signs in, and ResetPassword or ChangePassword replaces it.
 			cp.Post("user/ForgotPassword", c =>
 			{
 				var customer = c.Store.CustomerByEmail(c.Q("email"));
 				if (customer == null || customer.Str("Password") == null)
 					throw new ApiError(Codes.EmailNotFound, "No user has this e-mail address.");
-				customer["ResetToken"] = Guid.NewGuid().ToString("N");
-				c.Store.SendMail(customer.Str("EmailAddress"), "Reset your password", "/reset-password?token=" + customer.Str("ResetToken"));
+				customer["Password"] = "Tmp" + Guid.NewGuid().ToString("N").Substring(0, 8) + "1";
+				c.Store.SendMail(customer.Str("EmailAddress"), "Your temporary password", customer.Str("Password"));
 				return null;
 			}, auth: false);
 
 			cp.Post("user/ResetPassword", c =>
 			{
 				var b = c.Obj;
-				var customer = b.Str("Token") != null ? c.Store.Find("Customers", "ResetToken", b.Str("Token")) : c.Store.CustomerByEmail(b.Str("Email"));
-				if (customer == null || (b.Str("Token") == null && customer.Str("Password") != b.Str("CurrentPassword")))
+				var customer = c.Store.CustomerByEmail(b.Str("Email"));
+				if (customer == null || customer.Str("Password") != b.Str("CurrentPassword"))
 					throw new ApiError(Codes.UpdatePasswordFailure, "The password could not be reset.");
 				SetPassword(customer, b.Str("NewPassword"));
-				customer.Remove("ResetToken");
 				return true;
 			}, auth: false);
 
