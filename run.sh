@@ -19,8 +19,9 @@ if [ -f "$host_dll" ] && [ -f "$server_dll" ]; then
     \( -name '*.cs' -o -name '*.csproj' -o -name '*.xml' -o -name '*.json' -o -name '*.props' \) -newer "$host_dll" -print -quit)
 fi
 if [ ! -f "$host_dll" ] || [ ! -f "$server_dll" ] || [ -n "$newer" ]; then
-  dotnet build stubs/Server/Server.csproj -v q -nologo -clp:ErrorsOnly >&2
-  dotnet build stubs/AndroidHost/AndroidHost.csproj -v q -nologo -clp:ErrorsOnly >&2
+  for project in stubs/Server/Server.csproj stubs/AndroidHost/AndroidHost.csproj; do
+    out=$(dotnet build "$project" -v q -nologo -clp:ErrorsOnly 2>&1) || { echo "$out" >&2; exit 1; }
+  done
 fi
 
 if (exec 3<>/dev/tcp/127.0.0.1/5080) 2>/dev/null; then

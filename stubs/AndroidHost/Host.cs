@@ -25,6 +25,7 @@ namespace AndroidHost
         string _lastActivity;
         int _toastsSeen;
         int _errorsSeen;
+        int _intentsSeen;
 
         /// <summary>Creates the [Application] class of the app assembly, runs OnCreate and opens the launcher activity.</summary>
         public string Start(string appAssembly = "Droid.App")
@@ -112,7 +113,7 @@ namespace AndroidHost
             Device.RunUntilIdle();
         }
 
-        /// <summary>What the last action changed: the screen now shown, open dialogs, new toasts and errors.</summary>
+        /// <summary>What the last action changed: the screen now shown, open dialogs, new toasts, intents sent outside the app and errors.</summary>
         string Changes()
         {
             var sb = new StringBuilder();
@@ -127,6 +128,8 @@ namespace AndroidHost
                 foreach (var t in Device.Toasts.Skip(_toastsSeen)) sb.AppendLine("toast: \"" + t + "\"");
                 _toastsSeen = Device.Toasts.Count;
             }
+            foreach (var i in ActivityStack.ExternalIntents.Skip(_intentsSeen)) sb.AppendLine("opened outside the app: " + i);
+            _intentsSeen = ActivityStack.ExternalIntents.Count;
             lock (MainLoop.UnhandledExceptions)
             {
                 foreach (var e in MainLoop.UnhandledExceptions.Skip(_errorsSeen)) sb.AppendLine("app error: " + e.GetType().Name + ": " + e.Message);
