@@ -13,7 +13,7 @@ namespace EndToEnd.Tests
 {
 	public class SignInTests
 	{
-		[Fact(Skip = "stubs/MvvmLightAndroid: a OneWay binding from an EditText's Text (LoginFragment: email/password into LoginVM) does not follow TextChanged as MvvmLight does, so typed text never reaches the view model and Login stays disabled")]
+		[Fact]
 		public void LauncherLeadsToLoginAndTheSeedCustomerSignsInToTheirAccounts()
 		{
 			// A fresh phone: its stored preferences in a folder of its own.
