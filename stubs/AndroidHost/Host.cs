@@ -4,6 +4,7 @@
 // through the Android stand-in's Device and followed by the main loop running until idle.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -30,6 +31,9 @@ namespace AndroidHost
         /// <summary>Creates the [Application] class of the app assembly, runs OnCreate and opens the launcher activity.</summary>
         public string Start(string appAssembly = "Droid.App")
         {
+            // A phone always has a locale; on a machine without one (C/POSIX) the phone is en-US.
+            if (CultureInfo.CurrentCulture.Equals(CultureInfo.InvariantCulture))
+                CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("en-US");
             Assembly.Load(new AssemblyName(appAssembly));
             App = Device.CreateApplication();
             var launcher = Device.FindLauncherActivity() ?? throw new InvalidOperationException("No [Activity(MainLauncher = true)] in the app");
