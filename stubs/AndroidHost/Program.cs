@@ -13,6 +13,11 @@ namespace AndroidHost
     {
         public static int Main(string[] args)
         {
+            if (args.Length > 0 && !File.Exists(args[0]))
+            {
+                Console.Error.WriteLine("No script file " + args[0]);
+                return 1;
+            }
             var host = new Host();
             try
             {
