@@ -166,5 +166,55 @@ namespace EndToEnd.Tests
 			Assert.All(Customer["CommunicationSubscription"].AsArray(), s => Assert.False((bool)s["CanSendSms"]));
 			Assert.NotNull(Customer["ReferenceImage"]);
 		}
+		[Fact]
+		public void PreInstallAccountOnboardingSchedulesUploadsAndWatchesThenReturnsToTheDashboard()
+		{
+			// The Honda account before its install: appointment, documents and videos still to do.
+			var honda = new Guid("b1000000-0000-0000-0000-000000000001");
+			SignIn(store =>
+			{
+				var a = store.Account(honda);
+				a["HideCompleteProfileButton"] = false;
+				a["Installed"] = false;
+				a["Onboarding"] = new JsonObject { ["ScheduleAppointmentComplete"] = false, ["DocumentsUploadComplete"] = false, ["VideoViewingComplete"] = false,
+					["CustomerDetailsComplete"] = true, ["UnitAssociationComplete"] = true };
+			});
+			var file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "consent.pdf");
+			File.WriteAllText(file, "%PDF-1.4");
+			((Plugin.FilePicker.FilePickerImplementation)Plugin.FilePicker.CrossFilePicker.Current).NextFile = file;
+			Google.YouTube.Player.YouTubePlayerFragment.VideoDurationMillis = 300;
+
+			Do("tap dashboard_account_item_complete_pre_install_button");
+			WaitFor("ScheduleAppointmentActivity");
+			Do("select part_of_day_spinner 1");
+			Do("type zip_postal_code_edit_text 98101");
+			Do("tap find_stores_button");
+			Do("select service_center_spinner 1");
+			Do("select comm_pref_spinner 2");
+			Do("tap continue_button");
+			WaitFor("ConfirmAppointmentActivity");
+			Do("select payment_method_spinner 1");
+			Do("tap confirm_button");
+			WaitFor("OnboardingDocumentsActivity");
+			// Row 2 is the install consent form, the required document not yet on file.
+			var consentRow = ((Android.Views.ViewGroup)Device.Find("recyclerView")).GetChildAt(2);
+			Device.Tap(consentRow.FindViewById(ResourceTable.IdOf("Id", "horizontal_layout")));
+			Do("tap documentButton");
+			Do("tap continue_button");
+			WaitFor("OnboardingVideosActivity");
+			for (var video = 0; video < 2; video++)
+			{
+				if (video == 0) Google.YouTube.Player.YouTubePlayerFragment.Current.Player.Play();
+				Device.Pump(1000);
+				Do("tap continue_button");
+			}
+			WaitFor("DashboardActivity");
+
+			var account = Store.Account(honda);
+			Assert.Single(account["Appointments"].AsArray());
+			Assert.True((bool)account["Onboarding"]["DocumentsUploadComplete"]);
+			Assert.True((bool)account["Onboarding"]["VideoViewingComplete"]);
+			Assert.Contains(Store.List("AcquiredDocuments").OfType<JsonObject>(), d => (string)d["Category"] == "InstallConsentForm" && (string)d["AccountId"] == honda.ToString());
+		}
 	}
 }
