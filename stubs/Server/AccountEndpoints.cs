@@ -28,6 +28,10 @@ namespace Server
 			return summary;
 		}
 
+		// The app's device types by number, as its enum names them in a query (deviceType=LROM).
+		static readonly string[] DeviceTypeNames = ("None IID INHOM LROM BARE - SMI SSI DCM Phone Handheld MVR IGR BLM CTM BlueTrace BlueTraceMax SafeToDrive " +
+			"SafeToDriveMax OutlookMV OutlookPro AssistiveDevice Buyer DesktopBrowser BreathScan EvriLor OBD BLE MagneticStrip RFID MobileFob TabletBAV").Split(' ');
+
 		public static void Map(IEndpointRouteBuilder cp, IEndpointRouteBuilder lrom, IEndpointRouteBuilder shared)
 		{
 			cp.Get("account/GetAccountSummary", c => Summary(c.Store, c.Account("vehicleProgramId")));
@@ -124,7 +128,8 @@ namespace Server
 				var code = c.Q("code");
 				var deviceType = c.Opt("deviceType");
 				var reference = c.Store.List("ReferenceCodes").OfType<JsonObject>().FirstOrDefault(r =>
-					r.Str("Code").Is(code) && r.Bool("Active") && (deviceType == null || r.Str("DeviceType") == deviceType));
+					r.Str("Code").Is(code) && r.Bool("Active") && (deviceType == null || r.Str("DeviceType") == deviceType ||
+					DeviceTypeNames.ElementAtOrDefault(r.Int("DeviceType")).Is(deviceType)));
 				return reference?.Copy() ?? throw new ApiError(Codes.BadParameters, "No such reference code.", 404);
 			});
 

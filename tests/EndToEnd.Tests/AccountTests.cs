@@ -216,5 +216,41 @@ namespace EndToEnd.Tests
 			Assert.True((bool)account["Onboarding"]["VideoViewingComplete"]);
 			Assert.Contains(Store.List("AcquiredDocuments").OfType<JsonObject>(), d => (string)d["Category"] == "InstallConsentForm" && (string)d["AccountId"] == honda.ToString());
 		}
+		[Fact]
+		public void DeviceCheckSendsACustomerWithADeviceToPayForTheRemoteMonitoringAccount()
+		{
+			// The Honda account is not installed yet, so its payment button asks about the device first.
+			SignIn(store => store.Account(new Guid("b1000000-0000-0000-0000-000000000001"))["Installed"] = false);
+
+			Do("tap dashboard_account_item_make_payment_button");
+			WaitFor("DeviceCheckActivity");
+			Do("tap yes_button");
+
+			WaitFor("MakePaymentActivity");
+			Assert.Contains("selected=1 \"Remote monitoring\"", Device.Describe(Device.Find("form_field")));
+		}
+
+		[Fact]
+		public void ReferenceCodeLookedUpForTheRemoteMonitoringAccountReplacesItsCode()
+		{
+			SignIn(store => store.List("ReferenceCodes").Add(new JsonObject
+			{
+				["Id"] = 9, ["Code"] = "LROM-WA-09", ["State"] = "WA", ["County"] = "Spokane", ["AuthorityId"] = "ab000000-0000-0000-0000-000000000009",
+				["AuthorityFirstName"] = "Kim", ["AuthorityLastName"] = "Court", ["Active"] = true, ["DeviceType"] = 3,
+			}));
+			// Row 2 of the dashboard is the remote monitoring account; its reference code opens the update screen.
+			var row = ((Android.Views.ViewGroup)Device.Find("recyclerView")).GetChildAt(2);
+			Device.Tap(row.FindViewById(ResourceTable.IdOf("Id", "dashboard_account_item_reference_code_textview")));
+			WaitFor("ReferenceCodeSetupActivity");
+
+			Do("type reference_code_edit_text LROM-WA-09");
+			Do("tap referenceCodeLookUpButton");
+			Assert.Equal("Spokane", Device.TextOf(Device.Find("reference_code_ma_county_text_view")));
+			Do("check termsAndConditionsCheckBox");
+			Do("tap continue_button");
+
+			WaitFor("DashboardActivity");
+			Assert.Equal("LROM-WA-09", (string)Store.Account(new Guid("b1000000-0000-0000-0000-000000000002"))["ReferenceCode"]);
+		}
 	}
 }

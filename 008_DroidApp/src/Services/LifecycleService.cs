@@ -170,6 +170,7 @@ namespace Droid.App.Services
 
             // ConfirmVehicle and ReferenceCodeSetup both open ReferenceCodeSetupActivity.
             navigationService.Configure(ViewModelLocator.ConfirmVehicle, typeof(ReferenceCodeSetupActivity));
+            navigationService.Configure(ViewModelLocator.RefrenceCodeViewModel, typeof(ReferenceCodeSetupActivity));
 
             navigationService.Configure(ViewModelLocator.BareRegister, typeof(BareRegisterActivity));
             navigationService.Configure(ViewModelLocator.BareViewAccount, typeof(BareAccountSummaryActivity));
