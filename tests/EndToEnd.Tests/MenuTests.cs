@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Headless;
 using Config;
-using Domain.Services.Interfaces;
 using Mobile.Shared.VelsaVio.IoC;
 using Unity;
 using VelsaVio.Services;
@@ -81,18 +80,24 @@ namespace EndToEnd.Tests
 		public void UploadLogsSendsTheLogsOfALoggedTestAndShowsTheSupportCode()
 		{
 			StartSignedInWithMenuOpen();
-			// A logged test writes its log files as a test screen does while it shows.
-			var logs = IocContainer.GetContainer().Resolve<DiagnosticLogService>();
-			logs.EnableFileLogging("menu-test");
-			NLog.LogManager.GetLogger("MenuTests").Info("breath test started");
-			logs.DisableFileLogging();
+			// The seed customer has diagnostic logging on: a BrAC test started and cancelled at
+			// the breath device's screen leaves its app and device logs.
+			_host.Execute("tap brac_test");
+			WaitFor("LROMSplashScreenActivity");
+			_host.Execute("tap continue_button");
+			WaitFor("PermissionsActivity");
+			_host.Execute("tap continue_button");
+			WaitFor("BluetoothConnectActivity");
+			_host.Execute("tap back_button");
+			WaitFor("DashboardActivity");
+			_host.Execute("tap home");
 
 			_host.Execute("tap upload_logs");
 
 			var submissions = _server.Services.GetService(typeof(Server.Store)) as Server.Store;
 			var reference = submissions.List("DiagnosticSubmissions").Single()["ReferenceCode"].ToString();
 			Assert.Contains("Support code: " + reference, Device.TopDialog.Message);
-			Assert.Contains("breath test started", submissions.List("DiagnosticSubmissions").Single().ToJsonString());
+			Assert.Contains("/BreathCheckSDK connected to", submissions.List("DiagnosticSubmissions").Single().ToJsonString());
 
 			// The uploaded logs were deleted: a second upload finds none.
 			_host.Execute("dialog OK");
@@ -147,6 +152,26 @@ namespace EndToEnd.Tests
 			_host.Execute("tap brac_test");
 			WaitFor("LROMSplashScreenActivity");
 			Assert.Contains("image=competency_frame_no_smart_device", _host.Execute("screen"));
+		}
+
+		[Fact]
+		public void BrACTestWalksFromItsSplashToTheBlowIntoDeviceStep()
+		{
+			StartSignedInWithMenuOpen();
+			_host.Execute("tap brac_test");
+			WaitFor("LROMSplashScreenActivity");
+
+			_host.Execute("tap continue_button");
+			WaitFor("PermissionsActivity");
+			_host.Execute("tap continue_button");
+			WaitFor("BluetoothConnectActivity");
+			_host.Execute("tap continue_button");
+			WaitFor("CheckinInstructionsActivity");
+			Assert.Equal(Domain.Resource.Brac, Device.TextOf(Device.Find("title_text_view")));
+			_host.Execute("tap continue_button");
+			WaitFor("CheckinActivity");
+
+			Assert.Equal(Domain.Resource.BlowIntoDevice, Device.TextOf(Device.Find("step_three_text_view")));
 		}
 
 		[Fact]

@@ -17,10 +17,12 @@ namespace Domain.ViewModels.LROM
         private const string DefaultLanguage = "en-US";
 
         private readonly TestSetupService _testSetupService;
+        private readonly UserService _userService;
 
-        public LROMSplashScreenVM(TestSetupService testSetupService)
+        public LROMSplashScreenVM(TestSetupService testSetupService, UserService userService)
         {
             _testSetupService = testSetupService;
+            _userService = userService;
         }
 
         public string Title => Resource.LROMTestTitle;
@@ -49,11 +51,16 @@ namespace Domain.ViewModels.LROM
         {
             var testSetup = await _testSetupService.GetTestSetup().DataAsync();
             var keyPhrases = testSetup?.KeyPhrases?.ToList() ?? new System.Collections.Generic.List<string>();
+            // Customers with diagnostic logging on have each test logged to files of its own,
+            // which the menu's upload logs sends.
+            var user = await _userService.GetUser((await _secureStorageService.GetCustomerId()).ToString()).DataAsync();
 
             return new TestState
             {
                 TestWindow = testWindow,
                 LanguageISO = await _secureStorageService.GetPreferredLanguage() ?? DefaultLanguage,
+                IsLoggingTest = user?.DiagnosticLoggingEnabled == true,
+                LogId = System.Guid.NewGuid().ToString(),
                 Test = new CheckInTest
                 {
                     PendingTestId = testWindow.PendingTestId,
