@@ -38,8 +38,7 @@ namespace EndToEnd.Tests
 		{
 			Start();
 			WaitFor("LanguageSettingsActivity");
-			_host.Execute("tap continue_button");
-			WaitFor("LoginActivity");
+			ContinueTo("LoginActivity");
 			_host.Execute("type email_edit_text alex.driver@example.com");
 			_host.Execute("type password_edit_text Passw0rd!");
 			_host.Execute("tap login_button");
@@ -59,6 +58,12 @@ namespace EndToEnd.Tests
 			while (Device.CurrentActivity?.GetType().Name != activity && clock.ElapsedMilliseconds < 15000)
 				Device.Pump(100);
 			Assert.Equal(activity, Device.CurrentActivity?.GetType().Name);
+		}
+
+		void ContinueTo(string activity)
+		{
+			_host.Execute("tap continue_button");
+			WaitFor(activity);
 		}
 
 		static string StoredEmail() =>
@@ -84,10 +89,8 @@ namespace EndToEnd.Tests
 			// the breath device's screen leaves its app and device logs.
 			_host.Execute("tap brac_test");
 			WaitFor("LROMSplashScreenActivity");
-			_host.Execute("tap continue_button");
-			WaitFor("PermissionsActivity");
-			_host.Execute("tap continue_button");
-			WaitFor("BluetoothConnectActivity");
+			ContinueTo("PermissionsActivity");
+			ContinueTo("BluetoothConnectActivity");
 			_host.Execute("tap back_button");
 			WaitFor("DashboardActivity");
 			_host.Execute("tap home");
@@ -161,15 +164,11 @@ namespace EndToEnd.Tests
 			_host.Execute("tap brac_test");
 			WaitFor("LROMSplashScreenActivity");
 
-			_host.Execute("tap continue_button");
-			WaitFor("PermissionsActivity");
-			_host.Execute("tap continue_button");
-			WaitFor("BluetoothConnectActivity");
-			_host.Execute("tap continue_button");
-			WaitFor("CheckinInstructionsActivity");
+			ContinueTo("PermissionsActivity");
+			ContinueTo("BluetoothConnectActivity");
+			ContinueTo("CheckinInstructionsActivity");
 			Assert.Equal(Domain.Resource.Brac, Device.TextOf(Device.Find("title_text_view")));
-			_host.Execute("tap continue_button");
-			WaitFor("CheckinActivity");
+			ContinueTo("CheckinActivity");
 
 			Assert.Equal(Domain.Resource.BlowIntoDevice, Device.TextOf(Device.Find("step_three_text_view")));
 		}
