@@ -56,7 +56,10 @@ namespace AndroidHost
                         return Device.Screen();
                     case "tap":
                         // "home" is the toolbar's home/menu button when no view has that id.
-                        if (Arg(1) == "home" && Device.Find("home") == null) Device.ToolbarHome();
+                        // A shown view first: rows of a list repeat ids, and a row may hide its copy.
+                        var shown = Device.VisibleViews().Select(v => v.View).FirstOrDefault(v => v.IdName == Arg(1));
+                        if (shown != null) Device.Tap(shown);
+                        else if (Arg(1) == "home" && Device.Find("home") == null) Device.ToolbarHome();
                         else Device.Tap(Arg(1));
                         break;
                     case "type":
