@@ -17,7 +17,8 @@ namespace EndToEnd.Tests
 		public void LauncherLeadsToLoginAndTheSeedCustomerSignsInToTheirAccounts()
 		{
 			// A fresh phone: its stored preferences in a folder of its own.
-			Environment.SetEnvironmentVariable("ESSENTIALS_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
+			var phoneData = Directory.CreateTempSubdirectory().FullName;
+			Environment.SetEnvironmentVariable("ESSENTIALS_DATA_DIR", phoneData);
 			// The stand-in server on a free loopback port, and the app's configured API address pointed at it.
 			var server = Server.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
 			server.StartAsync().GetAwaiter().GetResult();
@@ -49,6 +50,7 @@ namespace EndToEnd.Tests
 			{
 				// The host made this thread the app's main thread; the server stops off it.
 				Task.Run(() => server.StopAsync()).GetAwaiter().GetResult();
+				Directory.Delete(phoneData, true);
 			}
 		}
 
