@@ -4,7 +4,7 @@
 // through the Android stand-in's Device and followed by the main loop running until idle.
 using System;
 using System.Collections.Generic;
-using System.IO;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -25,10 +25,14 @@ namespace AndroidHost
         string _lastActivity;
         int _toastsSeen;
         int _errorsSeen;
+        int _intentsSeen;
 
         /// <summary>Creates the [Application] class of the app assembly, runs OnCreate and opens the launcher activity.</summary>
         public string Start(string appAssembly = "Droid.App")
         {
+            // A phone always has a locale; on a machine without one (C/POSIX) the phone is en-US.
+            if (CultureInfo.CurrentCulture.Equals(CultureInfo.InvariantCulture))
+                CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("en-US");
             Assembly.Load(new AssemblyName(appAssembly));
             App = Device.CreateApplication();
             var launcher = Device.FindLauncherActivity() ?? throw new InvalidOperationException("No [Activity(MainLauncher = true)] in the app");
@@ -52,7 +56,10 @@ namespace AndroidHost
                         return Device.Screen();
                     case "tap":
                         // "home" is the toolbar's home/menu button when no view has that id.
-                        if (Arg(1) == "home" && Device.Find("home") == null) Device.ToolbarHome();
+                        // A shown view first: rows of a list repeat ids, and a row may hide its copy.
+                        var shown = Device.VisibleViews().Select(v => v.View).FirstOrDefault(v => v.IdName == Arg(1));
+                        if (shown != null) Device.Tap(shown);
+                        else if (Arg(1) == "home" && Device.Find("home") == null) Device.ToolbarHome();
                         else Device.Tap(Arg(1));
                         break;
                     case "type":
@@ -112,7 +119,7 @@ namespace AndroidHost
             Device.RunUntilIdle();
         }
 
-        /// <summary>What the last action changed: the screen now shown, open dialogs, new toasts and errors.</summary>
+        /// <summary>What the last action changed: the screen now shown, open dialogs, new toasts, intents sent outside the app and errors.</summary>
         string Changes()
         {
             var sb = new StringBuilder();
@@ -127,6 +134,8 @@ namespace AndroidHost
                 foreach (var t in Device.Toasts.Skip(_toastsSeen)) sb.AppendLine("toast: \"" + t + "\"");
                 _toastsSeen = Device.Toasts.Count;
             }
+            foreach (var i in ActivityStack.ExternalIntents.Skip(_intentsSeen)) sb.AppendLine("opened outside the app: " + i);
+            _intentsSeen = ActivityStack.ExternalIntents.Count;
             lock (MainLoop.UnhandledExceptions)
             {
                 foreach (var e in MainLoop.UnhandledExceptions.Skip(_errorsSeen)) sb.AppendLine("app error: " + e.GetType().Name + ": " + e.Message);
