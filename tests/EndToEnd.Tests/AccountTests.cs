@@ -29,6 +29,8 @@ namespace EndToEnd.Tests
 			Environment.SetEnvironmentVariable("ESSENTIALS_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
 			_server = Server.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
 			_server.StartAsync().GetAwaiter().GetResult();
+			// No LROM test window opens by the clock while a test runs, so no "time to take test" alert comes in between.
+			foreach (var account in ((Server.Store)_server.Services.GetService(typeof(Server.Store))).List("Accounts")) ((System.Text.Json.Nodes.JsonObject)account).Remove("TestSchedule");
 			setup?.Invoke(Store);
 			AppConfig.clientPortalConfig.BaseApiUrl = _server.Urls.First().TrimEnd('/') + "/";
 			Device.Reset();

@@ -22,6 +22,8 @@ namespace EndToEnd.Tests
 			// The stand-in server on a free loopback port, and the app's configured API address pointed at it.
 			var server = Server.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
 			server.StartAsync().GetAwaiter().GetResult();
+			// No LROM test window opens by the clock while a test runs, so no "time to take test" alert comes in between.
+			foreach (var account in ((Server.Store)server.Services.GetService(typeof(Server.Store))).List("Accounts")) ((System.Text.Json.Nodes.JsonObject)account).Remove("TestSchedule");
 			try
 			{
 				AppConfig.clientPortalConfig.BaseApiUrl = server.Urls.First().TrimEnd('/') + "/";
