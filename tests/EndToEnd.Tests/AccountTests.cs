@@ -29,6 +29,8 @@ namespace EndToEnd.Tests
 			Environment.SetEnvironmentVariable("ESSENTIALS_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
 			_server = Server.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
 			_server.StartAsync().GetAwaiter().GetResult();
+			// No check-in window of the remote monitoring account opens while these jobs run.
+			Store.Account(new Guid("b1000000-0000-0000-0000-000000000002")).Remove("TestSchedule");
 			setup?.Invoke(Store);
 			AppConfig.clientPortalConfig.BaseApiUrl = _server.Urls.First().TrimEnd('/') + "/";
 			Device.Reset();
@@ -44,7 +46,7 @@ namespace EndToEnd.Tests
 		string Do(string line)
 		{
 			var result = _host.Execute(line);
-			Assert.DoesNotContain("error:", result);
+			Assert.False(result.Contains("error:"), result + Device.Screen());
 			return result;
 		}
 
@@ -56,7 +58,12 @@ namespace EndToEnd.Tests
 			Assert.Equal(activity, Device.CurrentActivity?.GetType().Name);
 		}
 
-		public void Dispose() => _server?.StopAsync().GetAwaiter().GetResult();
+		public void Dispose()
+		{
+			// The next test finds a phone with nothing open.
+			Device.Reset();
+			_server?.StopAsync().GetAwaiter().GetResult();
+		}
 
 		[Fact]
 		public void AddedNoteIsListedFirstAndKeptByTheServer()
@@ -166,6 +173,21 @@ namespace EndToEnd.Tests
 			Assert.All(Customer["CommunicationSubscription"].AsArray(), s => Assert.False((bool)s["CanSendSms"]));
 			Assert.NotNull(Customer["ReferenceImage"]);
 		}
+		[Fact]
+		public void NewAccountTypeSelectionOffersOnlyTheKindsNotHeldAndLeadsOnToTheAppointment()
+		{
+			SignIn();
+			Do("tap dashboard_account_add_account_button");
+			WaitFor("NewAccountTypeSelectionActivity");
+			// The customer already has remote and alcohol monitoring accounts.
+			var screen = Do("screen");
+			Assert.Contains("interlock_button", screen);
+			Assert.DoesNotContain("lrom_button", screen);
+
+			Do("tap interlock_button");
+			WaitFor("ScheduleAppointmentActivity");
+		}
+
 		[Fact]
 		public void PreInstallAccountOnboardingSchedulesUploadsAndWatchesThenReturnsToTheDashboard()
 		{

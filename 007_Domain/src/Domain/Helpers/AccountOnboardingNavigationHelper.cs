@@ -19,13 +19,13 @@ namespace Domain.Helpers
 	public static class AccountOnboardingNavigationHelper
 	{
         /// <summary>
-        /// Services are resolved once when the type is first touched, so the container must be
-        /// configured before any member of this class is used.
+        /// Services are resolved on each use, so they are the current session's after a sign-in
+        /// resets the container.
         /// </summary>
-        private static readonly SecureStorageService _secureStorageService = IocContainer.GetContainer().Resolve<SecureStorageService>();
-        private static readonly OnboardingService _onboardingService = IocContainer.GetContainer().Resolve<OnboardingService>();
-        private static readonly IFenverexHudService _hudService = IocContainer.GetContainer().Resolve<IFenverexHudService>();
-        private static readonly IFenverexNavigationService _navigationService = IocContainer.GetContainer().Resolve<IFenverexNavigationService>();
+        private static SecureStorageService _secureStorageService => IocContainer.GetContainer().Resolve<SecureStorageService>();
+        private static OnboardingService _onboardingService => IocContainer.GetContainer().Resolve<OnboardingService>();
+        private static IFenverexHudService _hudService => IocContainer.GetContainer().Resolve<IFenverexHudService>();
+        private static IFenverexNavigationService _navigationService => IocContainer.GetContainer().Resolve<IFenverexNavigationService>();
         private static bool _isInitialized = false;
         private static bool _backButtonEnabled = false;
         private static bool _nextPageBackButtonEnabled = false;
