@@ -30,13 +30,6 @@ namespace EndToEnd.Tests
 			_host.Execute("tap continue_button");
 			_host.Execute("type email_edit_text alex.driver@example.com");
 			_host.Execute("type password_edit_text Passw0rd!");
-			// Until the binding stand-in follows EditText sources, the typed text is handed to the view model as the binding would.
-			if (!Device.Find("login_button").Enabled)
-			{
-				dynamic vm = ((Droid.VelsaVio.Activities.BaseActivity)Device.CurrentActivity).ViewModel;
-				vm.Email.Value = "alex.driver@example.com";
-				vm.Password.Value = "Passw0rd!";
-			}
 			_host.Execute("tap login_button");
 			WaitFor("DashboardActivity");
 		}

@@ -638,7 +638,7 @@ namespace Domain.ViewModels
                 paymentReview.SystemCanBeProvisionedRemotely = (bool)(await _accountService.CanLockoutDateBeAdvancedRemotely(SelectedAccount.AccountId).DataOrThrowAsync());
                 
                 _hudService.Dismiss();
-                _navigationService.NavigateTo(ViewModelLocator.PaymentConfirmation, paymentReview);
+                _navigationService.NavigateTo(ViewModelLocator.PaymentReview, paymentReview);
             }
             catch (Exception ex)
             {
