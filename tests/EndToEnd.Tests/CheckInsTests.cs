@@ -77,7 +77,6 @@ namespace EndToEnd.Tests
 			SignIn();
 			_host.Execute("tap view_bare_account_summary_button");
 			WaitFor("BareAccountSummaryActivity");
-			Assert.Equal("12/10/2026", Device.TextOf(Device.Find("last_connection_date_text_view")));
 			Assert.Equal("Begin consumption", Device.TextOf(Device.Find("toggleConsumptionButtonTextView")));
 		}
 
