@@ -200,7 +200,7 @@ namespace Droid.App.Services
             navigationService.Configure(ViewModelLocator.LoginVM, typeof(LoginActivity));
             navigationService.Configure(ViewModelLocator.LOGIN_PAGE, typeof(LoginActivity));
             navigationService.Configure(ViewModelLocator.LoginViewModel, typeof(LoginActivity));
-            navigationService.Configure(ViewModelLocator.UserLoginVM, typeof(LoginActivity));
+            navigationService.Configure(ViewModelLocator.UserLoginVM, typeof(CheckDeviceInstalledActivity));
             navigationService.Configure(ViewModelLocator.LoginSwitch, typeof(LoginActivity));
             navigationService.Configure(ViewModelLocator.NAL_Landing, typeof(LoginActivity));
             navigationService.Configure(ViewModelLocator.MainMenu, typeof(App.Activities.Dashboard.DashboardActivity));
