@@ -149,6 +149,46 @@ namespace EndToEnd.Tests
 		}
 
 		[Fact]
+		public void NewCustomerRegistersWithAddressFoundByZipAndSeesTheRegistrationNotice()
+		{
+			StartAtLogin();
+			Do("tap register_button");
+			Do("tap no_button");
+			WaitFor("RegisterNewCustomerActivity");
+			Do("type first_name_edit_text Casey");
+			Do("type last_name_edit_text New");
+			Do("type email_edit_text casey.new@example.com");
+			Do("type verify_email_edit_text casey.new@example.com");
+			Do("type password_edit_text Secret123");
+			Do("type verify_password_edit_text Secret123");
+			Do("type phone_et 2065550101");
+			Do("tap select_date_of_birth_button");
+			Do("type - 1990-05-06");
+			Do("dialog OK");
+			// The mailing address is the physical one, whose city comes from the zip's look-up.
+			Do("check same_as_physical_address_cb");
+			Do("select country 1");
+			Do("type zip 98004");
+			Do("type address_one 1 Main St");
+			Do("check accept_terms_conditions_checkbox");
+			Do("tap register_button");
+
+			WaitFor("LoginActivity");
+			Assert.True(Shown("registration_info_text_view"));
+			Assert.False(Shown("login_button"));
+			var customer = Store.CustomerByEmail("casey.new@example.com");
+			Assert.Equal("Casey", (string)customer["FirstName"]);
+			Assert.Equal("98004", (string)customer["PhysicalAddress"]["ZipCode"]);
+			Assert.Equal("1 Main St", (string)customer["MailAddress"]["StreetAddress1"]);
+			Assert.True(Mailed("casey.new@example.com", "Verify your e-mail address"));
+
+			// Continue swaps the notice for the login form.
+			Do("tap continue_button");
+			Assert.True(Shown("login_button"));
+			Assert.False(Shown("registration_info_text_view"));
+		}
+
+		[Fact]
 		public void ForgotPasswordMailsAKnownCustomerAndTheLoginScreenSaysSo()
 		{
 			StartAtLogin();

@@ -167,7 +167,8 @@ namespace Android.Headless
                 var root = TopDialog?.Window.DecorView ?? throw new ArgumentException("No dialog is open");
                 return Walk(root).FirstOrDefault(v => v is EditText || v is DatePicker || v is TimePicker) ?? throw new ArgumentException("The dialog has no text, date or time field");
             }
-            return Find(idName) ?? throw new ArgumentException("No view with id '" + idName + "' on the screen");
+            // A shown view first: a screen may hold a view's id twice (two address forms) and hide one.
+            return VisibleViews().Select(v => v.View).FirstOrDefault(v => v.IdName == idName) ?? Find(idName) ?? throw new ArgumentException("No view with id '" + idName + "' on the screen");
         }
 
         /// <summary>The view itself when it is a T, else the first T inside it (a form-field wrapper's field).</summary>
