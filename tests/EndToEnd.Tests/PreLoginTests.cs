@@ -71,6 +71,8 @@ namespace EndToEnd.Tests
 			// The host made this thread the app's main thread; the server stops off it.
 			if (_server != null) Task.Run(() => _server.StopAsync()).GetAwaiter().GetResult();
 			if (_phoneData != null) Directory.Delete(_phoneData, true);
+			// The display language chosen is app-wide; the next test's phone starts without it.
+			Domain.Resource.Culture = null;
 		}
 
 		[Fact]
