@@ -201,7 +201,6 @@ namespace Droid.App.Services
             navigationService.Configure(ViewModelLocator.LoginVM, typeof(LoginActivity));
             navigationService.Configure(ViewModelLocator.LOGIN_PAGE, typeof(LoginActivity));
             navigationService.Configure(ViewModelLocator.LoginViewModel, typeof(LoginActivity));
-            navigationService.Configure(ViewModelLocator.UserLoginVM, typeof(CheckDeviceInstalledActivity));
             navigationService.Configure(ViewModelLocator.LoginSwitch, typeof(LoginActivity));
             navigationService.Configure(ViewModelLocator.NAL_Landing, typeof(LoginActivity));
             navigationService.Configure(ViewModelLocator.MainMenu, typeof(App.Activities.Dashboard.DashboardActivity));
@@ -214,6 +213,8 @@ namespace Droid.App.Services
             navigationService.Configure(ViewModelLocator.ThankYouView, typeof(App.Activities.Dashboard.DashboardActivity));
             navigationService.Configure(ViewModelLocator.ForceUpdate, typeof(ForceUpdateActivity));
             navigationService.Configure(ViewModelLocator.CheckExistingAccount, typeof(CheckExistingCustomerActivity));
+            // An existing customer (CheckExistingAccountVM) is asked next whether the device is installed.
+            navigationService.Configure(ViewModelLocator.UserLoginVM, typeof(CheckDeviceInstalledActivity));
             navigationService.Configure(ViewModelLocator.ExistingCustomerWithDevice, typeof(RegisterCustomerWithDeviceActivity));
             navigationService.Configure(ViewModelLocator.ExistingCustomerWithoutDevice, typeof(RegisterCustomerWithoutDeviceActivity));
             navigationService.Configure(ViewModelLocator.EmailVM, typeof(RegisterNewCustomerActivity));

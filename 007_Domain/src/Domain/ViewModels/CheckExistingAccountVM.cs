@@ -4,8 +4,8 @@ using Mobile.Shared.VelsaVio.Enums;
 namespace Domain.ViewModels
 {
     /// <summary>
-    /// Entry choice between signing in to an existing account and starting new-user signup at the
-    /// email screen.
+    /// Entry choice between registering as an existing customer (asked next about the device) and
+    /// starting new-user signup at the email screen.
     /// </summary>
     public class CheckExistingAccountVM : ScreenViewModelBase
     {
