@@ -15,55 +15,25 @@ namespace EndToEnd.Tests
 	/// </summary>
 	public class AccountTests : IDisposable
 	{
-		const string Email = "alex.driver@example.com";
+		const string Email = Phone.Email;
 
-		Microsoft.AspNetCore.Builder.WebApplication _server;
-		AndroidHost.Host _host;
+		Phone _phone;
 
-		Server.Store Store => (Server.Store)_server.Services.GetService(typeof(Server.Store));
-		JsonObject Customer => Store.CustomerByEmail(Email);
+		Server.Store Store => _phone.Store;
+		JsonObject Customer => _phone.Customer;
 
 		/// <summary>A fresh phone and server (changed first by <paramref name="setup"/>), then the seed customer signs in.</summary>
 		void SignIn(Action<Server.Store> setup = null, string landsOn = "DashboardActivity")
 		{
-			Environment.SetEnvironmentVariable("ESSENTIALS_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
-			_server = Server.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
-			_server.StartAsync().GetAwaiter().GetResult();
-			// No check-in window of the remote monitoring account opens while these jobs run.
-			Store.Account(new Guid("b1000000-0000-0000-0000-000000000002")).Remove("TestSchedule");
-			setup?.Invoke(Store);
-			AppConfig.clientPortalConfig.BaseApiUrl = _server.Urls.First().TrimEnd('/') + "/";
-			Device.Reset();
-			_host = new AndroidHost.Host();
-			_host.Start();
-			if (Device.Find("continue_button") != null) Do("tap continue_button");
-			Do("type email_edit_text " + Email);
-			Do("type password_edit_text Passw0rd!");
-			Do("tap login_button");
-			WaitFor(landsOn);
+			_phone = new Phone(setup);
+			_phone.SignIn(landsOn);
 		}
 
-		string Do(string line)
-		{
-			var result = _host.Execute(line);
-			Assert.False(result.Contains("error:"), result + Device.Screen());
-			return result;
-		}
+		string Do(string line) => _phone.Do(line);
 
-		static void WaitFor(string activity)
-		{
-			var clock = Stopwatch.StartNew();
-			while (Device.CurrentActivity?.GetType().Name != activity && clock.ElapsedMilliseconds < 15000)
-				Device.Pump(100);
-			Assert.Equal(activity, Device.CurrentActivity?.GetType().Name);
-		}
+		static void WaitFor(string activity) => Phone.WaitFor(activity);
 
-		public void Dispose()
-		{
-			// The next test finds a phone with nothing open.
-			Device.Reset();
-			_server?.StopAsync().GetAwaiter().GetResult();
-		}
+		public void Dispose() => _phone?.Dispose();
 
 		[Fact]
 		public void AddedNoteIsListedFirstAndKeptByTheServer()

@@ -16,55 +16,26 @@ namespace EndToEnd.Tests
 	/// <summary>The side menu's own items from a signed-in dashboard, and the forced update at start.</summary>
 	public class MenuTests : IDisposable
 	{
-		Microsoft.AspNetCore.Builder.WebApplication _server;
-		AndroidHost.Host _host;
+		Phone _phone;
 
 		// A fresh phone and server, then the app started as the launcher starts it.
-		void Start()
-		{
-			Device.Reset();
-			ActivityStack.ExternalIntents.Clear();
-			IocContainer.Dispose();
-			Environment.SetEnvironmentVariable("ESSENTIALS_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
-			_server = Server.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
-			_server.StartAsync().GetAwaiter().GetResult();
-			// No LROM test window opens by the clock while a test runs, so no "time to take test" alert comes in between.
-			foreach (var account in ((Server.Store)_server.Services.GetService(typeof(Server.Store))).List("Accounts")) ((System.Text.Json.Nodes.JsonObject)account).Remove("TestSchedule");
-			AppConfig.clientPortalConfig.BaseApiUrl = _server.Urls.First().TrimEnd('/') + "/";
-			_host = new AndroidHost.Host();
-			_host.Start();
-		}
+		void Start() => _phone = new Phone();
 
 		// The seed customer signed in, on the dashboard, with the drawer open.
 		void StartSignedInWithMenuOpen()
 		{
 			Start();
-			WaitFor("LanguageSettingsActivity");
-			ContinueTo("LoginActivity");
-			_host.Execute("type email_edit_text alex.driver@example.com");
-			_host.Execute("type password_edit_text Passw0rd!");
-			_host.Execute("tap login_button");
-			WaitFor("DashboardActivity");
-			_host.Execute("tap home");
+			_phone.SignIn();
+			_phone.Do("tap home");
 		}
 
-		public void Dispose()
-		{
-			Device.VersionCode = 1;
-			if (_server != null) Task.Run(() => _server.StopAsync()).GetAwaiter().GetResult();
-		}
+		public void Dispose() => _phone?.Dispose();
 
-		static void WaitFor(string activity)
-		{
-			var clock = Stopwatch.StartNew();
-			while (Device.CurrentActivity?.GetType().Name != activity && clock.ElapsedMilliseconds < 15000)
-				Device.Pump(100);
-			Assert.Equal(activity, Device.CurrentActivity?.GetType().Name);
-		}
+		static void WaitFor(string activity) => Phone.WaitFor(activity);
 
 		void ContinueTo(string activity)
 		{
-			_host.Execute("tap continue_button");
+			_phone.Do("tap continue_button");
 			WaitFor(activity);
 		}
 
@@ -77,7 +48,7 @@ namespace EndToEnd.Tests
 			StartSignedInWithMenuOpen();
 			Assert.Equal("alex.driver@example.com", StoredEmail());
 
-			_host.Execute("tap logout");
+			_phone.Do("tap logout");
 
 			WaitFor("LoginActivity");
 			Assert.True(string.IsNullOrEmpty(StoredEmail()));
@@ -89,26 +60,26 @@ namespace EndToEnd.Tests
 			StartSignedInWithMenuOpen();
 			// The seed customer has diagnostic logging on: a BrAC test started and cancelled at
 			// the breath device's screen leaves its app and device logs.
-			_host.Execute("tap brac_test");
+			_phone.Do("tap brac_test");
 			WaitFor("LROMSplashScreenActivity");
 			ContinueTo("PermissionsActivity");
 			ContinueTo("BluetoothConnectActivity");
-			_host.Execute("tap back_button");
+			_phone.Do("tap back_button");
 			WaitFor("DashboardActivity");
-			_host.Execute("tap home");
+			_phone.Do("tap home");
 
-			_host.Execute("tap upload_logs");
+			_phone.Do("tap upload_logs");
 
-			var submissions = _server.Services.GetService(typeof(Server.Store)) as Server.Store;
+			var submissions = _phone.Store;
 			var reference = submissions.List("DiagnosticSubmissions").Single()["ReferenceCode"].ToString();
 			Assert.Contains("Support code: " + reference, Device.TopDialog.Message);
 			Assert.Contains("/BreathCheckSDK connected to", submissions.List("DiagnosticSubmissions").Single().ToJsonString());
 
 			// The uploaded logs were deleted: a second upload finds none.
-			_host.Execute("dialog OK");
+			_phone.Do("dialog OK");
 			Device.Pump(500);
-			_host.Execute("tap home");
-			_host.Execute("tap upload_logs");
+			_phone.Do("tap home");
+			_phone.Do("tap upload_logs");
 			Assert.Equal("No diagnostic logs found", Device.TopDialog.Message);
 		}
 
@@ -117,11 +88,11 @@ namespace EndToEnd.Tests
 		{
 			StartSignedInWithMenuOpen();
 
-			_host.Execute("tap faq");
-			_host.Execute("tap home");
-			_host.Execute("tap store_locator");
-			_host.Execute("tap home");
-			_host.Execute("tap training_videos");
+			_phone.Do("tap faq");
+			_phone.Do("tap home");
+			_phone.Do("tap store_locator");
+			_phone.Do("tap home");
+			_phone.Do("tap training_videos");
 
 			Assert.Equal(new[] { Domain.Resource.FAQLink, Domain.Resource.StoreLocatorLink, Domain.Resource.TrainingVideosLink },
 				ActivityStack.ExternalIntents.Select(i => i.Data.ToString()));
@@ -132,14 +103,14 @@ namespace EndToEnd.Tests
 		public void VersionRowTogglesToThePendingUploadsAndBack()
 		{
 			StartSignedInWithMenuOpen();
-			var version = _host.Execute("screen");
+			var version = _phone.Do("screen");
 			Assert.Contains("version=\"App 1.0 Build 1\"", version);
 
-			_host.Execute("tap version");
-			Assert.Contains("version=\"0 pending uploads\"", _host.Execute("screen"));
+			_phone.Do("tap version");
+			Assert.Contains("version=\"0 pending uploads\"", _phone.Do("screen"));
 
-			_host.Execute("tap version");
-			Assert.Contains("version=\"App 1.0 Build 1\"", _host.Execute("screen"));
+			_phone.Do("tap version");
+			Assert.Contains("version=\"App 1.0 Build 1\"", _phone.Do("screen"));
 		}
 
 		[Fact]
@@ -147,23 +118,23 @@ namespace EndToEnd.Tests
 		{
 			StartSignedInWithMenuOpen();
 
-			_host.Execute("tap nav_check_in_test");
+			_phone.Do("tap nav_check_in_test");
 			WaitFor("LROMSplashScreenActivity");
-			Assert.Contains("image=evrilor_home_screen_no_smart_device", _host.Execute("screen"));
+			Assert.Contains("image=evrilor_home_screen_no_smart_device", _phone.Do("screen"));
 
-			_host.Execute("back");
+			_phone.Do("back");
 			WaitFor("DashboardActivity");
-			_host.Execute("tap home");
-			_host.Execute("tap brac_test");
+			_phone.Do("tap home");
+			_phone.Do("tap brac_test");
 			WaitFor("LROMSplashScreenActivity");
-			Assert.Contains("image=competency_frame_no_smart_device", _host.Execute("screen"));
+			Assert.Contains("image=competency_frame_no_smart_device", _phone.Do("screen"));
 		}
 
 		[Fact]
 		public void BrACTestWalksFromItsSplashToTheBlowIntoDeviceStep()
 		{
 			StartSignedInWithMenuOpen();
-			_host.Execute("tap brac_test");
+			_phone.Do("tap brac_test");
 			WaitFor("LROMSplashScreenActivity");
 
 			ContinueTo("PermissionsActivity");
@@ -182,10 +153,10 @@ namespace EndToEnd.Tests
 			Device.VersionCode = 0;
 			Start();
 			WaitFor("ForceUpdateActivity");
-			Assert.Contains(Domain.Resource.UpdateRequired, _host.Execute("screen"));
+			Assert.Contains(Domain.Resource.UpdateRequired, _phone.Do("screen"));
 
 			Plugin.StoreReview.CrossStoreReview.Current.Opened.Clear();
-			_host.Execute("tap continue_button");
+			_phone.Do("tap continue_button");
 
 			Assert.Single(Plugin.StoreReview.CrossStoreReview.Current.Opened, o => o.StartsWith("listing:"));
 			Assert.Equal("ForceUpdateActivity", Device.CurrentActivity.GetType().Name);

@@ -18,48 +18,27 @@ namespace EndToEnd.Tests
 	/// </summary>
 	public class PreLoginTests : IDisposable
 	{
-		Microsoft.AspNetCore.Builder.WebApplication _server;
-		AndroidHost.Host _host;
-		string _phoneData;
+		Phone _phone;
 
-		Server.Store Store => (Server.Store)_server.Services.GetService(typeof(Server.Store));
+		Server.Store Store => _phone.Store;
 
 		/// <summary>A fresh phone and server; the app starts at its launcher and stops on the login screen.</summary>
 		void StartAtLogin(string language = "0")
 		{
-			_phoneData = Directory.CreateTempSubdirectory().FullName;
-			Environment.SetEnvironmentVariable("ESSENTIALS_DATA_DIR", _phoneData);
-			_server = Server.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
-			_server.StartAsync().GetAwaiter().GetResult();
-			AppConfig.clientPortalConfig.BaseApiUrl = _server.Urls.First().TrimEnd('/') + "/";
-			Launch();
-			WaitFor("LanguageSettingsActivity");
-			Do("select language_spinner " + language);
-			Do("tap continue_button");
-			WaitFor("LoginActivity");
+			_phone = new Phone();
+			_phone.ToLogin(language);
 		}
 
+		// The same phone started again.
 		void Launch()
 		{
 			Device.Reset();
-			_host = new AndroidHost.Host();
-			_host.Start();
+			_phone.Host.Start();
 		}
 
-		string Do(string line)
-		{
-			var result = _host.Execute(line);
-			Assert.DoesNotContain("error:", result);
-			return result;
-		}
+		string Do(string line) => _phone.Do(line);
 
-		static void WaitFor(string activity)
-		{
-			var clock = Stopwatch.StartNew();
-			while (Device.CurrentActivity?.GetType().Name != activity && clock.ElapsedMilliseconds < 15000)
-				Device.Pump(100);
-			Assert.Equal(activity, Device.CurrentActivity?.GetType().Name);
-		}
+		static void WaitFor(string activity) => Phone.WaitFor(activity);
 
 		static bool Shown(string id) => Device.VisibleViews().Any(v => v.View.IdName == id);
 
@@ -68,9 +47,7 @@ namespace EndToEnd.Tests
 
 		public void Dispose()
 		{
-			// The host made this thread the app's main thread; the server stops off it.
-			if (_server != null) Task.Run(() => _server.StopAsync()).GetAwaiter().GetResult();
-			if (_phoneData != null) Directory.Delete(_phoneData, true);
+			_phone?.Dispose();
 			// The display language chosen is app-wide; the next test's phone starts without it.
 			Domain.Resource.Culture = null;
 		}

@@ -1,10 +1,4 @@
-using System;
-using System.Diagnostics;
-using System.IO;
-using System.Linq;
-using System.Threading.Tasks;
 using Android.Headless;
-using Config;
 using Domain;
 using Infrastructure.Enums;
 using Xunit;
@@ -16,52 +10,28 @@ namespace EndToEnd.Tests
 		[Fact]
 		public void LauncherLeadsToLoginAndTheSeedCustomerSignsInToTheirAccounts()
 		{
-			// A fresh phone: its stored preferences in a folder of its own.
-			var phoneData = Directory.CreateTempSubdirectory().FullName;
-			Environment.SetEnvironmentVariable("ESSENTIALS_DATA_DIR", phoneData);
-			// The stand-in server on a free loopback port, and the app's configured API address pointed at it.
-			var server = Server.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
-			server.StartAsync().GetAwaiter().GetResult();
-			// No LROM test window opens by the clock while a test runs, so no "time to take test" alert comes in between.
-			foreach (var account in ((Server.Store)server.Services.GetService(typeof(Server.Store))).List("Accounts")) ((System.Text.Json.Nodes.JsonObject)account).Remove("TestSchedule");
-			try
-			{
-				AppConfig.clientPortalConfig.BaseApiUrl = server.Urls.First().TrimEnd('/') + "/";
-				var host = new AndroidHost.Host();
-				host.Start();
-				// A fresh phone asks for the language first.
-				WaitFor("LanguageSettingsActivity");
-				host.Execute("tap continue_button");
-				WaitFor("LoginActivity");
+			using var phone = new Phone();
+			var host = phone.Host;
+			// A fresh phone asks for the language first.
+			WaitFor("LanguageSettingsActivity");
+			host.Execute("tap continue_button");
+			WaitFor("LoginActivity");
 
-				host.Execute("type email_edit_text alex.driver@example.com");
-				host.Execute("type password_edit_text Wr0ngPassword!");
-				host.Execute("tap login_button");
-				Assert.Equal("LoginActivity", Device.CurrentActivity.GetType().Name);
-				Assert.Equal(ApiExceptionCode.AuthorizationFailed.ToErrorString(), Device.TextOf(Device.Find("important_info_text_view")));
+			host.Execute("type email_edit_text alex.driver@example.com");
+			host.Execute("type password_edit_text Wr0ngPassword!");
+			host.Execute("tap login_button");
+			Assert.Equal("LoginActivity", Device.CurrentActivity.GetType().Name);
+			Assert.Equal(ApiExceptionCode.AuthorizationFailed.ToErrorString(), Device.TextOf(Device.Find("important_info_text_view")));
 
-				host.Execute("type password_edit_text Passw0rd!");
-				host.Execute("tap login_button");
-				WaitFor("DashboardActivity");
-				var screen = host.Execute("screen");
-				Assert.Contains("2016 Honda Civic", screen);
-				Assert.Contains("Remote monitoring", screen);
-				Assert.Contains("Alcohol monitoring", screen);
-			}
-			finally
-			{
-				// The host made this thread the app's main thread; the server stops off it.
-				Task.Run(() => server.StopAsync()).GetAwaiter().GetResult();
-				Directory.Delete(phoneData, true);
-			}
+			host.Execute("type password_edit_text Passw0rd!");
+			host.Execute("tap login_button");
+			WaitFor("DashboardActivity");
+			var screen = host.Execute("screen");
+			Assert.Contains("2016 Honda Civic", screen);
+			Assert.Contains("Remote monitoring", screen);
+			Assert.Contains("Alcohol monitoring", screen);
 		}
 
-		static void WaitFor(string activity)
-		{
-			var clock = Stopwatch.StartNew();
-			while (Device.CurrentActivity?.GetType().Name != activity && clock.ElapsedMilliseconds < 15000)
-				Device.Pump(100);
-			Assert.Equal(activity, Device.CurrentActivity?.GetType().Name);
-		}
+		static void WaitFor(string activity) => Phone.WaitFor(activity);
 	}
 }
