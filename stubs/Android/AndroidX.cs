@@ -531,7 +531,9 @@ namespace AndroidX.RecyclerView.Widget
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
             public virtual void OnAttachedToRecyclerView(RecyclerView recyclerView) { }
             public virtual void OnDetachedFromRecyclerView(RecyclerView recyclerView) { }
-            public void NotifyDataSetChanged() { foreach (var r in Attached.ToList()) r.Rebuild(); }
+            // As on a phone, the list is laid out again on the next pass of the main loop, after the
+            // caller has finished changing the data.
+            public void NotifyDataSetChanged() { foreach (var r in Attached.ToList()) { Android.Headless.MainLoop.RemoveCallbacks(r); Android.Headless.MainLoop.Post(r.Rebuild, 0, r); } }
             public void NotifyItemChanged(int position) { foreach (var r in Attached.ToList()) r.Rebind(position); }
             public void NotifyItemChanged(int position, Java.Lang.Object payload) => NotifyItemChanged(position);
             public void NotifyItemInserted(int position) => NotifyDataSetChanged();

@@ -240,8 +240,8 @@ namespace Droid.App.Services
             navigationService.Configure(ViewModelLocator.SignupStep1, typeof(NewAccountTypeSelectionActivity));
             navigationService.Configure(ViewModelLocator.BlueTraceDevice, typeof(ConvictionSetupActivity));
             navigationService.Configure(ViewModelLocator.FC212Breathalcohol, typeof(ConvictionSetupActivity));
-            navigationService.Configure(ViewModelLocator.FC212Monitor, typeof(ConvictionSetupActivity));
-            navigationService.Configure(ViewModelLocator.SafeToDriveDevice, typeof(ConvictionSetupActivity));
+            navigationService.Configure(ViewModelLocator.FC212Monitor, typeof(ReferenceCodeSetupActivity));
+            navigationService.Configure(ViewModelLocator.SafeToDriveDevice, typeof(ReferenceCodeSetupActivity));
             navigationService.Configure(ViewModelLocator.IIDStatus, typeof(ScheduleAppointmentActivity));
             navigationService.Configure(ViewModelLocator.ManageAppointments, typeof(ScheduleAppointmentActivity));
             navigationService.Configure(ViewModelLocator.BuyerOnbAppointmentScheduling, typeof(ScheduleAppointmentActivity));

@@ -175,22 +175,22 @@ namespace Domain.Helpers
         }
 
         /// <summary>
-        /// Marks the pages that do not apply to a device type as done. Example: SafeToDriveMax sets
+        /// Marks the pages that do not apply to a device type as done. Example: BARE sets
         /// IID, tutorial, upload and video done, but leaves the contract pages open.
         /// </summary>
         private static void UpdateDeviceOnboardingStatuses(DeviceType deviceType)
         {
-            if(deviceType == DeviceType.SafeToDrive || deviceType == DeviceType.SafeToDriveMax)
+            if(deviceType == DeviceType.LROM || deviceType == DeviceType.BARE)
             {
                 accountOnboardingPageStatuses[ViewModelLocator.IIDStatus] = true;
                 accountOnboardingPageStatuses[ViewModelLocator.BlowTestTutorial] = true;
             }
-            if (deviceType != DeviceType.SafeToDriveMax)
+            if (deviceType != DeviceType.BARE)
             {
                 accountOnboardingPageStatuses[ViewModelLocator.ContractSuccessPage] = true;
                 accountOnboardingPageStatuses[ViewModelLocator.ContractPage] = true;
             }
-            if(deviceType == DeviceType.SafeToDriveMax)
+            if(deviceType == DeviceType.BARE)
             {
                 accountOnboardingPageStatuses[ViewModelLocator.FileUploadDocumentStatus] = true;
                 accountOnboardingPageStatuses[ViewModelLocator.VideoPage] = true;
@@ -212,22 +212,22 @@ namespace Domain.Helpers
                 UpdateDeviceOnboardingStatuses(deviceType);
             }
 
-            if (deviceType == DeviceType.BlueTrace)
+            if (deviceType == DeviceType.IID)
             {
                 _navigationService.NavigateTo(ViewModelLocator.BlueTraceDevice, deviceType);
                 return;
             }
-            if (deviceType == DeviceType.BlueTraceMax)
+            if (deviceType == DeviceType.INHOM)
             {
                 _navigationService.NavigateTo(ViewModelLocator.FC212Breathalcohol, deviceType);
                 return;
             }
-            if (deviceType == DeviceType.SafeToDrive)
+            if (deviceType == DeviceType.LROM)
             {
                 _navigationService.NavigateTo(ViewModelLocator.FC212Monitor, deviceType);
                 return;
             }
-            if (deviceType == DeviceType.SafeToDriveMax)
+            if (deviceType == DeviceType.BARE)
             {
                 _navigationService.NavigateTo(ViewModelLocator.SafeToDriveDevice, deviceType);
                 return;
@@ -250,7 +250,7 @@ namespace Domain.Helpers
                 DeviceTypeID = deviceType;
             }
             // Go to next incomplete Page
-            if (!accountOnboardingPageStatuses[ViewModelLocator.IIDStatus] && deviceType != DeviceType.SafeToDrive)
+            if (!accountOnboardingPageStatuses[ViewModelLocator.IIDStatus] && deviceType != DeviceType.LROM)
             {
                 // Back is allowed after a skip or when the previous step left it enabled.
                 _backButtonEnabled = skippedPrevPage || _nextPageBackButtonEnabled;
@@ -259,7 +259,7 @@ namespace Domain.Helpers
             }
             if (!accountOnboardingPageStatuses[ViewModelLocator.BlowTestTutorial] 
                 && accountOnboardingPageStatuses[ViewModelLocator.IIDStatus] 
-                && deviceType != DeviceType.SafeToDrive
+                && deviceType != DeviceType.LROM
                 && !skippedPrevPage)
             {
                 _backButtonEnabled = skippedPrevPage || _nextPageBackButtonEnabled;
@@ -295,9 +295,9 @@ namespace Domain.Helpers
                 _navigationService.NavigateTo(ViewModelLocator.ContractSuccessPage, VehicleProgramID);
                 return;
             }
-            // Only SafeToDrive devices without a recorded install are sent to appointments; every
+            // Only LROM devices without a recorded install are sent to appointments; every
             // other case ends at the main menu.
-            if (!accountOnboardingPageStatuses[ViewModelLocator.InstallationStatus] && !skippedPrevPage && DeviceTypeID == DeviceType.SafeToDrive){
+            if (!accountOnboardingPageStatuses[ViewModelLocator.InstallationStatus] && !skippedPrevPage && DeviceTypeID == DeviceType.LROM){
                 _navigationService.NavigateTo(ViewModelLocator.ManageAppointments);
                 return;
             }

@@ -83,22 +83,22 @@ namespace Domain.ViewModels
 
         public void GoToInHomeSetup()
         {
-            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.INHOM);
+            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.INHOM, newDevice: true);
         }
 
         public void GoToInterlockSetup()
         {
-            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.IID);
+            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.IID, newDevice: true);
         }
 
         public void GoToLROMSetup()
         {
-            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.LROM);
+            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.LROM, newDevice: true);
         }
 
 	    public void GoToBareSetup()
 	    {
-		    AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.BARE);
+		    AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.BARE, newDevice: true);
 	    }
 
         public void GoToPayment()

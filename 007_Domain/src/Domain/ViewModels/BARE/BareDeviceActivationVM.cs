@@ -64,7 +64,7 @@ namespace Domain.ViewModels.BARE
                 return;
             }
 
-            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.BARE, false, true);
+            AccountOnboardingNavigationHelper.NavigateAccountOnboarding(DeviceType.BARE);
         }
 
         public override void OnFirmwareUpdateProgressChanged(int percent, float speed, float avgSpeed, int currentPart, int partsTotal)
