@@ -80,8 +80,11 @@ namespace Server
 			store.List("ChallengeCodes").OfType<JsonObject>().FirstOrDefault(x =>
 				x.Str("Code").Is(code) && x.Str("PurchaseItemId").Is(purchaseItemId) && !x.Bool("Used"));
 
-		/// <summary>Charges the items to a payment method (or the account's credit) and applies them.</summary>
-		public static string Purchase(Call c, JsonObject request)
+		/// <summary>
+		/// Charges the items to a payment method (or the account's credit) and applies them; an
+		/// unlock code bought goes to <paramref name="unlocked"/> (the code for the device, from its challenge code).
+		/// </summary>
+		public static string Purchase(Call c, JsonObject request, Action<string> unlocked = null)
 		{
 			var account = c.Account(request.Guid("VehicleProgramId"));
 			var lines = (request["PurchaseItemBases"] as JsonArray)?.OfType<JsonObject>().ToList();
@@ -103,6 +106,8 @@ namespace Server
 					var challenge = Challenge(c.Store, request.Str("ChallengeCode"), item.Str("PurchaseItemId"))
 						?? throw new ApiError(Codes.PaymentInvalid, "The challenge code is not valid.");
 					challenge["Used"] = true;
+					var hash = System.Security.Cryptography.SHA256.HashData(System.Text.Encoding.UTF8.GetBytes(challenge.Str("Code") + account.Str("AccountId")));
+					unlocked?.Invoke((BitConverter.ToUInt32(hash, 0) % 1000000).ToString("D6"));
 				}
 				charges.Add((item, price + item.Dec("Tax")));
 			}
@@ -267,7 +272,8 @@ namespace Server
 				return Offer(account, item, false);
 			});
 
-			cp.Post("PurchaseItem/PurchaseItems", c => Purchase(c, c.Obj));
+			// The app shows the answer as the unlock code: null unless one was bought.
+			cp.Post("PurchaseItem/PurchaseItems", c => { string unlockCode = null; Purchase(c, c.Obj, u => unlockCode = u); return unlockCode; });
 
 			shared.Get("Payment/CalculateNextLockoutDate", c =>
 				NextLockout(c.Account("vehicleProgramId"), c.QInt("timeNumeral"), Interval(c.Q("timeInterval"))).UtcDateTime);

@@ -175,6 +175,7 @@ namespace Domain.ViewModels
                                                      SharedColors.LightDarkGrayColor, _successImage, Resource.Success, 
                                                      _timeout);
                 AddingPaymentMethod = false;
+                SubmitEnabled = true;
                 PaymentMethods = result.Data.PaymentMethods;
             });
         }

@@ -1,0 +1,212 @@
+using System;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Android.Headless;
+using JavaSdks.Bradenex;
+using Xunit;
+
+namespace EndToEnd.Tests
+{
+	/// <summary>
+	/// Payments and the store, each from the signed-in dashboard with the stand-in server in process:
+	/// a payment reviewed and confirmed (with an unlock code in lockout), a declined card, promo
+	/// codes, payment history, payment methods, autopay and the equipment store.
+	/// </summary>
+	public class PaymentsTests : IDisposable
+	{
+		Phone _phone;
+
+		Server.Store Store => _phone.Store;
+
+		/// <summary>A fresh phone and server (changed first by <paramref name="setup"/>), then the seed customer signs in.</summary>
+		void SignIn(Action<Server.Store> setup = null)
+		{
+			_phone = new Phone(setup);
+			_phone.SignIn();
+		}
+
+		string Do(string line) => _phone.Do(line);
+
+		/// <summary>Opens a screen from the side menu.</summary>
+		void Open(string menuItem, string activity)
+		{
+			Do("tap home");
+			Do("tap " + menuItem);
+			Phone.WaitFor(activity);
+		}
+
+		static JsonObject Account(Server.Store store, string name) => store.Find("Accounts", "AccountName", name);
+
+		decimal Balance(string account) => Account(Store, account)["AccountBalance"].GetValue<decimal>();
+
+		JsonObject[] Cards() => Store.List("PaymentMethods").OfType<JsonObject>().ToArray();
+
+		void TypeNewCard()
+		{
+			Do("type et_first_name_text_field Alex");
+			Do("type et_last_name_text_field Driver");
+			Do("type et_card_number_text_field 4111111111111111");
+			Do("select spinner_expiration_month 12");
+			Do("select spinner_expiration_year 3");
+			Do("type et_security_code_text_field 123");
+			Do("check cb_address");
+			Do("tap save_card_button");
+		}
+
+		public void Dispose()
+		{
+			BradeNexService.AcceptPayments = false;
+			_phone?.Dispose();
+		}
+
+		[Fact]
+		public void MakePaymentReviewsThenPaysTheBalanceWithASavedCard()
+		{
+			SignIn();
+			Do("tap dashboard_account_item_make_payment_button");
+			Phone.WaitFor("MakePaymentActivity");
+			Do("tap review_order_details_button");
+			Phone.WaitFor("PaymentReviewActivity");
+			Do("tap PaymentReviewFragment_CompletePaymentButton");
+
+			Phone.WaitFor("PaymentConfirmationActivity");
+			Assert.Equal(0m, Balance("2016 Honda Civic"));
+			var screen = Do("screen");
+			Assert.Contains("\"Pay the whole balance due\"", screen);
+			Assert.DoesNotContain("unlock_code_content_layout", screen);
+		}
+
+		[Fact]
+		public void AnUnlockCodeBoughtInLockoutWithTheChallengeCodeIsShownOnTheConfirmation()
+		{
+			SignIn(store => Account(store, "Remote monitoring")["LockoutDate"] = DateTime.UtcNow.AddDays(-1));
+			Do("tap dashboard_account_item_make_payment_button");
+			Phone.WaitFor("MakePaymentActivity");
+			Do("select account_form_field 1");
+			Do("tap yes_unlock_code_layout");
+			Do("select unlock_code_option_form_field 1");
+			Do("type challenge_code_form_field 482913");
+			Do("tap review_order_details_button");
+			Phone.WaitFor("PaymentReviewActivity");
+			Do("tap PaymentReviewFragment_CompletePaymentButton");
+
+			Phone.WaitFor("PaymentConfirmationActivity");
+			Assert.Matches("^[0-9]{6}$", Phone.Text("unlock_code_text_view"));
+			Assert.True(Store.Find("ChallengeCodes", "Code", "482913")["Used"].GetValue<bool>());
+			Assert.True(Server.Api.Date(Account(Store, "Remote monitoring"), "LockoutDate") > DateTimeOffset.UtcNow);
+		}
+
+		[Fact]
+		public void ADeclinedCardLeavesTheBalanceUnpaidAndTheReviewOpen()
+		{
+			SignIn();
+			Do("tap dashboard_account_item_make_payment_button");
+			Phone.WaitFor("MakePaymentActivity");
+			Do("tap review_order_details_button");
+			Phone.WaitFor("PaymentReviewActivity");
+			Do("select PaymentReviewFragment_PaymentMethodSpinner 2");
+			Do("tap PaymentReviewFragment_CompletePaymentButton");
+
+			Phone.WaitForDialog(Domain.Resource.PaymentMethodDeclined);
+			Assert.Equal("PaymentReviewActivity", Device.CurrentActivity.GetType().Name);
+			Assert.Equal(125.50m, Balance("2016 Honda Civic"));
+		}
+
+		[Fact]
+		public void PromoCodeIsCheckedThenCreditedToTheChosenAccount()
+		{
+			SignIn();
+			Open("promo_codes", "PromoCodeActivity");
+			Do("type promo_code_edit_text NOPE");
+			Do("tap apply_button");
+			Assert.Equal(Domain.Resource.InvalidPromoCode, Phone.Text("error_text"));
+
+			Do("type promo_code_edit_text WELCOME10");
+			Do("tap apply_button");
+			Assert.Equal(Domain.Resource.PromoCodeAccepted, Phone.Text("success_text"));
+			Assert.Equal(115.50m, Balance("2016 Honda Civic"));
+		}
+
+		[Fact]
+		public void PaymentHistoryListsTheChosenAccountsPayments()
+		{
+			SignIn();
+			Open("payment_history", "PaymentHistoryActivity");
+			Do("select account_selector_spinner 1");
+
+			var screen = Do("screen");
+			Assert.Contains("\"Extend one month (autopay)\"", screen);
+			Assert.DoesNotContain("\"Extend one month\"", screen);
+		}
+
+		[Fact]
+		public void NewCardIsTokenisedAndSavedThenDeleted()
+		{
+			SignIn();
+			BradeNexService.AcceptPayments = true;
+			Open("payment_methods", "ManagePaymentMethodsActivity");
+			Do("tap add_payment_method_button");
+			TypeNewCard();
+			Phone.WaitFor("ManagePaymentMethodsActivity");
+			while (Cards().Length < 3 || Device.Find("add_payment_method_view").Visibility == Android.Views.ViewStates.Visible) Device.Pump(100);
+			var added = Cards().Last();
+			Assert.StartsWith("Alex Driver ...", added["DisplayName"].GetValue<string>());
+
+			Do("select payment_method_spinner 3");
+			Do("tap delete_payment_method_button");
+			Do("dialog " + Domain.Resource.Yes);
+			var clock = System.Diagnostics.Stopwatch.StartNew();
+			while (Cards().Length == 3 && clock.ElapsedMilliseconds < 15000) Device.Pump(100);
+			Assert.DoesNotContain(added, Cards());
+		}
+
+		[Fact]
+		public void ACardTheProcessorDeclinesIsNotSaved()
+		{
+			SignIn();
+			Open("payment_methods", "ManagePaymentMethodsActivity");
+			Do("tap add_payment_method_button");
+			TypeNewCard();
+
+			Phone.WaitForDialog(Domain.Resource.Error);
+			Assert.Equal(2, Cards().Length);
+			Do("dialog " + Domain.Resource.Ok);
+			Phone.WaitFor("DashboardActivity");
+		}
+
+		[Fact]
+		public void AutoPaySignUpEnrollsTheAccountWithTheChosenCardAndPlan()
+		{
+			SignIn(store => Account(store, "2016 Honda Civic")["AccountBalance"] = 0m);
+			Open("autopay", "AutoPayActivity");
+			Assert.Equal("2016 Honda Civic", Phone.Text("auto_pay_spinner_spinnerformfieldview_accountview"));
+			Do("select auto_pay_spinner_spinnerformfieldview_paymentmethodview 1");
+			Do("tap auto_pay_update_button");
+
+			Phone.WaitFor("DashboardActivity");
+			var enrollment = Server.PaymentEndpoints.Enrollment(Store, Account(Store, "2016 Honda Civic"));
+			Assert.True(enrollment["IsActive"].GetValue<bool>());
+			Assert.Equal("9a000000-0000-0000-0000-000000000001", enrollment["PaymentMethodId"].GetValue<string>());
+			Assert.Equal("Extend one month", enrollment["PurchaseItem"]["Name"].GetValue<string>());
+		}
+
+		[Fact]
+		public void StoreItemInTheCartIsCheckedOutAndOrdered()
+		{
+			SignIn();
+			Open("equipment", "PurchaseOrdersActivity");
+			Do("tap btnAddToCart");
+			Do("tap toggle_shopping_cart");
+			Do("tap checkout");
+			Phone.WaitFor("CheckoutActivity");
+			Do("select payment_method_spinner 1");
+			Do("check chkShipToPhysicalAddress");
+			Do("tap place_order_button");
+
+			Phone.WaitForDialog(Domain.Resource.PaymentSuccessfulCheckEmail);
+			var order = Assert.Single(Store.List("Orders").OfType<JsonObject>());
+			Assert.Equal("c0000000-0000-0000-0000-000000000007", order["PurchaseItemId"].GetValue<string>());
+			Assert.Equal("742 Evergreen Ave", order["ShippingAddress"]["StreetAddress1"].GetValue<string>());
+		}
+	}
+}
