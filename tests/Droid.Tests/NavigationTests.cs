@@ -53,8 +53,8 @@ namespace Droid.Tests
             Navigate(ViewModelLocator.Login);
             Navigate(ViewModelLocator.ForgotPassword);
 
-            // LoginVM is the name the splash screen navigates by; it opens the root Login screen.
-            Navigate(ViewModelLocator.LoginVM);
+            // Login is a root screen: opening it again clears the stack.
+            Navigate(ViewModelLocator.Login);
 
             Assert.Equal(new[] { typeof(LoginActivity) }, ActivityStack.Activities.Select(a => a.GetType()));
             Assert.Equal(ViewModelLocator.Login, _navigation.CurrentPageKey);

@@ -170,7 +170,6 @@ namespace Droid.App.Services
 
             // ConfirmVehicle and ReferenceCodeSetup both open ReferenceCodeSetupActivity.
             navigationService.Configure(ViewModelLocator.ConfirmVehicle, typeof(ReferenceCodeSetupActivity));
-            navigationService.Configure(ViewModelLocator.RefrenceCodeViewModel, typeof(ReferenceCodeSetupActivity));
 
             navigationService.Configure(ViewModelLocator.BareRegister, typeof(BareRegisterActivity));
             navigationService.Configure(ViewModelLocator.BareViewAccount, typeof(BareAccountSummaryActivity));
@@ -196,90 +195,20 @@ namespace Droid.App.Services
             navigationService.Configure(ViewModelLocator.LogWaterEvents, typeof(AddWaterEventActivity));
             navigationService.Configure(ViewModelLocator.WaterEventSummary, typeof(WaterEventSummaryActivity));
 
-            // Other names the view models navigate to these screens by; each opens the activity
-            // of the key above it names, so the two names are one key.
-            navigationService.Configure(ViewModelLocator.LoginVM, typeof(LoginActivity));
-            navigationService.Configure(ViewModelLocator.LOGIN_PAGE, typeof(LoginActivity));
-            navigationService.Configure(ViewModelLocator.LoginViewModel, typeof(LoginActivity));
-            navigationService.Configure(ViewModelLocator.LoginSwitch, typeof(LoginActivity));
-            navigationService.Configure(ViewModelLocator.NAL_Landing, typeof(LoginActivity));
-            navigationService.Configure(ViewModelLocator.MainMenu, typeof(App.Activities.Dashboard.DashboardActivity));
-            navigationService.Configure(ViewModelLocator.DashboardVM, typeof(App.Activities.Dashboard.DashboardActivity));
-            navigationService.Configure(ViewModelLocator.Main, typeof(App.Activities.Dashboard.DashboardActivity));
-            navigationService.Configure(ViewModelLocator.Account, typeof(App.Activities.Dashboard.DashboardActivity));
-            navigationService.Configure(ViewModelLocator.Select_Account, typeof(App.Activities.Dashboard.DashboardActivity));
-            navigationService.Configure(ViewModelLocator.Welcome, typeof(App.Activities.Dashboard.DashboardActivity));
-            navigationService.Configure(ViewModelLocator.Vehicles, typeof(App.Activities.Dashboard.DashboardActivity));
-            navigationService.Configure(ViewModelLocator.ThankYouView, typeof(App.Activities.Dashboard.DashboardActivity));
-            navigationService.Configure(ViewModelLocator.ForceUpdate, typeof(ForceUpdateActivity));
-            navigationService.Configure(ViewModelLocator.CheckExistingAccount, typeof(CheckExistingCustomerActivity));
-            // An existing customer (CheckExistingAccountVM) is asked next whether the device is installed.
-            navigationService.Configure(ViewModelLocator.UserLoginVM, typeof(CheckDeviceInstalledActivity));
-            navigationService.Configure(ViewModelLocator.ExistingCustomerWithDevice, typeof(RegisterCustomerWithDeviceActivity));
-            navigationService.Configure(ViewModelLocator.ExistingCustomerWithoutDevice, typeof(RegisterCustomerWithoutDeviceActivity));
-            navigationService.Configure(ViewModelLocator.EmailVM, typeof(RegisterNewCustomerActivity));
-            navigationService.Configure(ViewModelLocator.MyProfile, typeof(ProfileActivity));
-            navigationService.Configure(ViewModelLocator.MyProfilePage, typeof(ProfileActivity));
-            navigationService.Configure(ViewModelLocator.Settings, typeof(ProfileActivity));
-            navigationService.Configure(ViewModelLocator.PaymentMethods, typeof(ManagePaymentMethodsActivity));
-            navigationService.Configure(ViewModelLocator.PromoCodes, typeof(PromoCodeActivity));
-            navigationService.Configure(ViewModelLocator.MakeAPayment, typeof(MakePaymentActivity));
-            navigationService.Configure(ViewModelLocator.MakePaymentViewModel, typeof(MakePaymentActivity));
-            navigationService.Configure(ViewModelLocator.LROMTestConfirmStep1, typeof(MakePaymentActivity));
-            navigationService.Configure(ViewModelLocator.AutopayViewModel, typeof(AutoPayActivity));
-            navigationService.Configure(ViewModelLocator.DeveiceCheckViewModel, typeof(DeviceCheckActivity));
-            navigationService.Configure(ViewModelLocator.PurchaseOrderList, typeof(PurchaseOrdersActivity));
-            navigationService.Configure(ViewModelLocator.ShoppingCart, typeof(CheckoutActivity));
-            navigationService.Configure(ViewModelLocator.BTMSyncWizardViewModel, typeof(WizardActivity));
-            navigationService.Configure(ViewModelLocator.BluetoothModuleSyncing, typeof(WizardActivity));
-            navigationService.Configure(ViewModelLocator.UserOnboardingLanguage, typeof(LanguageSettingsActivity));
-            navigationService.Configure(ViewModelLocator.UserOnboardingCommunication, typeof(CommunicationPreferencesActivity));
-            navigationService.Configure(ViewModelLocator.UserOnboardingProfileInfo, typeof(CustomerInformationActivity));
-            navigationService.Configure(ViewModelLocator.UserOnboardingProfilePhoto, typeof(ProfilePictureActivity));
-            navigationService.Configure(ViewModelLocator.UserOnboardingConfigPair, typeof(ReferralInformationActivity));
+            // Account onboarding pages and the test-window instructions keep names of their own: the
+            // onboarding page map and the test-screen list compare the current page key with them.
             navigationService.Configure(ViewModelLocator.SignupStep1, typeof(NewAccountTypeSelectionActivity));
             navigationService.Configure(ViewModelLocator.BlueTraceDevice, typeof(ConvictionSetupActivity));
             navigationService.Configure(ViewModelLocator.FC212Breathalcohol, typeof(ConvictionSetupActivity));
             navigationService.Configure(ViewModelLocator.FC212Monitor, typeof(ConvictionSetupActivity));
             navigationService.Configure(ViewModelLocator.SafeToDriveDevice, typeof(ConvictionSetupActivity));
             navigationService.Configure(ViewModelLocator.IIDStatus, typeof(ScheduleAppointmentActivity));
-            navigationService.Configure(ViewModelLocator.ManageAppointments, typeof(ScheduleAppointmentActivity));
-            navigationService.Configure(ViewModelLocator.BuyerOnbAppointmentScheduling, typeof(ScheduleAppointmentActivity));
             navigationService.Configure(ViewModelLocator.BlowTestTutorial, typeof(ConfirmAppointmentActivity));
             navigationService.Configure(ViewModelLocator.FileUploadDocumentStatus, typeof(OnboardingDocumentsActivity));
             navigationService.Configure(ViewModelLocator.VideoPage, typeof(OnboardingVideosActivity));
             navigationService.Configure(ViewModelLocator.ContractPage, typeof(BARECustomerDetailsActivity));
             navigationService.Configure(ViewModelLocator.ContractSuccessPage, typeof(BareRegisterActivity));
-            navigationService.Configure(ViewModelLocator.LROMTest, typeof(LROMSplashScreenActivity));
             navigationService.Configure(ViewModelLocator.LROMTestInstructions, typeof(LROMSplashScreenActivity));
-            navigationService.Configure(ViewModelLocator.TestWindow, typeof(LROMSplashScreenActivity));
-            navigationService.Configure(ViewModelLocator.CheckInInstructions, typeof(LROMSplashScreenActivity));
-            navigationService.Configure(ViewModelLocator.LROM_TEST_INSTRUCTIONS, typeof(CheckinInstructionsActivity));
-            navigationService.Configure(ViewModelLocator.LROM_ALCOHOL_REQUEST, typeof(BluetoothConnectActivity));
-            navigationService.Configure(ViewModelLocator.CheckInComplete, typeof(CheckInCompleteActivity));
-            navigationService.Configure(ViewModelLocator.AccountSummaryBare, typeof(BareAccountSummaryActivity));
-            navigationService.Configure(ViewModelLocator.BARE_Account_Summary, typeof(BareAccountSummaryActivity));
-            navigationService.Configure(ViewModelLocator.BareAccountSummaryViewModel, typeof(BareAccountSummaryActivity));
-            navigationService.Configure(ViewModelLocator.BareDeviceConfiguration, typeof(BareDeviceManagementActivity));
-            navigationService.Configure(ViewModelLocator.BARE_SwapDevice, typeof(BareRegisterActivity));
-            navigationService.Configure(ViewModelLocator.SessionHistoryList, typeof(ConsumptionHistoryActivity));
-            navigationService.Configure(ViewModelLocator.BareConsumptionHistoryDetails, typeof(ConsumptionHistoryDetailsActivity));
-            navigationService.Configure(ViewModelLocator.BareConsumptionWindowSummary, typeof(ConsumptionWindowSummaryActivity));
-            navigationService.Configure(ViewModelLocator.BareAddDrink, typeof(DrinkTypeActivity));
-            navigationService.Configure(ViewModelLocator.BARE_ConsumptionEventBeerStrengthChoice, typeof(BeerStrengthActivity));
-            navigationService.Configure(ViewModelLocator.BARE_ConsumptionEventBeerVolumeChoice, typeof(BeerAmountActivity));
-            navigationService.Configure(ViewModelLocator.BARE_ConsumptionEventCocktailVolumeChoice, typeof(CocktailStrengthActivity));
-            navigationService.Configure(ViewModelLocator.BARE_ConsumptionEventLiquorStrengthChoice, typeof(HardLiquorStrengthActivity));
-            navigationService.Configure(ViewModelLocator.BARE_ConsumptionEventSummary, typeof(DrinkSummaryActivity));
-            navigationService.Configure(ViewModelLocator.ContaminantList, typeof(ContaminationEventsActivity));
-            navigationService.Configure(ViewModelLocator.BARE_Account_ContaminationEvents, typeof(ContaminationEventsActivity));
-            navigationService.Configure(ViewModelLocator.BARE_AddContaminationEvent, typeof(AddContaminationEventActivity));
-            navigationService.Configure(ViewModelLocator.BARE_AddContaminationEventSummary, typeof(ContaminationEventSummaryActivity));
-            navigationService.Configure(ViewModelLocator.WaterEventList, typeof(WaterEventsActivity));
-            navigationService.Configure(ViewModelLocator.BARE_Account_WaterEvents, typeof(WaterEventsActivity));
-            navigationService.Configure(ViewModelLocator.BARE_AddWaterEvent, typeof(AddWaterEventActivity));
-            navigationService.Configure(ViewModelLocator.BARE_AddWaterEventSummary, typeof(WaterEventSummaryActivity));
-            navigationService.Configure(ViewModelLocator.DocumentHistoryList, typeof(DocumentsActivity));
             return navigationService;
         }
 

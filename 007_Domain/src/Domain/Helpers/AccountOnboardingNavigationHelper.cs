@@ -84,7 +84,7 @@ namespace Domain.Helpers
                     _isInitialized = false;
                     _hudService.ShowAlert(ServiceCodeResolver.ToErrorString(ApiExceptionCode.ClientPortalOnboardingStatusFetchError), Resource.Ok, () =>
                     {
-                        _navigationService.NavigateTo(ViewModelLocator.MainMenu);
+                        _navigationService.NavigateTo(ViewModelLocator.Dashboard);
                     });
                 }
 
@@ -122,7 +122,7 @@ namespace Domain.Helpers
 
             if (!IsIntialized)
             {
-                _navigationService.NavigateTo(ViewModelLocator.MainMenu); // If not initialized, return to the main menu
+                _navigationService.NavigateTo(ViewModelLocator.Dashboard); // If not initialized, return to the main menu
                 return;
             }
 
@@ -298,11 +298,11 @@ namespace Domain.Helpers
             // Only SafeToDrive devices without a recorded install are sent to appointments; every
             // other case ends at the main menu.
             if (!accountOnboardingPageStatuses[ViewModelLocator.InstallationStatus] && !skippedPrevPage && DeviceTypeID == DeviceType.SafeToDrive){
-                _navigationService.NavigateTo(ViewModelLocator.ManageAppointments);
+                _navigationService.NavigateTo(ViewModelLocator.ScheduleAppointment);
                 return;
             }
 
-            _navigationService.NavigateTo(ViewModelLocator.MainMenu);
+            _navigationService.NavigateTo(ViewModelLocator.Dashboard);
         }
     }
 }

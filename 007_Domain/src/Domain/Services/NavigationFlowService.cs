@@ -65,21 +65,21 @@ namespace Domain.Services
 			// the start.
 			if (!userOnboardingStatusResponse.Successful)
 			{
-				_navigationService.NavigateTo(ViewModelLocator.Vehicles);
+				_navigationService.NavigateTo(ViewModelLocator.Dashboard);
 				return;
 			}
 
 			UserOnboardingStepsVisited
-				.Add(ViewModelLocator.UserOnboardingCommunication, userOnboardingStatusResponse.Data.CommunicationPrefsComplete);
+				.Add(ViewModelLocator.CommunicationPreferences, userOnboardingStatusResponse.Data.CommunicationPrefsComplete);
 			UserOnboardingStepsVisited
-				.Add(ViewModelLocator.UserOnboardingLanguage, userOnboardingStatusResponse.Data.LanguageSettingsComplete);
+				.Add(ViewModelLocator.LanguageSettings, userOnboardingStatusResponse.Data.LanguageSettingsComplete);
 			UserOnboardingStepsVisited
-				.Add(ViewModelLocator.UserOnboardingProfilePhoto, userOnboardingStatusResponse.Data.CustomerProfilePictureComplete);
+				.Add(ViewModelLocator.ProfilePicture, userOnboardingStatusResponse.Data.CustomerProfilePictureComplete);
 			UserOnboardingStepsVisited
-				.Add(ViewModelLocator.UserOnboardingProfileInfo, userOnboardingStatusResponse.Data.CustomerInformationComplete);
+				.Add(ViewModelLocator.CustomerInformation, userOnboardingStatusResponse.Data.CustomerInformationComplete);
 			// The ConfigPair step is keyed by the referral completion flag.
 			UserOnboardingStepsVisited
-				.Add(ViewModelLocator.UserOnboardingConfigPair, userOnboardingStatusResponse.Data.CustomerReferralComplete);
+				.Add(ViewModelLocator.ReferralInformationSetup, userOnboardingStatusResponse.Data.CustomerReferralComplete);
 
 			NavigateUserOnboarding();
 		}
@@ -101,13 +101,13 @@ namespace Domain.Services
 		/// </summary>
 		private void NavigateUserOnboarding()
 		{
-			if (!UserOnboardingStepsVisited[ViewModelLocator.UserOnboardingCommunication])
+			if (!UserOnboardingStepsVisited[ViewModelLocator.CommunicationPreferences])
 			{
-				_navigationService.NavigateTo(ViewModelLocator.UserOnboardingCommunication);
+				_navigationService.NavigateTo(ViewModelLocator.CommunicationPreferences);
 				return;
 			}
 
-			if (!UserOnboardingStepsVisited[ViewModelLocator.UserOnboardingLanguage])
+			if (!UserOnboardingStepsVisited[ViewModelLocator.LanguageSettings])
 			{
 				// The language screen is told the user is logged in, since it is reached here only
 				// after login.
@@ -116,29 +116,29 @@ namespace Domain.Services
 					IsLoggedIn = true
 				};
 				
-				_navigationService.NavigateTo(ViewModelLocator.UserOnboardingLanguage, param);
+				_navigationService.NavigateTo(ViewModelLocator.LanguageSettings, param);
 				return;
 			}
 
-			if (!UserOnboardingStepsVisited[ViewModelLocator.UserOnboardingProfilePhoto])
+			if (!UserOnboardingStepsVisited[ViewModelLocator.ProfilePicture])
 			{
-				_navigationService.NavigateTo(ViewModelLocator.UserOnboardingProfilePhoto);
+				_navigationService.NavigateTo(ViewModelLocator.ProfilePicture);
 				return;
 			}
 
-			if (!UserOnboardingStepsVisited[ViewModelLocator.UserOnboardingProfileInfo])
+			if (!UserOnboardingStepsVisited[ViewModelLocator.CustomerInformation])
 			{
-				_navigationService.NavigateTo(ViewModelLocator.UserOnboardingProfileInfo);
+				_navigationService.NavigateTo(ViewModelLocator.CustomerInformation);
 				return;
 			}
 
-			if (!UserOnboardingStepsVisited[ViewModelLocator.UserOnboardingConfigPair])
+			if (!UserOnboardingStepsVisited[ViewModelLocator.ReferralInformationSetup])
 			{
-				_navigationService.NavigateTo(ViewModelLocator.UserOnboardingConfigPair);
+				_navigationService.NavigateTo(ViewModelLocator.ReferralInformationSetup);
 				return;
 			}
 
-			_navigationService.NavigateTo(ViewModelLocator.Vehicles);
+			_navigationService.NavigateTo(ViewModelLocator.Dashboard);
 		}
 
 		/// <summary>

@@ -121,7 +121,7 @@ namespace Domain.Services
                                 _hud.ShowAlert(Resource.LROMAccountPastPaidLockoutGracePeriod, Resource.Ok, () =>
                                 {
                                     DidAlertToMakePayment = true;
-                                    _navigation.NavigateTo(ViewModelLocator.LROMTestConfirmStep1, lromVehicleProgramId);
+                                    _navigation.NavigateTo(ViewModelLocator.MakePayment, lromVehicleProgramId);
                                 });
                             });
                             return new ServiceResponse();

@@ -338,12 +338,12 @@ namespace Domain.ViewModels
                 HidePurchaseBreathCheckDevice = !(AccountSummary.DeviceType == DeviceType.LROM)
             };
             
-            _navigationService.NavigateTo(ViewModelLocator.MakePaymentViewModel, parameters);
+            _navigationService.NavigateTo(ViewModelLocator.MakePayment, parameters);
         }
 
         public void GoToDeviceCheck()
         {
-            _navigationService.NavigateTo(ViewModelLocator.DeveiceCheckViewModel);
+            _navigationService.NavigateTo(ViewModelLocator.DeviceCheck);
         }
 
         public void GoToUpdateReferenceCode()
@@ -352,7 +352,7 @@ namespace Domain.ViewModels
             if (AccountSummary.DeviceType == DeviceType.LROM)
             {
                 _navigationService.NavigateTo(
-                    ViewModelLocator.RefrenceCodeViewModel, 
+                    ViewModelLocator.ReferenceCodeSetup, 
                     new RefrenceCodeUpdateModel()
                     {
                         Code = AccountSummary.ReferenceCode,
@@ -363,7 +363,7 @@ namespace Domain.ViewModels
             else if(AccountSummary.DeviceType == DeviceType.BARE)
             {
                 _navigationService.NavigateTo(
-                    ViewModelLocator.BareRefrenceCodeViewModel,
+                    ViewModelLocator.ReferenceCodeSetup,
                     new RefrenceCodeUpdateModel()
                     {
                         Code = AccountSummary.ReferenceCode,
@@ -386,17 +386,17 @@ namespace Domain.ViewModels
         
         public void GoToAutopay()
         {
-            _navigationService.NavigateTo(ViewModelLocator.AutopayViewModel, AccountSummary.AccountId);
+            _navigationService.NavigateTo(ViewModelLocator.AutoPay, AccountSummary.AccountId);
         }
         
         public void GoToBareAccountSummary()
         {
-            _navigationService.NavigateTo(ViewModelLocator.BareAccountSummaryViewModel, AccountSummary);
+            _navigationService.NavigateTo(ViewModelLocator.BareViewAccount, AccountSummary);
         }
 
         public void GoToBTMSyncWizard()
         {
-            _navigationService.NavigateTo(ViewModelLocator.BTMSyncWizardViewModel, AccountSummary);
+            _navigationService.NavigateTo(ViewModelLocator.BluetoothModuleWizard, AccountSummary);
         }
         #endregion
         

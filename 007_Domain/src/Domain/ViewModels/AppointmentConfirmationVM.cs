@@ -75,7 +75,7 @@ namespace Domain.ViewModels
             }
             else
             {
-                _hudService.ShowAlert(Resource.Error, Resource.Ok, () => _navigationService.NavigateTo(ViewModelLocator.BuyerOnbAppointmentScheduling));
+                _hudService.ShowAlert(Resource.Error, Resource.Ok, () => _navigationService.NavigateTo(ViewModelLocator.ScheduleAppointment));
             }
         }
 
@@ -105,7 +105,7 @@ namespace Domain.ViewModels
                 _hudService.ShowAlert(
                     ServiceCodeResolver.ToErrorString(paymentMethodsResponse.ApiResponseCode),
                     Resource.Ok,
-                    () => _navigationService.NavigateTo(ViewModelLocator.BuyerOnbAppointmentScheduling));
+                    () => _navigationService.NavigateTo(ViewModelLocator.ScheduleAppointment));
             }
         }
 
@@ -166,7 +166,7 @@ namespace Domain.ViewModels
                     _hudService.ShowAlert(
                         ServiceCodeResolver.ToErrorString(response.ApiResponseCode),
                         Resource.Ok,
-                        () => _navigationService.NavigateTo(ViewModelLocator.BuyerOnbAppointmentScheduling));
+                        () => _navigationService.NavigateTo(ViewModelLocator.ScheduleAppointment));
                 }
             });
         }

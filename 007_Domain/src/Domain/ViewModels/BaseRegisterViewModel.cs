@@ -93,7 +93,7 @@ namespace Domain.ViewModels
 
         public void GoToLogin(LoginPageParams loginPageParams = null)
         {
-            _navigationService.NavigateTo(ViewModelLocator.LoginViewModel, loginPageParams);
+            _navigationService.NavigateTo(ViewModelLocator.Login, loginPageParams);
         }
         #endregion
     }

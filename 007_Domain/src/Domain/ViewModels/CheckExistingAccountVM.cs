@@ -15,12 +15,12 @@ namespace Domain.ViewModels
 
         public void GoToExistingCustomer()
         {
-            _navigationService.NavigateTo(ViewModelLocator.UserLoginVM);
+            _navigationService.NavigateTo(ViewModelLocator.CheckDeviceInstalled);
         }
 
         public void GoToNewUser()
         {
-            _navigationService.NavigateTo(ViewModelLocator.EmailVM);
+            _navigationService.NavigateTo(ViewModelLocator.RegisterNewCustomer);
         }
     }
 }

@@ -515,7 +515,7 @@ namespace Domain.ViewModels
         {
             Test.Result = BRAC_RESULTS.PASS;
             // Sets PASS for check-in only. Subclasses override this for device results.
-            _navigationService.NavigateTo(ViewModelLocator.CheckInComplete, TestState);
+            _navigationService.NavigateTo(ViewModelLocator.LROMCheckInComplete, TestState);
         }
 
         protected virtual void ContinueToNextPhase()

@@ -96,18 +96,18 @@ namespace Domain.ViewModels
                 {
                     _hudService.ShowAlert(Resource.UnknownError, Resource.Ok, () =>
                     {
-                        _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingCommunication);
+                        _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.CommunicationPreferences);
                     });
                 }
 
-                _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingCommunication);
+                _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.CommunicationPreferences);
             }
             catch (System.Exception ex)
             {
                 // After an exception the flow also moves on once the alert is closed.
                 _hudService.ShowAlert(ex.CustomerMessage(), Resource.Ok, () =>
                 {
-                    _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingCommunication);
+                    _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.CommunicationPreferences);
 
                 });
                 ex.LogAndTrack();

@@ -142,7 +142,7 @@ namespace Domain.ViewModels
 
         public void Cancel()
         {
-            _navigationService.NavigateTo(ViewModelLocator.DashboardVM, true);
+            _navigationService.NavigateTo(ViewModelLocator.Dashboard, true);
         }
 
         public virtual async Task SaveAndContinue()
@@ -188,7 +188,7 @@ namespace Domain.ViewModels
 
                     _hudService.Dismiss();
 
-                    _navigationService.NavigateTo(ViewModelLocator.DashboardVM);
+                    _navigationService.NavigateTo(ViewModelLocator.Dashboard);
                 }
             }
             catch (Exception ex)

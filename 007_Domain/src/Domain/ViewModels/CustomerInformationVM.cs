@@ -180,7 +180,7 @@ namespace Domain.ViewModels
 
         public void Skip()
         {
-            _navigationFlowService.ContinueUserOnboardingFlow(Mobile.Shared.VelsaVio.Enums.ViewModelLocator.UserOnboardingProfileInfo);
+            _navigationFlowService.ContinueUserOnboardingFlow(Mobile.Shared.VelsaVio.Enums.ViewModelLocator.CustomerInformation);
         }
 
         public async Task Continue()
@@ -208,7 +208,7 @@ namespace Domain.ViewModels
                     new Shared.Domain.Models.UserOnboardingStatus() { CustomerInformationComplete = true },
                     await _secureStorageService.GetCustomerEmail()).SuccessOrThrowAsync();
 
-                _navigationFlowService.ContinueUserOnboardingFlow(Mobile.Shared.VelsaVio.Enums.ViewModelLocator.UserOnboardingProfileInfo);
+                _navigationFlowService.ContinueUserOnboardingFlow(Mobile.Shared.VelsaVio.Enums.ViewModelLocator.CustomerInformation);
             }
             catch (Exception ex)
             {

@@ -16,7 +16,7 @@ namespace Domain.ViewModels
         /// </summary>
         public void GoToExistingCustomerWithDevice()
         {
-            _navigationService.NavigateTo(ViewModelLocator.ExistingCustomerWithDevice);
+            _navigationService.NavigateTo(ViewModelLocator.RegisterCustomerWithDevice);
         }
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace Domain.ViewModels
         /// </summary>
         public void GoToExistingCustomerWithoutDevice()
         {
-            _navigationService.NavigateTo(ViewModelLocator.ExistingCustomerWithoutDevice);
+            _navigationService.NavigateTo(ViewModelLocator.RegisterCustomerWithoutDevice);
         }
     }
 }

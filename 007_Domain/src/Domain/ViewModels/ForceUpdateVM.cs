@@ -19,7 +19,7 @@ namespace Domain.ViewModels
 			{
 				if (value && !_updateRequired)
 				{
-					_navigationService.NavigateTo(ViewModelLocator.ForceUpdate);
+					_navigationService.NavigateTo(ViewModelLocator.AppUpdate);
 				}
 
 				_updateRequired = value;

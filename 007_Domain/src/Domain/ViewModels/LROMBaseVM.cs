@@ -112,7 +112,7 @@ namespace Domain.ViewModels
                 _hudService.ShowAlert(
                 message,
                 TryAgainWithoutEllipses,
-                () => {_navigationService.NavigateTo(ViewModelLocator.CheckInInstructions, TestState.TestWindow); });
+                () => {_navigationService.NavigateTo(ViewModelLocator.LROMSplashScreen, TestState.TestWindow); });
             });
         }
 

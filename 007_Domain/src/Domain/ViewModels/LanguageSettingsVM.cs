@@ -81,7 +81,7 @@ namespace Domain.ViewModels
             if (!_isLoggedIn)
             {
                 _accountService.UpdateMobileDisplayLanguage(LanguageOptionsData.LanguageCodes[languageKey]);
-                _navigationService.NavigateTo(ViewModelLocator.NAL_Landing);
+                _navigationService.NavigateTo(ViewModelLocator.Login);
             }
             else
             {
@@ -99,7 +99,7 @@ namespace Domain.ViewModels
                     {
                         _hudService.ShowAlert(Resource.UnknownError, Resource.Ok, () =>
                         {
-                            _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingLanguage);
+                            _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.LanguageSettings);
                         });
                         return;
                     }
@@ -114,7 +114,7 @@ namespace Domain.ViewModels
                     {
                         _hudService.ShowAlert(Resource.UnknownError, Resource.Ok, () =>
                         {
-                            _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingLanguage);
+                            _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.LanguageSettings);
                         });
                         return;
                     }
@@ -124,7 +124,7 @@ namespace Domain.ViewModels
                 {
                     _hudService.ShowAlert(ex.CustomerMessage(), Resource.Ok, () =>
                     {
-                        _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingLanguage);
+                        _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.LanguageSettings);
                     });
                     ex.LogAndTrack();
                     return;
@@ -136,7 +136,7 @@ namespace Domain.ViewModels
                 }
 
                 // Reached only when both server calls succeeded.
-                _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingLanguage);
+                _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.LanguageSettings);
             }
         }
 

@@ -238,7 +238,7 @@ namespace Domain.ViewModels
 
         public void GoToCheckExistingAccount()
         {
-            _navigationService.NavigateTo(ViewModelLocator.CheckExistingAccount);
+            _navigationService.NavigateTo(ViewModelLocator.CheckExistingCustomer);
         }
 
         public void OpenFAQ()

@@ -465,7 +465,7 @@ namespace Domain.ViewModels
             {
                 _hudService.ShowAlert(ex.CustomerMessage(), Resource.Ok, () =>
                 {
-                    _navigationService.NavigateTo(ViewModelLocator.Main);
+                    _navigationService.NavigateTo(ViewModelLocator.Dashboard);
                 });
                 ex.LogAndTrack();
             }

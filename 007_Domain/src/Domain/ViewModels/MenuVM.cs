@@ -99,13 +99,13 @@ namespace Domain.ViewModels
             {
                 CloseDialog();
 
-                _navigationService.NavigateTo(ViewModelLocator.LoginSwitch);
+                _navigationService.NavigateTo(ViewModelLocator.Login);
             }
         }
 
         public void GoToProfile()
         {
-            _navigationService.NavigateTo(ViewModelLocator.MyProfile);
+            _navigationService.NavigateTo(ViewModelLocator.Profile);
 
             CloseDialog();
         }
@@ -199,7 +199,7 @@ namespace Domain.ViewModels
                     testWindow = TestWindow.CreateOutOfWindow(LromAccountId.Value, TestType.BRAC);
                 }
 
-                _navigationService.NavigateTo(ViewModelLocator.LROMTest, testWindow);
+                _navigationService.NavigateTo(ViewModelLocator.LROMSplashScreen, testWindow);
 
                 CloseDialog();
             }
@@ -216,7 +216,7 @@ namespace Domain.ViewModels
                     testWindow = TestWindow.CreateOutOfWindow(LromAccountId.Value, TestType.CHECK_IN);
                 }
 
-                _navigationService.NavigateTo(ViewModelLocator.LROMTest, testWindow);
+                _navigationService.NavigateTo(ViewModelLocator.LROMSplashScreen, testWindow);
 
                 CloseDialog();
             }
@@ -245,21 +245,21 @@ namespace Domain.ViewModels
 
         public void GoToPromoCodes()
         {
-            _navigationService.NavigateTo(ViewModelLocator.PromoCodes);
+            _navigationService.NavigateTo(ViewModelLocator.PromoCode);
 
             CloseDialog();
         }
 
         public void GoToMakeAPayment()
         {
-            _navigationService.NavigateTo(ViewModelLocator.MakeAPayment);
+            _navigationService.NavigateTo(ViewModelLocator.MakePayment);
 
             CloseDialog();
         }
 
         public void GoToPaymentMethods()
         {
-            _navigationService.NavigateTo(ViewModelLocator.PaymentMethods);
+            _navigationService.NavigateTo(ViewModelLocator.ManagePaymentMethods);
 
             CloseDialog();
         }
@@ -280,7 +280,7 @@ namespace Domain.ViewModels
 
         public void GoToPurchaseOrders()
         {
-            _navigationService.NavigateTo(ViewModelLocator.PurchaseOrderList);
+            _navigationService.NavigateTo(ViewModelLocator.PurchaseOrders);
 
             CloseDialog();
         }

@@ -104,12 +104,12 @@ namespace Domain.ViewModels
         public void GoToPayment()
         {
             var param = new Models.NavigationParameters.MakePaymentParam { AccountId = LromAccountId, HidePurchaseBreathCheckDevice = true };
-            _navigationService.NavigateTo(ViewModelLocator.MakeAPayment, param);
+            _navigationService.NavigateTo(ViewModelLocator.MakePayment, param);
         }
 
         public void GoToStore()
         {
-            _navigationService.NavigateTo(ViewModelLocator.PurchaseOrderList, LromAccountId);
+            _navigationService.NavigateTo(ViewModelLocator.PurchaseOrders, LromAccountId);
         }
     }
 }

@@ -245,7 +245,7 @@ namespace Domain.ViewModels
             {
                 // Any other error shows an alert whose dismissal leaves onboarding for the
                 // thank-you view.
-                _hudService.ShowAlert(ex.CustomerMessage(), Resource.Ok, () => _navigationService.NavigateTo(ViewModelLocator.ThankYouView));
+                _hudService.ShowAlert(ex.CustomerMessage(), Resource.Ok, () => _navigationService.NavigateTo(ViewModelLocator.Dashboard));
                 ex.LogAndTrack();
             }
             finally
@@ -274,7 +274,7 @@ namespace Domain.ViewModels
             // here.
             if (AccountOnboardingNavigationHelper.VehicleProgramID == Guid.Empty)
             {
-                _navigationService.NavigateTo(ViewModelLocator.ThankYouView);
+                _navigationService.NavigateTo(ViewModelLocator.Dashboard);
                 return;
             }
 
@@ -302,7 +302,7 @@ namespace Domain.ViewModels
                 // handled by the catch.
                 if (!customerCompanyResponse.Successful || new Guid(companyId) == Guid.Empty)
                 {
-                    _navigationService.NavigateTo(ViewModelLocator.ThankYouView);
+                    _navigationService.NavigateTo(ViewModelLocator.Dashboard);
                     return;
                 }
                 var deviceType = await _onboardingService.GetDeviceTypeId(AccountOnboardingNavigationHelper.VehicleProgramID.ToString()).DataOrThrowAsync();
@@ -337,7 +337,7 @@ namespace Domain.ViewModels
             }
             catch (Exception ex)
             {
-                _hudService.ShowAlert(ex.CustomerMessage(), Resource.Ok, () => _navigationService.NavigateTo(ViewModelLocator.ThankYouView));
+                _hudService.ShowAlert(ex.CustomerMessage(), Resource.Ok, () => _navigationService.NavigateTo(ViewModelLocator.Dashboard));
                 ex.LogAndTrack();
             }
             finally

@@ -143,7 +143,7 @@ namespace Domain.ViewModels
         {
             if(PaymentReview.SystemHasBluetoothModule)
             {
-                _navigationService.NavigateTo(ViewModelLocator.BluetoothModuleSyncing, PaymentReview.Account);
+                _navigationService.NavigateTo(ViewModelLocator.BluetoothModuleWizard, PaymentReview.Account);
             }
         }
     }

@@ -136,7 +136,7 @@ namespace Domain.ViewModels
                 {
                     var email = await _secureStorageService.GetCustomerEmail();
                     await _onboardingService.SetUserOnboardingStepsComplete(new UserOnboardingStatus { CustomerProfilePictureComplete = true }, email);
-                    _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingProfilePhoto);
+                    _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.ProfilePicture);
                 }
                 else if (NewProfilePictureStream != null && !_uploadingPhoto)
                 {
@@ -179,7 +179,7 @@ namespace Domain.ViewModels
                                     feedbackText: Resource.ProfilePictureUploadedText,
                                     duration: 2000);
 
-                                _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingProfilePhoto);
+                                _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.ProfilePicture);
 
                                 return;
                             }
@@ -285,7 +285,7 @@ namespace Domain.ViewModels
         /// </summary>
         public void Skip()
         {
-            _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingProfilePhoto);
+            _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.ProfilePicture);
         }
         
         public void GoToDashboard()

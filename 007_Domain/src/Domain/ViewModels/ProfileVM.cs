@@ -353,7 +353,7 @@ namespace Domain.ViewModels
                         // is dropped so the next profile load fetches the new values.
                         _accountService.UpdateMobileDisplayLanguage(customerUpdate.LanguageCode);
                         _onboardingService.InvalidateCachedCustomer();
-                        _navigationService.NavigateTo(ViewModelLocator.MyProfilePage);
+                        _navigationService.NavigateTo(ViewModelLocator.Profile);
                     }
                     else if (editCustomerResponse.ApiResponseCode == ApiExceptionCode.ClientPortalUserAlreadyExists)
                     {

@@ -57,7 +57,7 @@ namespace Domain.ViewModels
                 if (!accounts.Any())
                 {
                     _hudService.ShowAlert(Resource.NoAccountsAvailable, Resource.Ok, () =>
-                    _navigationService.NavigateTo(ViewModelLocator.MainMenu));
+                    _navigationService.NavigateTo(ViewModelLocator.Dashboard));
                     return;
                 }
                 accounts.ForEach(summary => Accounts.Add(summary.AccountId.ToString(), summary.AccountName));
@@ -70,7 +70,7 @@ namespace Domain.ViewModels
             catch (Exception e)
             {
                 _hudService.ShowAlert(e.CustomerMessage(), Resource.Ok,
-                    () => _navigationService.NavigateTo(ViewModelLocator.MainMenu));
+                    () => _navigationService.NavigateTo(ViewModelLocator.Dashboard));
                 e.LogAndTrack();
             }
             finally

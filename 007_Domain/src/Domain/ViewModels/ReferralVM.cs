@@ -136,7 +136,7 @@ namespace Domain.ViewModels
 
         public void Skip()
         {
-            _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingConfigPair);
+            _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.ReferralInformationSetup);
         }
 
         public async Task Continue()
@@ -163,7 +163,7 @@ namespace Domain.ViewModels
                         // The step is marked complete only after a successful save, or when the
                         // referral was left blank.
                         await _onboardingService.SetUserOnboardingStepsComplete(new UserOnboardingStatus() { CustomerReferralComplete = true }, await _secureStorageService.GetCustomerEmail());
-                        _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.UserOnboardingConfigPair);
+                        _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.ReferralInformationSetup);
                     }
                     else
                     {

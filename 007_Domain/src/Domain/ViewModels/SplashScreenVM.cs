@@ -96,7 +96,7 @@ namespace Domain.ViewModels
                 EmailVerificationLink = verificationLink
             };
 
-            _navigationService.NavigateTo(ViewModelLocator.LoginVM, loginPageParams);
+            _navigationService.NavigateTo(ViewModelLocator.Login, loginPageParams);
         }
 
         public async Task CheckStatusAndNavigate()
@@ -147,7 +147,7 @@ namespace Domain.ViewModels
                     else
                     {
                         _accountService.UpdateMobileDisplayLanguage(languageCode);
-                        _navigationService.NavigateTo(ViewModelLocator.LoginVM);
+                        _navigationService.NavigateTo(ViewModelLocator.Login);
                         return;
                     }
                 }
@@ -171,7 +171,7 @@ namespace Domain.ViewModels
                 // to login.
                 _hudService.ShowAlert(ex.Message, Resource.Ok, () =>
                 {
-                    _navigationService.NavigateTo(ViewModelLocator.LoginVM);
+                    _navigationService.NavigateTo(ViewModelLocator.Login);
                 });
 
                 ex.LogAndTrack();

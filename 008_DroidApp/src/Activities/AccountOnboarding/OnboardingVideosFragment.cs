@@ -187,7 +187,7 @@ namespace Droid.App.Activities.AccountOnboarding
             {
                 _hudService.ShowAlert(Domain.Resource.YoutubeRequired, Domain.Resource.Ok, () =>
                 {
-                    _navigationService.NavigateTo(Mobile.Shared.VelsaVio.Enums.ViewModelLocator.DashboardVM);
+                    _navigationService.NavigateTo(Mobile.Shared.VelsaVio.Enums.ViewModelLocator.Dashboard);
                 });
             }
             else

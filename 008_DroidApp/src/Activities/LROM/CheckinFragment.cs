@@ -135,7 +135,7 @@ namespace Droid.App.Activities.LROM
             {
                 ex.LogAndTrack();
                 _hudService.ShowAlert(Domain.Resource.CameraPreviewSetupFailed, Domain.Resource.Ok,
-                    () => { _navigationService.NavigateTo(ViewModelLocator.Welcome); });
+                    () => { _navigationService.NavigateTo(ViewModelLocator.Dashboard); });
             }
         }
 

@@ -36,7 +36,7 @@ namespace Domain.ViewModels.BARE
                 AccountSummary = _accountSummary,
                 Contaminant = _contaminantType
             };
-            _navigationService.NavigateTo(ViewModelLocator.BARE_AddContaminationEventSummary, param);
+            _navigationService.NavigateTo(ViewModelLocator.ContaminationEventSummary, param);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace Domain.ViewModels.BARE
                 AccountSummary = _accountSummary,
                 WaterEventType = _waterEventType
             };
-            _navigationService.NavigateTo(ViewModelLocator.BARE_AddWaterEventSummary, param);
+            _navigationService.NavigateTo(ViewModelLocator.WaterEventSummary, param);
         }
     }
 }

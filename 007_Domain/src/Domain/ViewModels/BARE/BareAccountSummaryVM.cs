@@ -127,13 +127,13 @@ namespace Domain.ViewModels.BARE
             _bareDataUploadVm.InitializeForUpload(_accountSummary.AccountId);
         }
 
-        public void NavigateToDocuments() => _navigationService.NavigateTo(ViewModelLocator.DocumentHistoryList, AccountSummary.AccountId);
+        public void NavigateToDocuments() => _navigationService.NavigateTo(ViewModelLocator.Documents, AccountSummary.AccountId);
 
-        public void NavigateToSessionHistory() => _navigationService.NavigateTo(ViewModelLocator.SessionHistoryList, AccountSummary);
+        public void NavigateToSessionHistory() => _navigationService.NavigateTo(ViewModelLocator.ConsumptionHistory, AccountSummary);
 
         public void NavigateToDashboard() => _navigationService.NavigateTo(ViewModelLocator.Dashboard);
 
-        public void NavigateToDeviceManagement() => _navigationService.NavigateTo(ViewModelLocator.BareDeviceConfiguration, AccountSummary);
+        public void NavigateToDeviceManagement() => _navigationService.NavigateTo(ViewModelLocator.BareDeviceManagement, AccountSummary);
 
         public async Task LogUserEvent()
         {
@@ -152,9 +152,9 @@ namespace Domain.ViewModels.BARE
             _hudService.Dismiss();
         }
 
-        public void NavigateToContaminantList() => _navigationService.NavigateTo(ViewModelLocator.ContaminantList, AccountSummary);
+        public void NavigateToContaminantList() => _navigationService.NavigateTo(ViewModelLocator.ContaminationEvents, AccountSummary);
 
-        public void NavigateToWaterEventList() => _navigationService.NavigateTo(ViewModelLocator.WaterEventList, AccountSummary);
+        public void NavigateToWaterEventList() => _navigationService.NavigateTo(ViewModelLocator.WaterEvents, AccountSummary);
 
         private async Task UpdateAccountStatus()
         {

@@ -148,7 +148,7 @@ namespace Domain.ViewModels.BARE
                 () =>
                 {
                     CloseDialog();
-                    _navigationService.NavigateTo(ViewModelLocator.Select_Account);
+                    _navigationService.NavigateTo(ViewModelLocator.Dashboard);
                 },
                 () =>
                 {

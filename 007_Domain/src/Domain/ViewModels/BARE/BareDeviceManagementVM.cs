@@ -58,13 +58,13 @@ namespace Domain.ViewModels.BARE
                     //should never be empty, we should always have at least the FRK in there
                     if (UnitAssociations == null || UnitAssociations.Any() == false)
                     {
-                        _hudService.ShowAlert(Resource.NoDevicesAssociated, Resource.Ok, () => _navigationService.NavigateTo(ViewModelLocator.BARE_Account_Summary, _accountSummary));
+                        _hudService.ShowAlert(Resource.NoDevicesAssociated, Resource.Ok, () => _navigationService.NavigateTo(ViewModelLocator.BareViewAccount, _accountSummary));
                     }
                 }
                 catch (Exception e)
                 {
                     e.LogAndTrack();
-                    _hudService.ShowAlert(Resource.UnknownError, Resource.Ok, () => _navigationService.NavigateTo(ViewModelLocator.BARE_Account_Summary, _accountSummary));
+                    _hudService.ShowAlert(Resource.UnknownError, Resource.Ok, () => _navigationService.NavigateTo(ViewModelLocator.BareViewAccount, _accountSummary));
                 }
             }
 
@@ -91,7 +91,7 @@ namespace Domain.ViewModels.BARE
             {
                 AccountSummary = _accountSummary
             };
-            _navigationService.NavigateTo(ViewModelLocator.BARE_SwapDevice, navParams);
+            _navigationService.NavigateTo(ViewModelLocator.BareRegister, navParams);
         }
     }
 }

@@ -131,7 +131,7 @@ namespace Domain.ViewModels.BARE
 
         public void GoBackToContaminantEvents()
         {
-            _navigationService.NavigateTo(ViewModelLocator.BARE_Account_ContaminationEvents, _accountSummary);
+            _navigationService.NavigateTo(ViewModelLocator.ContaminationEvents, _accountSummary);
         }
 
     }

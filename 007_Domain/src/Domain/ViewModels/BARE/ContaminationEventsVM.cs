@@ -72,12 +72,12 @@ namespace Domain.ViewModels.BARE
         //Button delegate to go to next page
         public void AddContaminant()
         {
-            _navigationService.NavigateTo(ViewModelLocator.BARE_AddContaminationEvent, _accountSummary);
+            _navigationService.NavigateTo(ViewModelLocator.LogContaminationEvents, _accountSummary);
         }
 
         public void GoToBareAccountSummary()
         {
-            _navigationService.NavigateTo(ViewModelLocator.BARE_Account_Summary, _accountSummary);
+            _navigationService.NavigateTo(ViewModelLocator.BareViewAccount, _accountSummary);
         }
     }
 }

@@ -127,7 +127,7 @@ namespace Domain.ViewModels.BARE
 
         public void GoBackWaterEvents()
         {
-            _navigationService.NavigateTo(ViewModelLocator.BARE_Account_WaterEvents, _accountSummary);
+            _navigationService.NavigateTo(ViewModelLocator.WaterEvents, _accountSummary);
         }
 
     }

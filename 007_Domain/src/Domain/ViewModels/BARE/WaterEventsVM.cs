@@ -71,12 +71,12 @@ namespace Domain.ViewModels.BARE
         //Button delegate to go to next page
         public void AddWaterEvent()
         {
-            _navigationService.NavigateTo(ViewModelLocator.BARE_AddWaterEvent, _accountSummary);
+            _navigationService.NavigateTo(ViewModelLocator.LogWaterEvents, _accountSummary);
         }
 
         public void GoToBareAccountSummary()
         {
-            _navigationService.NavigateTo(ViewModelLocator.BARE_Account_Summary, _accountSummary);
+            _navigationService.NavigateTo(ViewModelLocator.BareViewAccount, _accountSummary);
         }
     }
 }

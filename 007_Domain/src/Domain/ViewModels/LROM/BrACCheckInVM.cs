@@ -70,7 +70,7 @@ namespace Domain.ViewModels.LROM
             MainThread.BeginInvokeOnMainThread(() =>
             {
                 TestViewState = new BrAcTestEndViewState();
-                _navigationService.NavigateTo(ViewModelLocator.CheckInComplete, TestState);
+                _navigationService.NavigateTo(ViewModelLocator.LROMCheckInComplete, TestState);
             });
         }
     }

@@ -346,11 +346,11 @@ namespace Domain.ViewModels.LROM
 
             if(TestWindow.TestType == Infrastructure.Enums.TestType.BRAC)
             {
-                _navigationService.NavigateTo(ViewModelLocator.LROM_ALCOHOL_REQUEST, TestState);
+                _navigationService.NavigateTo(ViewModelLocator.LROMBluetoothConnect, TestState);
             }
             else
             {
-                _navigationService.NavigateTo(ViewModelLocator.LROM_TEST_INSTRUCTIONS, TestState);
+                _navigationService.NavigateTo(ViewModelLocator.LROMCheckInInstructions, TestState);
             }
 
             return Task.CompletedTask;

@@ -35,7 +35,7 @@ namespace Domain.ViewModels.Login
 				ServiceResponse response = await _userService.ForgotPasswordAsync(email);
 				if (response.Successful)
 				{
-					_navigationService.NavigateTo(ViewModelLocator.LOGIN_PAGE,
+					_navigationService.NavigateTo(ViewModelLocator.Login,
 						new Models.LoginPageParams
 						{
 							Message = Models.LoginPageParams.LoginPageMessage.MakeSuccessMesage(string.Format(Resource.ForgotPasswordSuccessMessage, email))
@@ -66,7 +66,7 @@ namespace Domain.ViewModels.Login
 
 		public void Cancel()
 		{
-			_navigationService.NavigateTo(ViewModelLocator.LOGIN_PAGE);
+			_navigationService.NavigateTo(ViewModelLocator.Login);
 		}
 	}
 }

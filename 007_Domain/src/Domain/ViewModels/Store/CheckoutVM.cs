@@ -116,7 +116,7 @@ namespace Domain.ViewModels.Store
                 // back to the Account screen.
                 _hudService.ShowAlert(Resource.UnknownError, Resource.Ok, () =>
                 {
-                    _navigationService.NavigateTo(ViewModelLocator.Account);
+                    _navigationService.NavigateTo(ViewModelLocator.Dashboard);
                 });
             }
             
@@ -218,7 +218,7 @@ namespace Domain.ViewModels.Store
                 _hudService.ShowAlert(Resource.PaymentSuccessfulCheckEmail, Resource.Ok, () =>
                 {
                     ShoppingCart.ClearShoppingCart(false);
-                    _navigationService.NavigateTo(ViewModelLocator.Account);
+                    _navigationService.NavigateTo(ViewModelLocator.Dashboard);
                 });
             }
             catch (ServiceResponseException ioex) when (ioex.IsTransientPaymentFailure())

@@ -168,7 +168,7 @@ namespace Domain.ViewModels.Store
 
         public void ShowShoppingCart()
         {
-            _navigationService.NavigateTo(ViewModelLocator.ShoppingCart);
+            _navigationService.NavigateTo(ViewModelLocator.Checkout);
         }
     }
 }

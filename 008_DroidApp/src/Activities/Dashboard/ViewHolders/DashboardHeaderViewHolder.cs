@@ -78,7 +78,7 @@ namespace Droid.App.Activities.Dashboard.ViewHolders
             // Goes through the OnClick helper with this holder, and the handler navigates straight
             // to settings without the view model.
             _settingsImageButton.OnClick(this, (sender, e) => {
-                navService.NavigateTo(ViewModelLocator.Settings);
+                navService.NavigateTo(ViewModelLocator.Profile);
             });
 
         }

@@ -84,6 +84,6 @@ namespace Domain.ViewModels.BARE.ConsumptionHistory
         public void NavigateToBareAccountSummary() => _navigationService.GoBack();
 
         public void NavigateToBareConsumptionHistoryDetails(ConsumptionHistoryEntryVM consumptionWindow) =>
-            _navigationService.NavigateTo(ViewModelLocator.BareConsumptionHistoryDetails, consumptionWindow);
+            _navigationService.NavigateTo(ViewModelLocator.ConsumptionHistoryDetail, consumptionWindow);
     }
 }

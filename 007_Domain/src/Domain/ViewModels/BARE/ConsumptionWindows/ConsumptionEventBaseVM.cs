@@ -56,16 +56,16 @@ namespace Domain.ViewModels.BARE.ConsumptionWindows
             switch (type)
             {
                 case DrinkTypes.Beer:
-                    _navigationService.NavigateTo(ViewModelLocator.BARE_ConsumptionEventBeerStrengthChoice, ConsumptionEventParam);
+                    _navigationService.NavigateTo(ViewModelLocator.BeerWine, ConsumptionEventParam);
                     break;
                 case DrinkTypes.Cocktail:
-                    _navigationService.NavigateTo(ViewModelLocator.BARE_ConsumptionEventCocktailVolumeChoice, ConsumptionEventParam);
+                    _navigationService.NavigateTo(ViewModelLocator.MixedDrinks, ConsumptionEventParam);
                     break;
                 case DrinkTypes.Wine:
-                    _navigationService.NavigateTo(ViewModelLocator.BARE_ConsumptionEventSummary, ConsumptionEventParam);
+                    _navigationService.NavigateTo(ViewModelLocator.DrinkSummary, ConsumptionEventParam);
                     break;
                 case DrinkTypes.HardLiquor:
-                    _navigationService.NavigateTo(ViewModelLocator.BARE_ConsumptionEventLiquorStrengthChoice, ConsumptionEventParam);
+                    _navigationService.NavigateTo(ViewModelLocator.DistilledAlcohol, ConsumptionEventParam);
                     break;
                 // Other types are stored, but the user stays on the current page.
                 default: break;
@@ -83,12 +83,12 @@ namespace Domain.ViewModels.BARE.ConsumptionWindows
                 {
                     case DrinkTypes.Beer:
                         //go to beer volume choice
-                        _navigationService.NavigateTo(ViewModelLocator.BARE_ConsumptionEventBeerVolumeChoice, ConsumptionEventParam);
+                        _navigationService.NavigateTo(ViewModelLocator.MixedDrinksEntry, ConsumptionEventParam);
                         break;
                     case DrinkTypes.Cocktail:
                     case DrinkTypes.HardLiquor:
                         //go to the summary
-                        _navigationService.NavigateTo(ViewModelLocator.BARE_ConsumptionEventSummary, ConsumptionEventParam);
+                        _navigationService.NavigateTo(ViewModelLocator.DrinkSummary, ConsumptionEventParam);
                         break;
                     default: break;
                 }
@@ -101,7 +101,7 @@ namespace Domain.ViewModels.BARE.ConsumptionWindows
             // Any defined volume ends the flow at the summary, whatever the drink type.
             if (volume != DrinkVolume.NA)
             {
-                _navigationService.NavigateTo(ViewModelLocator.BARE_ConsumptionEventSummary, ConsumptionEventParam);
+                _navigationService.NavigateTo(ViewModelLocator.DrinkSummary, ConsumptionEventParam);
             }
         }
     }

@@ -145,7 +145,7 @@ namespace Domain.ViewModels.BARE.ConsumptionWindows
             {
                 // A new request is built so the time and notes of the drink just logged do not
                 // carry over.
-                _navigationService.NavigateTo(ViewModelLocator.BareAddDrink, new ConsumptionEventParam()
+                _navigationService.NavigateTo(ViewModelLocator.DrinkType, new ConsumptionEventParam()
                 {
                     AccountSummary = _accountSummary,
                     Request = new ConsumptionEventCreateRequest
@@ -169,7 +169,7 @@ namespace Domain.ViewModels.BARE.ConsumptionWindows
             {
                 AccountSummary = _accountSummary,
             };
-            _navigationService.NavigateTo(ViewModelLocator.BareConsumptionWindowSummary, param);
+            _navigationService.NavigateTo(ViewModelLocator.ConsumptionWindowSummary, param);
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace Domain.ViewModels.BARE.ConsumptionWindows
             var response = await _bareService.EndConsumptionWindow(_windowEndRequest);
             if (response.Successful)
             {
-                _navigationService.NavigateTo(ViewModelLocator.AccountSummaryBare, _accountSummary);
+                _navigationService.NavigateTo(ViewModelLocator.BareViewAccount, _accountSummary);
             }
             else
             {

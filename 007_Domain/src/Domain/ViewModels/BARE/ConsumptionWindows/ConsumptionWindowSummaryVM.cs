@@ -113,7 +113,7 @@ namespace Domain.ViewModels.BARE.ConsumptionWindows
         public void AddDrink(bool didPromptUserCloseWindow)
         {
 
-            _navigationService.NavigateTo(ViewModelLocator.BareAddDrink, new ConsumptionEventParam()
+            _navigationService.NavigateTo(ViewModelLocator.DrinkType, new ConsumptionEventParam()
             {
                 AccountSummary = _accountSummary,
                 Request = new ConsumptionEventCreateRequest
@@ -154,7 +154,7 @@ namespace Domain.ViewModels.BARE.ConsumptionWindows
             var response = await _bareService.EndConsumptionWindow(_windowEndRequest);
             if (response.Successful)
             {
-                _navigationService.NavigateTo(ViewModelLocator.AccountSummaryBare, _accountSummary);
+                _navigationService.NavigateTo(ViewModelLocator.BareViewAccount, _accountSummary);
             }
             else
             {
@@ -164,7 +164,7 @@ namespace Domain.ViewModels.BARE.ConsumptionWindows
 
         public void GoToBareAccountSummary()
         {
-            _navigationService.NavigateTo(ViewModelLocator.AccountSummaryBare, _accountSummary);
+            _navigationService.NavigateTo(ViewModelLocator.BareViewAccount, _accountSummary);
         }
     }
 }

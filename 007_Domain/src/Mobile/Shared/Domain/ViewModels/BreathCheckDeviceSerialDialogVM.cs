@@ -126,7 +126,7 @@ namespace Mobile.Shared.Domain.ViewModels
                 () =>
                 {
                     CloseDialog();
-                    _navigationService.NavigateTo(ViewModelLocator.Settings);
+                    _navigationService.NavigateTo(ViewModelLocator.Profile);
                 },
                 () =>
                 {
@@ -183,7 +183,7 @@ namespace Mobile.Shared.Domain.ViewModels
                 Resource.Ok,
                 () =>
                 {
-                    _navigationService.NavigateTo(ViewModelLocator.TestWindow, _testWindow);
+                    _navigationService.NavigateTo(ViewModelLocator.LROMSplashScreen, _testWindow);
                     CloseDialog();
                 });
         }
