@@ -48,7 +48,7 @@ namespace Droid.Tests
         }
 
         [Fact]
-        public void RootKeysUnderEitherNameClearTheStack()
+        public void RootKeysClearTheStack()
         {
             Navigate(ViewModelLocator.Login);
             Navigate(ViewModelLocator.ForgotPassword);

@@ -153,10 +153,10 @@ namespace Droid.VelsaVio.OSServices
                     }
                 }
 
-                // Root screens (any key opening a root key's activity) start a fresh task with
-                // ClearTop and finish the current activity, so back cannot return to it; other
-                // screens stay on the stack and record the next key.
-                var isRootScreen = _rootScreens.Any(k => _pagesByKey.TryGetValue(k, out var rootType) && rootType == _pagesByKey[pageKey]);
+                // Root screens start a fresh task with ClearTop and finish the current activity,
+                // so back cannot return to it; other screens stay on the stack and record the next
+                // key.
+                var isRootScreen = _rootScreens.Contains(pageKey);
 
                 if (isRootScreen)
                 {
