@@ -74,6 +74,8 @@ namespace EndToEnd.Tests
 			var screen = Do("screen");
 			Assert.Contains("\"Pay the whole balance due\"", screen);
 			Assert.DoesNotContain("unlock_code_content_layout", screen);
+			Do("tap continue_button");
+			Phone.WaitFor("DashboardActivity");
 		}
 
 		[Fact]
