@@ -272,8 +272,8 @@ namespace Server
 				return Offer(account, item, false);
 			});
 
-			// The app shows the answer as the unlock code: null unless one was bought.
-			cp.Post("PurchaseItem/PurchaseItems", c => { string unlockCode = null; Purchase(c, c.Obj, u => unlockCode = u); return unlockCode; });
+			// The app shows the answer as the unlock code: empty unless one was bought.
+			cp.Post("PurchaseItem/PurchaseItems", c => { var unlockCode = ""; Purchase(c, c.Obj, u => unlockCode = u); return unlockCode; });
 
 			shared.Get("Payment/CalculateNextLockoutDate", c =>
 				NextLockout(c.Account("vehicleProgramId"), c.QInt("timeNumeral"), Interval(c.Q("timeInterval"))).UtcDateTime);
