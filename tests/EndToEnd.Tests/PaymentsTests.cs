@@ -99,6 +99,24 @@ namespace EndToEnd.Tests
 		}
 
 		[Fact]
+		public void AnExtensionBoughtWithAutopaySignUpMovesTheLockoutAndEnrollsTheAccount()
+		{
+			SignIn(store => Account(store, "2016 Honda Civic")["AccountBalance"] = 0m);
+			Do("tap dashboard_account_item_make_payment_button");
+			Phone.WaitFor("MakePaymentActivity");
+			Do("item time_extension_options_recycler_view 1");
+			Do("check sign_up_for_autopay_check_box");
+			Do("tap review_order_details_button");
+			Phone.WaitFor("PaymentReviewActivity");
+			Do("tap PaymentReviewFragment_CompletePaymentButton");
+
+			Phone.WaitFor("PaymentConfirmationActivity");
+			Assert.Contains("AutoPayDetailsContentLayout", Do("screen"));
+			Assert.Equal(new DateTimeOffset(2027, 7, 30, 0, 0, 0, TimeSpan.Zero), Server.Api.Date(Account(Store, "2016 Honda Civic"), "LockoutDate"));
+			Assert.True(Server.PaymentEndpoints.Enrollment(Store, Account(Store, "2016 Honda Civic"))["IsActive"].GetValue<bool>());
+		}
+
+		[Fact]
 		public void ADeclinedCardLeavesTheBalanceUnpaidAndTheReviewOpen()
 		{
 			SignIn();
