@@ -23,16 +23,31 @@ namespace EndToEnd.Tests
 		{
 			_phone = new Phone(setup);
 			_phone.SignIn();
+			MainLoop.RunUntilIdle(baseline: 0);
 		}
 
 		string Do(string line) => _phone.Do(line);
+
+		/// <summary>The screen is shown and has loaded what it shows (its async loads have finished).</summary>
+		static void WaitFor(string activity)
+		{
+			Phone.WaitFor(activity);
+			MainLoop.RunUntilIdle(baseline: 0);
+		}
+
+		/// <summary>Pumps the app until <paramref name="done"/> (at most 15 s).</summary>
+		static void Until(Func<bool> done)
+		{
+			var clock = System.Diagnostics.Stopwatch.StartNew();
+			while (!done() && clock.ElapsedMilliseconds < 15000) Device.Pump(100);
+		}
 
 		/// <summary>Opens a screen from the side menu.</summary>
 		void Open(string menuItem, string activity)
 		{
 			Do("tap home");
 			Do("tap " + menuItem);
-			Phone.WaitFor(activity);
+			WaitFor(activity);
 		}
 
 		static JsonObject Account(Server.Store store, string name) => store.Find("Accounts", "AccountName", name);
@@ -64,18 +79,18 @@ namespace EndToEnd.Tests
 		{
 			SignIn();
 			Do("tap dashboard_account_item_make_payment_button");
-			Phone.WaitFor("MakePaymentActivity");
+			WaitFor("MakePaymentActivity");
 			Do("tap review_order_details_button");
-			Phone.WaitFor("PaymentReviewActivity");
+			WaitFor("PaymentReviewActivity");
 			Do("tap PaymentReviewFragment_CompletePaymentButton");
 
-			Phone.WaitFor("PaymentConfirmationActivity");
+			WaitFor("PaymentConfirmationActivity");
 			Assert.Equal(0m, Balance("2016 Honda Civic"));
 			var screen = Do("screen");
 			Assert.Contains("\"Pay the whole balance due\"", screen);
 			Assert.DoesNotContain("unlock_code_content_layout", screen);
 			Do("tap continue_button");
-			Phone.WaitFor("DashboardActivity");
+			WaitFor("DashboardActivity");
 		}
 
 		[Fact]
@@ -83,16 +98,16 @@ namespace EndToEnd.Tests
 		{
 			SignIn(store => Account(store, "Remote monitoring")["LockoutDate"] = DateTime.UtcNow.AddDays(-1));
 			Do("tap dashboard_account_item_make_payment_button");
-			Phone.WaitFor("MakePaymentActivity");
+			WaitFor("MakePaymentActivity");
 			Do("select account_form_field 1");
 			Do("tap yes_unlock_code_layout");
 			Do("select unlock_code_option_form_field 1");
 			Do("type challenge_code_form_field 482913");
 			Do("tap review_order_details_button");
-			Phone.WaitFor("PaymentReviewActivity");
+			WaitFor("PaymentReviewActivity");
 			Do("tap PaymentReviewFragment_CompletePaymentButton");
 
-			Phone.WaitFor("PaymentConfirmationActivity");
+			WaitFor("PaymentConfirmationActivity");
 			Assert.Matches("^[0-9]{6}$", Phone.Text("unlock_code_text_view"));
 			Assert.True(Store.Find("ChallengeCodes", "Code", "482913")["Used"].GetValue<bool>());
 			Assert.True(Server.Api.Date(Account(Store, "Remote monitoring"), "LockoutDate") > DateTimeOffset.UtcNow);
@@ -103,14 +118,14 @@ namespace EndToEnd.Tests
 		{
 			SignIn(store => Account(store, "2016 Honda Civic")["AccountBalance"] = 0m);
 			Do("tap dashboard_account_item_make_payment_button");
-			Phone.WaitFor("MakePaymentActivity");
+			WaitFor("MakePaymentActivity");
 			Do("item time_extension_options_recycler_view 1");
 			Do("check sign_up_for_autopay_check_box");
 			Do("tap review_order_details_button");
-			Phone.WaitFor("PaymentReviewActivity");
+			WaitFor("PaymentReviewActivity");
 			Do("tap PaymentReviewFragment_CompletePaymentButton");
 
-			Phone.WaitFor("PaymentConfirmationActivity");
+			WaitFor("PaymentConfirmationActivity");
 			Assert.Contains("AutoPayDetailsContentLayout", Do("screen"));
 			Assert.Equal(new DateTimeOffset(2027, 7, 30, 0, 0, 0, TimeSpan.Zero), Server.Api.Date(Account(Store, "2016 Honda Civic"), "LockoutDate"));
 			Assert.True(Server.PaymentEndpoints.Enrollment(Store, Account(Store, "2016 Honda Civic"))["IsActive"].GetValue<bool>());
@@ -121,9 +136,9 @@ namespace EndToEnd.Tests
 		{
 			SignIn();
 			Do("tap dashboard_account_item_make_payment_button");
-			Phone.WaitFor("MakePaymentActivity");
+			WaitFor("MakePaymentActivity");
 			Do("tap review_order_details_button");
-			Phone.WaitFor("PaymentReviewActivity");
+			WaitFor("PaymentReviewActivity");
 			Do("select PaymentReviewFragment_PaymentMethodSpinner 2");
 			Do("tap PaymentReviewFragment_CompletePaymentButton");
 
@@ -167,17 +182,17 @@ namespace EndToEnd.Tests
 			Open("payment_methods", "ManagePaymentMethodsActivity");
 			Do("tap add_payment_method_button");
 			TypeNewCard();
-			Phone.WaitFor("ManagePaymentMethodsActivity");
-			while (Cards().Length < 3 || Device.Find("add_payment_method_view").Visibility == Android.Views.ViewStates.Visible) Device.Pump(100);
-			var added = Cards().Last();
-			Assert.StartsWith("Alex Driver ...", added["DisplayName"].GetValue<string>());
+			Until(() => Device.Find("add_payment_method_view").Visibility != Android.Views.ViewStates.Visible);
+			var added = Cards().Last()["DisplayName"].GetValue<string>();
+			Assert.StartsWith("Alex Driver ...", added);
+			Assert.Contains(added, Do("screen"));
 
 			Do("select payment_method_spinner 3");
 			Do("tap delete_payment_method_button");
 			Do("dialog " + Domain.Resource.Yes);
-			var clock = System.Diagnostics.Stopwatch.StartNew();
-			while (Cards().Length == 3 && clock.ElapsedMilliseconds < 15000) Device.Pump(100);
-			Assert.DoesNotContain(added, Cards());
+			Until(() => !Device.Screen().Contains(added));
+			Assert.DoesNotContain(added, Do("screen"));
+			Assert.Equal(2, Cards().Length);
 		}
 
 		[Fact]
@@ -191,7 +206,7 @@ namespace EndToEnd.Tests
 			Phone.WaitForDialog(Domain.Resource.Error);
 			Assert.Equal(2, Cards().Length);
 			Do("dialog " + Domain.Resource.Ok);
-			Phone.WaitFor("DashboardActivity");
+			WaitFor("DashboardActivity");
 		}
 
 		[Fact]
@@ -203,7 +218,7 @@ namespace EndToEnd.Tests
 			Do("select auto_pay_spinner_spinnerformfieldview_paymentmethodview 1");
 			Do("tap auto_pay_update_button");
 
-			Phone.WaitFor("DashboardActivity");
+			WaitFor("DashboardActivity");
 			var enrollment = Server.PaymentEndpoints.Enrollment(Store, Account(Store, "2016 Honda Civic"));
 			Assert.True(enrollment["IsActive"].GetValue<bool>());
 			Assert.Equal("9a000000-0000-0000-0000-000000000001", enrollment["PaymentMethodId"].GetValue<string>());
@@ -218,7 +233,7 @@ namespace EndToEnd.Tests
 			Do("tap btnAddToCart");
 			Do("tap toggle_shopping_cart");
 			Do("tap checkout");
-			Phone.WaitFor("CheckoutActivity");
+			WaitFor("CheckoutActivity");
 			Do("select payment_method_spinner 1");
 			Do("check chkShipToPhysicalAddress");
 			Do("tap place_order_button");
