@@ -16,6 +16,7 @@ namespace Android.Content
         public const string ConnectivityService = "connectivity";
         public const string InputMethodService = "input_method";
         public const string LayoutInflaterService = "layout_inflater";
+        public const string CameraService = "camera";
 
         public Context() { }
         protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
@@ -37,6 +38,7 @@ namespace Android.Content
                 case ConnectivityService: return Android.Net.ConnectivityManager.Shared;
                 case InputMethodService: return Android.Views.InputMethods.InputMethodManager.Shared;
                 case LayoutInflaterService: return LayoutInflater.From(this);
+                case CameraService: return Android.Hardware.Camera2.CameraManager.Shared;
                 default: return null;
             }
         }

@@ -1,6 +1,6 @@
 // Stand-in for Android: the smaller framework areas the app and the bindings touch — the framework's
-// own Android.Resource ids, speech recognition (the host speaks through Device.Speak), the camera
-// callbacks (no camera here: opening one reports an error), the phone-number text watcher, WebView,
+// own Android.Resource ids, speech recognition (the host speaks through Device.Speak), the
+// phone-number text watcher, WebView,
 // ICU calendar, and the types the bindings name only as parameter/return types (location,
 // Bluetooth LE, notifications, Firebase messaging).
 using System;
@@ -104,35 +104,6 @@ namespace Android.Speech
             var b = new Bundle();
             b.PutStringArrayList(ResultsRecognition, phrases.ToList());
             l.OnResults(b);
-        }
-    }
-}
-
-namespace Android.Hardware.Camera2
-{
-    public enum CameraError { CameraInUse = 1, MaxCamerasInUse = 2, CameraDisabled = 3, CameraDevice = 4, CameraService = 5 }
-
-    public abstract class CameraDevice : Java.Lang.Object
-    {
-        protected CameraDevice() { }
-        public abstract void Close();
-        public abstract string Id { get; }
-
-        public abstract class StateCallback : Java.Lang.Object
-        {
-            public abstract void OnOpened(CameraDevice camera);
-            public abstract void OnDisconnected(CameraDevice camera);
-            public abstract void OnError(CameraDevice camera, [GeneratedEnum] CameraError error);
-            public virtual void OnClosed(CameraDevice camera) { }
-        }
-    }
-
-    public abstract class CameraCaptureSession : Java.Lang.Object
-    {
-        public abstract class StateCallback : Java.Lang.Object
-        {
-            public abstract void OnConfigured(CameraCaptureSession session);
-            public abstract void OnConfigureFailed(CameraCaptureSession session);
         }
     }
 }

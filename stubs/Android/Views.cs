@@ -531,9 +531,26 @@ namespace Android.Views
     {
         public TextureView(Context context) : base(context) { }
         public TextureView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-        public ISurfaceTextureListener SurfaceTextureListener { get; set; }
-        public bool IsAvailable => false;
-        public Android.Graphics.SurfaceTexture SurfaceTexture => null;
+        ISurfaceTextureListener _listener;
+
+        /// <summary>The surface becomes available (once) on the main loop after a listener is set, as after the view's first layout.</summary>
+        public ISurfaceTextureListener SurfaceTextureListener
+        {
+            get => _listener;
+            set
+            {
+                _listener = value;
+                if (value != null && SurfaceTexture == null)
+                    MainLoop.Post(() =>
+                    {
+                        if (SurfaceTexture != null) return;
+                        SurfaceTexture = new Android.Graphics.SurfaceTexture();
+                        _listener?.OnSurfaceTextureAvailable(SurfaceTexture, Width, Height);
+                    });
+            }
+        }
+        public bool IsAvailable => SurfaceTexture != null;
+        public Android.Graphics.SurfaceTexture SurfaceTexture { get; private set; }
 
         public interface ISurfaceTextureListener : IJavaObject
         {

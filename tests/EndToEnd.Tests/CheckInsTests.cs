@@ -4,6 +4,9 @@ using System.IO;
 using System.Linq;
 using Android.Headless;
 using Config;
+using Domain.Enums;
+using Domain.ViewModels;
+using Droid.VelsaVio.Activities;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
@@ -20,6 +23,8 @@ namespace EndToEnd.Tests
 		void SignIn()
 		{
 			_phone = new Phone();
+			// The check-in videos go to the server's S3 bucket (as run.sh sets it).
+			Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_S3", _phone.Server.Urls.First());
 			_phone.SignIn();
 		}
 
@@ -28,7 +33,7 @@ namespace EndToEnd.Tests
 		Server.Store Store => _phone.Store;
 
 		[Fact]
-		public void CheckInFromTheMenuLeadsThroughSplashPermissionsAndInstructionsToTheCamera()
+		public void CheckInFromTheMenuRecordsTheFaceAndKeyPhraseAndSendsTheResultWithItsVideo()
 		{
 			SignIn();
 			_phone.Do("tap home");
@@ -45,6 +50,72 @@ namespace EndToEnd.Tests
 			_phone.Do("tap continue_button");
 			WaitFor("CheckinActivity");
 			Assert.Equal("Camera setup", Device.TextOf(Device.Find("step_one_text_view")));
+
+			FaceAndKeyPhrase();
+			WaitFor("CheckInCompleteActivity");
+			var result = WaitForResult();
+			Assert.Equal((int)BRAC_RESULTS.PASS, (int)result["Result"]);
+			var video = (string)result["VideoObjectKey"];
+			var clock = Stopwatch.StartNew();
+			while (!Server.S3Endpoints.Objects.ContainsKey(video) && clock.ElapsedMilliseconds < 15000) Device.Pump(100);
+			Assert.StartsWith("\0\0\0\u0014ftyp", System.Text.Encoding.ASCII.GetString(Server.S3Endpoints.Objects[video]));
+		}
+
+		[Fact]
+		public void BrACTestConnectsTheDeviceAndSendsTheBreathResult()
+		{
+			SignIn();
+			JavaSdks.Devices.BreathCheckApi.Devices[0].NextBrac = 0.031f;
+			_phone.Do("tap home");
+			_phone.Do("tap brac_test");
+			WaitFor("LROMSplashScreenActivity");
+			_phone.Do("tap continue_button");
+			WaitFor("PermissionsActivity");
+			_phone.Do("tap continue_button");
+			WaitFor("BluetoothConnectActivity");
+			_phone.Do("tap continue_button");
+			WaitFor("CheckinInstructionsActivity");
+			_phone.Do("tap continue_button");
+			WaitFor("CheckinActivity");
+
+			FaceAndKeyPhrase();
+			WaitFor("CheckInCompleteActivity");
+			var result = WaitForResult();
+			Assert.Equal(0.031f, (float)result["BrAC"], 3);
+			Assert.Equal((int)BRAC_RESULTS.FAIL, (int)result["Result"]);
+		}
+
+		/// <summary>On the check-in screen: the camera finds the face, the key phrase is said, continue.</summary>
+		void FaceAndKeyPhrase()
+		{
+			var vm = (CheckInVM)((BaseActivity)Device.CurrentActivity).ViewModel;
+			_phone.Do("tap continue_button");
+			WaitForPhase(vm, TestingPhase.FACE_DETECTED);
+			_phone.Do("tap continue_button");
+			Assert.Equal(TestingPhase.KEY_PHRASE_WAIT, vm.Phase);
+			Device.Speak(vm.KeyPhrase);
+			Assert.Equal(TestingPhase.KEY_PHRASE_DETECTED, vm.Phase);
+			_phone.Do("tap continue_button");
+		}
+
+		static void WaitForPhase(CheckInVM vm, TestingPhase phase)
+		{
+			var clock = Stopwatch.StartNew();
+			while (vm.Phase != phase && clock.ElapsedMilliseconds < 15000) Device.Pump(100);
+			Assert.Equal(phase, vm.Phase);
+		}
+
+		/// <summary>The check-in result the server received for the LROM account.</summary>
+		System.Text.Json.Nodes.JsonObject WaitForResult()
+		{
+			var results = Store.Account(LromAccount)["CheckInResults"]?.AsArray();
+			var clock = Stopwatch.StartNew();
+			while ((results = Store.Account(LromAccount)["CheckInResults"]?.AsArray()) == null || results.Count == 0)
+			{
+				Assert.True(clock.ElapsedMilliseconds < 15000, "No check-in result" + Device.Screen());
+				Device.Pump(100);
+			}
+			return results.Last().AsObject();
 		}
 
 		[Fact]

@@ -50,6 +50,8 @@ namespace Droid.App.Services
 
         public void StopScan() => _api.StopScan();
 
+        public void StartTest() => _api.StartTest(LedState.LedStateTest, LedColor.LedColorBlue);
+
         public void Disconnect()
         {
             _connecting = false;

@@ -1,9 +1,14 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
+using Android.Content;
 using Android.Hardware.Camera2;
+using Android.Hardware.Camera2.Params;
+using Android.Media;
 using Android.Views;
 using Domain.Models.Exceptions;
+using Domain.ReliableTasks;
 using VelsaVio.Interfaces;
 
 namespace Droid.App.Utils
@@ -13,7 +18,7 @@ namespace Droid.App.Utils
     /// preview texture is available and the camera has opened (CameraStateCallback), the capture
     /// session is configured (PreviewCaptureStateCallback), and face detection and the video
     /// recording report to the listener. Without an open camera, face detection reports an error
-    /// instead of a face.
+    /// instead of a face. A recording restarts the session with the recorder's surface added.
     /// </summary>
     public class CameraFaceTrackingService : Java.Lang.Object, ICameraFaceTrackingService
     {
@@ -22,6 +27,8 @@ namespace Droid.App.Utils
         private bool _recording;
         private string _videoPath;
         private string _thumbPath;
+        private CaptureRequest.Builder _previewBuilder;
+        private MediaRecorder _recorder;
 
         public CameraFaceTrackingService(ICameraPreviewFragment cameraPreviewFragment, IFenverexFaceDetectionListener listener)
         {
@@ -61,6 +68,8 @@ namespace Droid.App.Utils
             }
 
             ConfigureTransform(width, height);
+            var manager = (CameraManager)CameraPreviewFragment.Fragment.Activity.GetSystemService(Context.CameraService);
+            manager.OpenCamera(manager.GetCameraIdList()[0], new CameraStateCallback(this), null);
         }
 
         public void ConfigureTransform(int width, int height)
@@ -70,7 +79,14 @@ namespace Droid.App.Utils
 
         public void StartPreview()
         {
+            PreviewSession?.Close();
             PreviewSession = null;
+            var surfaces = new List<Surface> { new Surface(TextureView.SurfaceTexture) };
+            if (_recorder != null)
+                surfaces.Add(_recorder.Surface);
+            _previewBuilder = CameraDevice.CreateCaptureRequest(CameraTemplate.Record);
+            surfaces.ForEach(_previewBuilder.AddTarget);
+            CameraDevice.CreateCaptureSession(surfaces, new PreviewCaptureStateCallback(this), null);
         }
 
         /// <summary>
@@ -78,6 +94,25 @@ namespace Droid.App.Utils
         /// </summary>
         public void UpdatePreview()
         {
+            _previewBuilder.Set(CaptureRequest.StatisticsFaceDetectMode, new Java.Lang.Integer((int)StatisticsFaceDetectMode.Simple));
+            PreviewSession.SetRepeatingRequest(_previewBuilder.Build(), new FaceCaptureCallback(this), null);
+            _recorder?.Start();
+        }
+
+        private class FaceCaptureCallback : CameraCaptureSession.CaptureCallback
+        {
+            private readonly CameraFaceTrackingService _service;
+
+            public FaceCaptureCallback(CameraFaceTrackingService service)
+            {
+                _service = service;
+            }
+
+            public override void OnCaptureCompleted(CameraCaptureSession session, CaptureRequest request, TotalCaptureResult result)
+            {
+                if (_service._detectingFaces && result.Get(CaptureResult.StatisticsFaces)?.ToArray<Face>().Length > 0)
+                    _service._listener.FaceDetected();
+            }
         }
 
         #region ICameraFaceTrackingService
@@ -103,10 +138,21 @@ namespace Droid.App.Utils
                 return;
             }
 
-            var folder = Path.Combine(Path.GetTempPath(), "checkin");
+            var folder = MediaUploadTask.MediaDirectory;
             Directory.CreateDirectory(folder);
             _videoPath = Path.Combine(folder, System.Guid.NewGuid() + ".mp4");
             _thumbPath = Path.ChangeExtension(_videoPath, ".jpg");
+            _recorder = new MediaRecorder();
+            if (audio)
+                _recorder.SetAudioSource(AudioSource.Mic);
+            _recorder.SetVideoSource(VideoSource.Surface);
+            _recorder.SetOutputFormat(OutputFormat.Mpeg4);
+            _recorder.SetOutputFile(_videoPath);
+            _recorder.SetVideoEncoder(VideoEncoder.H264);
+            if (audio)
+                _recorder.SetAudioEncoder(AudioEncoder.Aac);
+            _recorder.Prepare();
+            StartPreview();
             _recording = true;
             _listener.OnRecordingStarted();
         }
@@ -132,6 +178,9 @@ namespace Droid.App.Utils
             }
 
             _recording = false;
+            _recorder.Stop();
+            _recorder.Release();
+            _recorder = null;
             _listener.OnRecordingStopped(_thumbPath, _videoPath);
         }
 

@@ -53,6 +53,8 @@ namespace Android.Headless
         public static bool NetworkConnected { get; set; } = true;
         /// <summary>Milliseconds of quiet after which an action is taken as finished.</summary>
         public static int IdleMillis { get; set; } = 300;
+        /// <summary>How many faces the camera sees.</summary>
+        public static int FacesInView { get; set; } = 1;
 
         public static List<string> Toasts { get; } = new List<string>();
         /// <summary>The progress HUD's message while it is shown (AndHUD), else null.</summary>
@@ -103,6 +105,7 @@ namespace Android.Headless
             lock (_dialogs) _dialogs.Clear();
             lock (Toasts) Toasts.Clear();
             Hud = null;
+            FacesInView = 1;
             MainLoop.RemoveCallbacks(null);
         }
 

@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Globalization;
+using System.Linq;
 using Android.Runtime;
 
 namespace Java.Lang
@@ -53,6 +54,16 @@ namespace Java.Lang
         /// <summary>Unboxes a Java.Lang.Integer (as Mono.Android's explicit conversion does).</summary>
         public static explicit operator int(Object value) =>
             value is Integer i ? i.Value : throw new InvalidCastException("Unable to convert instance of type '" + value?.GetType().FullName + "' to type 'int'");
+
+        /// <summary>A managed array as a Java array object, and back (Mono.Android's FromArray/ToArray).</summary>
+        public static Object FromArray<T>(T[] value) => value == null ? null : new ArrayObject(value);
+        public T[] ToArray<T>() => ((ArrayObject)this).Items.Cast<T>().ToArray();
+
+        sealed class ArrayObject : Object
+        {
+            internal ArrayObject(System.Array items) { Items = items; }
+            internal System.Array Items { get; }
+        }
     }
 
     [Register("java/lang/Integer", DoNotGenerateAcw = true)]

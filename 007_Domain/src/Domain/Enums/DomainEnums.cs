@@ -98,14 +98,15 @@ namespace Domain.ViewModels
         BRAC_TEST_END,
         Position,
         PositionA1,
-        PositionA3,
         SayKeyPhrase,
         Connect,
         Ready,
         Wait,
         Collect,
         Compare,
-        Recording
+        Recording,
+        /// <summary>The face is in place: the check-in screen starts its video here.</summary>
+        PositionA3 = FACE_DETECTED
     }
 }
 

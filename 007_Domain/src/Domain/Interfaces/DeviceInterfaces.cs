@@ -106,6 +106,7 @@ namespace Domain.Interfaces
         void StartScan();
         void StopScan();
         void Disconnect();
+        void StartTest();
     }
 
     /// <summary>

@@ -47,11 +47,12 @@ namespace Domain.ViewModels.LROM
         }
 
         /// <summary>
-        /// After the key phrase the device takes over: the screen waits for the blow.
+        /// After the key phrase the device takes over: it starts its test and the screen waits for the blow.
         /// </summary>
         protected override void AfterKeyPhraseDetected()
         {
             TestViewState = new BrAcTestBeginViewState();
+            _breathCheckDevice.StartTest();
         }
 
         public override void OnDeviceBatteryLevelUpdated(int level)
