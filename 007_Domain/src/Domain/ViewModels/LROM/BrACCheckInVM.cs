@@ -71,7 +71,7 @@ namespace Domain.ViewModels.LROM
             MainThread.BeginInvokeOnMainThread(() =>
             {
                 TestViewState = new BrAcTestEndViewState();
-                _navigationService.NavigateTo(ViewModelLocator.CheckInComplete, TestState);
+                _navigationService.NavigateTo(ViewModelLocator.LROMCheckInComplete, TestState);
             });
         }
     }
