@@ -160,8 +160,11 @@ namespace Android.Views
     /// <summary>A surface frames are drawn on: a preview texture's, or a recorder's input.</summary>
     public class Surface : Java.Lang.Object
     {
+        /// <summary>What the camera sees, as a 1x1 JPEG.</summary>
+        static readonly byte[] CameraFrame = Convert.FromBase64String(
+            "/9j/4AAQSkZJRgABAQEASABIAAD/2wBDAP//////////////////////////////////////////////////////////////////////////////////////wgALCAABAAEBAREA/8QAFBABAAAAAAAAAAAAAAAAAAAAAP/aAAgBAQABPxA=");
         readonly Action _draw;
-        public Surface(Android.Graphics.SurfaceTexture surfaceTexture) { }
+        public Surface(Android.Graphics.SurfaceTexture surfaceTexture) { _draw = () => surfaceTexture.Frame = CameraFrame; }
         internal Surface(Action draw) { _draw = draw; }
         internal void Draw() => _draw?.Invoke();
         public void Release() { }

@@ -550,6 +550,8 @@ namespace Android.Views
             }
         }
         public bool IsAvailable => SurfaceTexture != null;
+        /// <summary>The frame shown now, or null before one is drawn.</summary>
+        public Android.Graphics.Bitmap Bitmap => SurfaceTexture?.Frame == null ? null : BitmapFactory.DecodeByteArray(SurfaceTexture.Frame, 0, SurfaceTexture.Frame.Length);
         public Android.Graphics.SurfaceTexture SurfaceTexture { get; private set; }
 
         public interface ISurfaceTextureListener : IJavaObject

@@ -56,8 +56,10 @@ namespace EndToEnd.Tests
 			var result = WaitForResult();
 			Assert.Equal((int)BRAC_RESULTS.PASS, (int)result["Result"]);
 			var video = (string)result["VideoObjectKey"];
+			var thumb = Path.ChangeExtension(video, ".jpg");
 			var clock = Stopwatch.StartNew();
-			while (!Server.S3Endpoints.Objects.ContainsKey(video) && clock.ElapsedMilliseconds < 15000) Device.Pump(100);
+			while (!(Server.S3Endpoints.Objects.ContainsKey(video) && Server.S3Endpoints.Objects.ContainsKey(thumb)) && clock.ElapsedMilliseconds < 15000) Device.Pump(100);
+			Assert.True(Server.S3Endpoints.Objects.ContainsKey(thumb));
 			Assert.StartsWith("\0\0\0\u0014ftyp", System.Text.Encoding.ASCII.GetString(Server.S3Endpoints.Objects[video]));
 		}
 

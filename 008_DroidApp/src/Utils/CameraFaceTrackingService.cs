@@ -181,6 +181,8 @@ namespace Droid.App.Utils
             _recorder.Stop();
             _recorder.Release();
             _recorder = null;
+            using (var thumb = File.Create(_thumbPath))
+                TextureView.Bitmap?.Compress(Android.Graphics.Bitmap.CompressFormat.Jpeg, 90, thumb);
             _listener.OnRecordingStopped(_thumbPath, _videoPath);
         }
 

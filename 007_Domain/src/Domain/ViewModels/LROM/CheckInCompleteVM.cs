@@ -50,13 +50,19 @@ namespace Domain.ViewModels.LROM
 
         public override async Task ViewAppearing(object navParam)
         {
-            await base.ViewAppearing(navParam);
+            // The test state is taken before the first await, so the completion time is stamped
+            // before the screen writes its date and time (once, as it shows).
+            var appearing = base.ViewAppearing(navParam);
+            var now = DateTime.Now;
+            if (Test != null)
+            {
+                Test.LocalCompletionTime = now;
+                Test.UTCCompletionTime = now.ToUniversalTime();
+            }
+            await appearing;
             if (Test == null)
                 return;
 
-            var now = DateTime.Now;
-            Test.LocalCompletionTime = now;
-            Test.UTCCompletionTime = now.ToUniversalTime();
             Test.LocalTimeZone = TimeZoneInfo.Local.Id;
             Test.AppId = _deviceService.GetAppId();
             Test.AppBuild = _deviceService.GetAppBuild();
