@@ -1,6 +1,6 @@
 // Stand-in for the phone that runs the app: creates the app's [Application] class as Android would,
 // runs its OnCreate, launches the [Activity(MainLauncher = true)] activity, then plays the user from
-// commands (screen, tap, type, check, select, item, dialog, back, push, wait, quit), each acted on
+// commands (screen, tap, type, check, select, item, dialog, back, push, speak, wait, quit), each acted on
 // through the Android stand-in's Device and followed by the main loop running until idle.
 using System;
 using System.Collections.Generic;
@@ -17,7 +17,7 @@ namespace AndroidHost
 {
     public class Host
     {
-        public const string Usage = "commands: screen | tap ID (tap home: the toolbar button) | type ID TEXT | check ID | select ID N | item ID N | dialog TEXT | back | push JSON | wait MS | quit";
+        public const string Usage = "commands: screen | tap ID (tap home: the toolbar button) | type ID TEXT | check ID | select ID N | item ID N | dialog TEXT | back | push JSON | speak TEXT (what the microphone hears) | wait MS | quit";
 
         public Application App { get; private set; }
         public bool Quit { get; private set; }
@@ -82,6 +82,9 @@ namespace AndroidHost
                         break;
                     case "push":
                         Push(line.Substring(parts[0].Length).Trim());
+                        break;
+                    case "speak":
+                        Device.Speak(line.Substring(parts[0].Length).Trim());
                         break;
                     case "wait":
                         Device.Pump(Number(1));

@@ -95,7 +95,7 @@ namespace EndToEnd.Tests
 			WaitForPhase(vm, TestingPhase.FACE_DETECTED);
 			_phone.Do("tap continue_button");
 			Assert.Equal(TestingPhase.KEY_PHRASE_WAIT, vm.Phase);
-			Device.Speak(vm.KeyPhrase);
+			_phone.Do("speak " + vm.KeyPhrase);
 			Assert.Equal(TestingPhase.KEY_PHRASE_DETECTED, vm.Phase);
 			_phone.Do("tap continue_button");
 		}
