@@ -1,6 +1,6 @@
 // Stand-in of the app's backend: an ASP.NET Core minimal API on 127.0.0.1 serving the client
 // portal, LROM and shared APIs the app's repositories call, plus the S3 bucket for check-in videos.
-// Start: dotnet run --project stubs/Server [--urls http://127.0.0.1:PORT] [--SeedFile path]
+// Start: dotnet run --project stubs/Server [--urls http://127.0.0.1:PORT] [--SeedFile path] [--Gateway:Port PORT]
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -14,7 +14,12 @@ namespace Server
 {
 	public class Program
 	{
-		public static void Main(string[] args) => Build(args).Run();
+		public static void Main(string[] args)
+		{
+			var app = Build(args);
+			Gateway.Start(app);
+			app.Run();
+		}
 
 		public static WebApplication Build(string[] args)
 		{

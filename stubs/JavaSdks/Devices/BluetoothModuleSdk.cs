@@ -1,7 +1,8 @@
 // Stand-in for the Java side of the Bluetooth module SDK (com.bellevia.bluetoothmodule.sdk): one
 // simulated module in range that, once connected, hands its stored data to the server through
 // the app: it asks the app to open the gateway (connectToGateway), then sends its requests one
-// at a time (sendRequest) and takes each response (responseReceived) until it has nothing left.
+// at a time (sendRequest) and takes each response (responseReceived) until it has nothing left;
+// an "ERROR" response ends the transfer as failed.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,6 +18,9 @@ namespace JavaSdks.Devices
 
         /// <summary>The data bundles the module holds for the server.</summary>
         public readonly List<string> Bundles = new List<string> { "bundle 1", "bundle 2" };
+
+        /// <summary>The lockout date the server last gave the module (its answer to LOCKOUT).</summary>
+        public string LockoutDate;
     }
 
     [JavaClass("com/bellevia/bluetoothmodule/sdk/model/Error")]
@@ -47,7 +51,8 @@ namespace JavaSdks.Devices
         /// <summary>The modules the radio finds.</summary>
         public static readonly List<SimulatedDevice> Devices = new List<SimulatedDevice> { new ModuleDevice("E2:11:6C:9D:78:90", "BM3000789") };
 
-        /// <summary>The gateway the module asks the app to connect to (this machine).</summary>
+        /// <summary>The gateway the module asks the app to connect to (this machine; the stand-in
+        /// server's Gateway:Port setting, a test sets the port its server's gateway took).</summary>
         public static string GatewayHost = "127.0.0.1";
         public static int GatewayPort = 5700;
 
@@ -160,8 +165,15 @@ namespace JavaSdks.Devices
                 return;
             }
             var text = Encoding.UTF8.GetString(pending);
+            var answer = Encoding.UTF8.GetString(response);
+            if (answer.StartsWith("ERROR")) {
+                Fail(answer);
+                return;
+            }
             if (text.StartsWith("BUNDLE "))
                 current?.Bundles.Remove(text.Substring(7));
+            if (text.StartsWith("LOCKOUT ") && current != null)
+                current.LockoutDate = answer.Substring(answer.IndexOf(' ') + 1);
             pending = null;
             SendNext();
         }

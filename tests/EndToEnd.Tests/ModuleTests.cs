@@ -1,0 +1,78 @@
+using System;
+using System.Linq;
+using System.Net;
+using Android.Headless;
+using JavaSdks.Devices;
+using Xunit;
+
+namespace EndToEnd.Tests
+{
+	/// <summary>The Bluetooth module sync wizard from the dashboard's account cell, with the server's module gateway on a free port.</summary>
+	public class ModuleTests : IDisposable
+	{
+		static readonly Guid Honda = new Guid("b1000000-0000-0000-0000-000000000001");
+		Phone _phone;
+
+		/// <summary>The seed customer on the dashboard; the Honda's Bluetooth unit is the simulated module, and the app reads a module's serial for SSI vehicles.</summary>
+		void SignIn()
+		{
+			_phone = new Phone(store => store.Account(Honda)["DeviceType"] = 7);
+			BluetoothModuleApi.GatewayPort = ((IPEndPoint)Server.Gateway.Start(_phone.Server, 0).LocalEndpoint).Port;
+			_phone.SignIn();
+		}
+
+		public void Dispose() => _phone?.Dispose();
+
+		/// <summary>Opens the wizard, is in the vehicle with the engine on, and accepts the agreement.</summary>
+		void StartSync()
+		{
+			_phone.Do("tap bareConfigInstallDevice_Button");
+			Phone.WaitFor("WizardActivity");
+			_phone.Do("tap continue_button");
+			_phone.Do("tap continue_button");
+			Phone.WaitForDialog("Bluetooth module agreement");
+			_phone.Do("dialog I agree");
+		}
+
+		static void WaitForText(string id, string text)
+		{
+			for (var waited = 0; Phone.Text(id) != text && waited < 15000; waited += 100)
+				Device.Pump(100);
+			Assert.Equal(text, Phone.Text(id));
+		}
+
+		[Fact]
+		public void SyncHandsTheModulesBundlesToTheServerAndTheServersLockoutDateToTheModule()
+		{
+			SignIn();
+			StartSync();
+			WaitForText("tvP2", "BLE sync successful");
+
+			var account = _phone.Store.Account(Honda);
+			Assert.Equal(new[] { "bundle 1", "bundle 2" }, account["ModuleBundles"].AsArray().Select(b => (string)b));
+			var module = BluetoothModuleApi.Devices.OfType<ModuleDevice>().Single();
+			Assert.Equal((string)account["LockoutDate"], module.LockoutDate);
+			_phone.Do("tap continue_button");
+			Phone.WaitFor("DashboardActivity");
+		}
+
+		[Fact]
+		public void ModuleNotInRangeAsksToTryAgainOrCancelToTheDashboard()
+		{
+			SignIn();
+			var inRange = BluetoothModuleApi.Devices.ToList();
+			BluetoothModuleApi.Devices.Clear();
+			try
+			{
+				StartSync();
+				Phone.WaitForDialog("Connection timed out");
+				_phone.Do("dialog Cancel");
+				Phone.WaitFor("DashboardActivity");
+			}
+			finally
+			{
+				BluetoothModuleApi.Devices.AddRange(inRange);
+			}
+		}
+	}
+}
