@@ -1,8 +1,10 @@
 using System;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using Android.Headless;
 using JavaSdks.Devices;
+using Xamarin.Essentials;
 using Xunit;
 
 namespace EndToEnd.Tests
@@ -72,6 +74,28 @@ namespace EndToEnd.Tests
 			finally
 			{
 				BluetoothModuleApi.Devices.AddRange(inRange);
+			}
+		}
+
+		[Fact]
+		public void NetworkLostMidTransferEndsTheSyncAsFailed()
+		{
+			SignIn();
+			// A gateway that takes the requests and never answers keeps the transfer open.
+			var silent = new TcpListener(IPAddress.Loopback, 0);
+			silent.Start();
+			BluetoothModuleApi.GatewayPort = ((IPEndPoint)silent.LocalEndpoint).Port;
+			try
+			{
+				StartSync();
+				WaitForText("tvP2", "Uploading...");
+				Connectivity.SetNetworkAccess(NetworkAccess.None);
+				WaitForText("tvP2", "Sync failed");
+			}
+			finally
+			{
+				Connectivity.SetNetworkAccess(null);
+				silent.Stop();
 			}
 		}
 	}

@@ -70,6 +70,7 @@ namespace Domain.BackgroundTasks
             {
                 _sdk = IocContainer.GetContainer().Resolve<IBluetoothModuleSDK>();
                 _sdk.Callbacks = this;
+                Connectivity.ConnectivityChanged += ConnectivityChanged;
                 SetState(BluetoothModuleSyncState.Scanning, Resource.Scanning);
                 _sdk.ConnectToDevice(_serialNumber);
                 var outcome = await _completion.Task;
@@ -85,6 +86,7 @@ namespace Domain.BackgroundTasks
             }
             finally
             {
+                Connectivity.ConnectivityChanged -= ConnectivityChanged;
                 CloseGateway();
                 if (_sdk != null)
                 {
@@ -108,6 +110,15 @@ namespace Domain.BackgroundTasks
                 return;
             field = value;
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>The module hears when the phone's network goes and comes back.</summary>
+        private void ConnectivityChanged(object sender, ConnectivityChangedEventArgs e)
+        {
+            if (e.NetworkAccess == NetworkAccess.Internet)
+                _sdk.NetworkUp();
+            else
+                _sdk.NetworkDown();
         }
 
         private void CloseGateway()

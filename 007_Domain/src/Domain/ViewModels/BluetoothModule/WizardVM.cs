@@ -325,6 +325,8 @@ namespace Domain.ViewModels.BluetoothModule
                         case BluetoothModuleSyncOutcome.Success:
                         case BluetoothModuleSyncOutcome.Error:
                             CurrentStep = BluetoothModuleWizardStep.SyncComplete;
+                            if (SyncVM.Outcome == BluetoothModuleSyncOutcome.Error)
+                                Status = SyncVM.Status;
                             break;
                     }
                 }
