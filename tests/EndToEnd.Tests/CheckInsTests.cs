@@ -23,12 +23,14 @@ namespace EndToEnd.Tests
 		void SignIn()
 		{
 			_phone = new Phone();
-			// The check-in videos go to the server's S3 bucket (as run.sh sets it).
-			Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_S3", _phone.Server.Urls.First());
 			_phone.SignIn();
 		}
 
-		public void Dispose() => _phone?.Dispose();
+		public void Dispose()
+		{
+			JavaSdks.Devices.BreathCheckApi.Devices[0].NextBrac = 0;
+			_phone?.Dispose();
+		}
 
 		Server.Store Store => _phone.Store;
 

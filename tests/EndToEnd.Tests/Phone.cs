@@ -45,6 +45,8 @@ namespace EndToEnd.Tests
 			foreach (var account in Store.List("Accounts")) ((JsonObject)account).Remove("TestSchedule");
 			setup?.Invoke(Store);
 			AppConfig.clientPortalConfig.BaseApiUrl = Server.Urls.First().TrimEnd('/') + "/";
+			// The check-in videos go to the server's S3 bucket (as run.sh sets it).
+			Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_S3", Server.Urls.First());
 			Host.Start();
 		}
 
