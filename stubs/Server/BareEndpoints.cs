@@ -93,6 +93,7 @@ namespace Server
 			cp.Post("bare/DeviceEventLogs", c =>
 			{
 				var account = Bare(c, c.Obj.Guid("AccountId"));
+				account["LastConnectionDate"] = DateTime.UtcNow;
 				return Stored(account, "EventLogs", c.Obj.Copy()).Str("Id");
 			});
 
@@ -217,7 +218,8 @@ namespace Server
 
 			shared.Get("device/UnitAssociations", c =>
 			{
-				return c.Account("accountId").Arr("Units").DeepClone();
+				// The active unit first, then the removed ones: the device list shows them in that order.
+				return c.Account("accountId").Arr("Units").OfType<JsonObject>().OrderBy(u => u["DeactivationDate"] != null).Select(u => u.Copy()).ToArray();
 			});
 
 			shared.Post("device/CheckFirmware", c =>

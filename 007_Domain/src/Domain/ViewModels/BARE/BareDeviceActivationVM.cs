@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using Domain.Helpers;
 using Domain.Models.BARE;
+using Domain.Models.NavigationParameters;
 using Infrastructure.Enums;
 using Mobile.Shared.VelsaVio.Enums;
 using VelsaVio.Interfaces;
@@ -17,6 +18,7 @@ namespace Domain.ViewModels.BARE
     {
         private readonly IFenverexDateTimeService _dateTimeService;
         private string _serialNumber;
+        private SwapDeviceParameter _swap;
 
         public BareDeviceActivationVM(IFenverexDateTimeService dateTimeService)
         {
@@ -32,6 +34,16 @@ namespace Domain.ViewModels.BARE
         public bool FirmwareUpdateRequired { get; private set; }
 
         public int firmwarePercent { get; private set; }
+
+        /// <summary>
+        /// Device management opens this screen with a SwapDeviceParameter: the chosen device then
+        /// replaces the account's device instead of being associated anew, and the device list shows again.
+        /// </summary>
+        public override Task ViewAppearing(object navParam)
+        {
+            _swap = navParam as SwapDeviceParameter;
+            return base.ViewAppearing(navParam);
+        }
 
         /// <summary>
         /// Opens the device list; the chosen serial number is kept for Continue.
@@ -50,17 +62,23 @@ namespace Domain.ViewModels.BARE
         public async Task Continue()
         {
             _hudService.Show(Resource.Updating);
-            var response = await _bareService.AssociateDevice(new AssociateDeviceRequest
+            var request = new AssociateDeviceRequest
             {
                 accountId = AccountOnboardingNavigationHelper.VehicleProgramID,
                 deviceSerialNumber = _serialNumber,
                 timeZone = _dateTimeService.GetCurrentTimeZoneId()
-            });
+            };
+            var response = _swap != null ? await _bareService.SwapDevice(request) : await _bareService.AssociateDevice(request);
             _hudService.Dismiss();
 
             if (!response.Successful)
             {
                 _hudService.ShowAlert(response.ApiResponseCode.ToErrorString(), Resource.Ok);
+                return;
+            }
+            if (_swap != null)
+            {
+                _navigationService.NavigateTo(ViewModelLocator.BareDeviceConfiguration, _swap.AccountSummary);
                 return;
             }
 
