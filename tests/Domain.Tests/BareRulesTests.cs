@@ -30,7 +30,7 @@ namespace Domain.Tests
 
             vm.SetDrinkType(DrinkTypes.Wine);
 
-            Assert.Equal(ViewModelLocator.BARE_ConsumptionEventSummary, LastPage);
+            Assert.Equal(ViewModelLocator.DrinkSummary, LastPage);
             Assert.Equal((int)DrinkTypes.Wine, request.DrinkType);
             Assert.Equal((0, 0), (request.DrinkStrength, request.DrinkVolume));
         }

@@ -78,7 +78,7 @@ namespace Domain.ViewModels.BARE
             }
             if (_swap != null)
             {
-                _navigationService.NavigateTo(ViewModelLocator.BareDeviceConfiguration, _swap.AccountSummary);
+                _navigationService.NavigateTo(ViewModelLocator.BareDeviceManagement, _swap.AccountSummary);
                 return;
             }
 
