@@ -47,11 +47,12 @@ namespace Domain.ViewModels.LROM
         }
 
         /// <summary>
-        /// After the key phrase the device takes over: the screen waits for the blow.
+        /// After the key phrase the device takes over: it starts its test and the screen waits for the blow.
         /// </summary>
         protected override void AfterKeyPhraseDetected()
         {
             TestViewState = new BrAcTestBeginViewState();
+            _breathCheckDevice.StartTest();
         }
 
         public override void OnDeviceBatteryLevelUpdated(int level)
@@ -70,7 +71,7 @@ namespace Domain.ViewModels.LROM
             MainThread.BeginInvokeOnMainThread(() =>
             {
                 TestViewState = new BrAcTestEndViewState();
-                _navigationService.NavigateTo(ViewModelLocator.CheckInComplete, TestState);
+                _navigationService.NavigateTo(ViewModelLocator.LROMCheckInComplete, TestState);
             });
         }
     }
