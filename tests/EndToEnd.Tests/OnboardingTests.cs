@@ -61,6 +61,7 @@ namespace EndToEnd.Tests
 			var account = _phone.Store.Accounts(_phone.Customer).Last();
 			Assert.Equal(1, (int)account["DeviceType"]);
 			Assert.Equal(150m, (decimal)account["Appointments"][0]["UpfrontPaymentPrice"]);
+			Assert.NotNull(account["Appointments"][0]["Receipt"]);
 			Assert.True((bool)account["Onboarding"]["VideoViewingComplete"]);
 		}
 
