@@ -129,6 +129,9 @@ namespace EndToEnd.Tests
 			Assert.Contains("AutoPayDetailsContentLayout", Do("screen"));
 			Assert.Equal(new DateTimeOffset(2027, 7, 30, 0, 0, 0, TimeSpan.Zero), Server.Api.Date(Account(Store, "2016 Honda Civic"), "LockoutDate"));
 			Assert.True(Server.PaymentEndpoints.Enrollment(Store, Account(Store, "2016 Honda Civic"))["IsActive"].GetValue<bool>());
+			// The Honda has a Bluetooth module: the next step offered syncs it.
+			Do("tap next_steps_action_button");
+			WaitFor("WizardActivity");
 		}
 
 		[Fact]

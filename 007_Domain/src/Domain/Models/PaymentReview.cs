@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Infrastructure.Enums;
 
 namespace Domain.Models
 {
@@ -21,9 +23,10 @@ namespace Domain.Models
         public decimal Taxes { get; set; }
         public decimal TotalCost { get; set; }
         public bool SystemCanBeProvisionedRemotely { get; set; }
-        public bool PurchaseCanBeProvisionedRemotely { get; set; }
-        public bool SystemHasBluetoothModule { get; set; }
-        public bool SystemIsIID { get; set; }
-        public bool SystemIsInHom { get; set; }
+        /// <summary>A time extension moves the lockout date, which the system can take remotely.</summary>
+        public bool PurchaseCanBeProvisionedRemotely => PurchaseItems?.Any(i => i.PurchaseType == PurchaseType.TimeExtension) == true;
+        public bool SystemHasBluetoothModule => Account?.HasBluetoothModule == true;
+        public bool SystemIsIID => Account?.DeviceType == DeviceType.IID;
+        public bool SystemIsInHom => Account?.DeviceType == DeviceType.INHOM;
     }
 }
