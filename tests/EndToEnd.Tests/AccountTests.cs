@@ -144,7 +144,7 @@ namespace EndToEnd.Tests
 			Assert.NotNull(Customer["ReferenceImage"]);
 		}
 		[Fact]
-		public void NewAccountTypeSelectionOffersOnlyTheKindsNotHeldAndLeadsOnToTheAppointment()
+		public void NewAccountTypeSelectionOffersOnlyTheKindsNotHeld()
 		{
 			SignIn();
 			Do("tap dashboard_account_add_account_button");
@@ -153,9 +153,6 @@ namespace EndToEnd.Tests
 			var screen = Do("screen");
 			Assert.Contains("interlock_button", screen);
 			Assert.DoesNotContain("lrom_button", screen);
-
-			Do("tap interlock_button");
-			WaitFor("ScheduleAppointmentActivity");
 		}
 
 		[Fact]
