@@ -115,7 +115,7 @@ namespace Server
 				var account = new JsonObject
 				{
 					["AccountId"] = Store.NewId(), ["CustomerId"] = c.Customer.Str("CustomerId"),
-					["AccountName"] = vehicle == null ? "New account" : $"{vehicle.Str("Year")} {vehicle.Str("Make")} {vehicle.Str("Model")}".Trim(),
+					["AccountName"] = vehicle == null || vehicle.Str("Make") == null ? "New account" : $"{vehicle.Str("Year")} {vehicle.Str("Make")} {vehicle.Str("Model")}".Trim(),
 					["AccountType"] = 1, ["DeviceType"] = b.Int("TypeKey"), ["ReferenceCode"] = reference?.Str("Code") ?? b.Str("ReferenceCode"),
 					["ReferenceCodeId"] = reference?.Int("Id"), ["StoreId"] = reference?.Str("StoreId"), ["Active"] = true, ["Installed"] = false,
 					["AccountBalance"] = 0m, ["Year"] = vehicle?.Str("Year"), ["Make"] = vehicle?.Str("Make"), ["Model"] = vehicle?.Str("Model"),

@@ -31,10 +31,13 @@ namespace EndToEnd.Tests
 			Do("tap dashboard_account_add_account_button");
 			WaitFor("NewAccountTypeSelectionActivity");
 			Do("tap interlock_button");
-			WaitFor("ConvictionSetupActivity");
+			WaitFor("ConvictionVehicleInfoActivity");
 			Do("select state_spinner " + StateRow("WA"));
 			Do("select county_spinner 1");
 			Do("type case_number_edit_text 24-1-01234-5");
+			Do("type color_edit_text Blue");
+			Do("type license_plate_edit_text ABC1234");
+			Do("type vin_edit_text 1HGCM82633A004352");
 			Do("check termsAndConditionsCheckBox");
 			Do("tap continue_button");
 			WaitFor("ScheduleAppointmentActivity");
@@ -60,6 +63,7 @@ namespace EndToEnd.Tests
 
 			var account = _phone.Store.Accounts(_phone.Customer).Last();
 			Assert.Equal(1, (int)account["DeviceType"]);
+			Assert.Equal("1HGCM82633A004352", (string)account["Vehicle"]["VinNumber"]);
 			Assert.Equal(150m, (decimal)account["Appointments"][0]["UpfrontPaymentPrice"]);
 			Assert.NotNull(account["Appointments"][0]["Receipt"]);
 			Assert.True((bool)account["Onboarding"]["VideoViewingComplete"]);

@@ -198,7 +198,7 @@ namespace Droid.App.Services
             // Account onboarding pages and the test-window instructions keep names of their own: the
             // onboarding page map and the test-screen list compare the current page key with them.
             navigationService.Configure(ViewModelLocator.SignupStep1, typeof(NewAccountTypeSelectionActivity));
-            navigationService.Configure(ViewModelLocator.BlueTraceDevice, typeof(ConvictionSetupActivity));
+            navigationService.Configure(ViewModelLocator.BlueTraceDevice, typeof(ConvictionVehicleInfoActivity));
             navigationService.Configure(ViewModelLocator.FC212Breathalcohol, typeof(ConvictionSetupActivity));
             navigationService.Configure(ViewModelLocator.FC212Monitor, typeof(ReferenceCodeSetupActivity));
             navigationService.Configure(ViewModelLocator.SafeToDriveDevice, typeof(ReferenceCodeSetupActivity));
