@@ -70,6 +70,28 @@ namespace EndToEnd.Tests
 		}
 
 		[Fact]
+		public void NewInHomeAccountTakesItsConvictionWithoutAVehicleAndGoesOnToTheAppointment()
+		{
+			_phone = new Phone();
+			_phone.SignIn();
+			Do("tap dashboard_account_add_account_button");
+			WaitFor("NewAccountTypeSelectionActivity");
+			Do("tap in_home_button");
+			WaitFor("ConvictionSetupActivity");
+			Do("select state_spinner " + StateRow("WA"));
+			Do("select county_spinner 1");
+			Do("type case_number_edit_text 24-1-05555-1");
+			Do("check termsAndConditionsCheckBox");
+			Do("tap continue_button");
+			WaitFor("ScheduleAppointmentActivity");
+
+			var account = _phone.Store.Accounts(_phone.Customer).Last();
+			Assert.Equal(2, (int)account["DeviceType"]);
+			Assert.Equal("24-1-05555-1", (string)account["Condition"]["CaseNumber"]);
+			Assert.Null(account["Vehicle"]);
+		}
+
+		[Fact]
 		public void NewBareAccountForACustomerWithoutOneTakesCustomerDetailsAndRegistersTheDevice()
 		{
 			// The customer's alcohol monitoring account is taken away, so one may be opened.
