@@ -61,11 +61,7 @@ namespace Server
 			cp.Get("customer/GetVehicleProgramIdsForCustomer", c =>
 				c.Store.Accounts(c.OwnCustomer(c.Q("customerId"))).Select(a => a.Str("AccountId")).ToArray());
 			cp.Get("BTM/GetBTMLastSyncDate", c => c.Account("vehicleProgramId").Str("BtmLastSyncDate"));
-			shared.Get("account/LockoutDateCanBeAdvancedRemotely", c =>
-			{
-				var account = c.Account("accountGuid");
-				return account.Bool("CanAdvanceLockoutRemotely") && account.Bool("Installed") && !account.Bool("Removed");
-			});
+			shared.Get("account/LockoutDateCanBeAdvancedRemotely", c => LockoutDateCanBeAdvancedRemotely(c.Account("accountGuid")));
 
 			cp.Get("customer/GetNotes", c =>
 			{
@@ -159,5 +155,9 @@ namespace Server
 				return "MSG-" + c.Store.Next();
 			});
 		}
+
+		/// <summary>The account's installed device takes a new lockout date remotely.</summary>
+		public static bool LockoutDateCanBeAdvancedRemotely(JsonObject account) =>
+			account.Bool("CanAdvanceLockoutRemotely") && account.Bool("Installed") && !account.Bool("Removed");
 	}
 }

@@ -96,7 +96,7 @@ namespace Server
 					account["BtmLastSyncDate"] = DateTime.UtcNow;
 					return "OK";
 				case "LOCKOUT":
-					return account.Bool("CanAdvanceLockoutRemotely") && account.Bool("Installed") && !account.Bool("Removed")
+					return AccountEndpoints.LockoutDateCanBeAdvancedRemotely(account)
 						? "LOCKOUT " + account.Str("LockoutDate") : "ERROR The lockout date can't be set remotely";
 				default:
 					return "ERROR Unknown request";
