@@ -22,7 +22,7 @@ namespace Server
 			DeleteOnlyPaymentMethodForLrom = 206, AddPaymentMethodDuplicateError = 207;
 		public const int TokenNotFound = 2001, TokenExpired = 2002, CustomerNotFound = 2003, NoDefaultStore = 2005,
 			NoVehiclePrograms = 2006, EmailNotVerified = 2007, UpdatePasswordFailure = 2008, EmailNotFound = 2010,
-			SearchMoreThanOneCustomer = 2014, SearchNoCustomers = 2015, EmailMismatch = 2017, UserAlreadyExists = 2019;
+			SearchMoreThanOneCustomer = 2014, SearchNoCustomers = 2015, EmailMismatch = 2017, UserNotFound = 2018, UserAlreadyExists = 2019;
 		public const int AccountHasReferenceCodeWithPromocode = 3000, InvalidPromoCode = 3001;
 	}
 

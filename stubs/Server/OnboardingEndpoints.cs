@@ -70,7 +70,8 @@ namespace Server
 					}
 					customer[key.Is("EmployerPhoneNumber") ? "EmployerPhone" : key] = value.DeepClone();
 				}
-				if (b.Bool("UpdatePermissions"))
+				// Customer-wide flags fill the subscriptions only when no per-type list came with them.
+				if (b.Bool("UpdatePermissions") && b["CommunicationSubscription"] == null)
 					foreach (var subscription in customer.Arr("CommunicationSubscription").OfType<JsonObject>())
 					{
 						subscription["CanSendSms"] = b.Bool("CanSendSMS");
@@ -118,6 +119,7 @@ namespace Server
 					["AccountName"] = vehicle == null || vehicle.Str("Make") == null ? "New account" : $"{vehicle.Str("Year")} {vehicle.Str("Make")} {vehicle.Str("Model")}".Trim(),
 					["AccountType"] = 1, ["DeviceType"] = b.Int("TypeKey"), ["ReferenceCode"] = reference?.Str("Code") ?? b.Str("ReferenceCode"),
 					["ReferenceCodeId"] = reference?.Int("Id"), ["StoreId"] = reference?.Str("StoreId"), ["Active"] = true, ["Installed"] = false,
+					["Removed"] = false, ["CanMakePayment"] = true, ["AutoPayEligible"] = false,
 					["AccountBalance"] = 0m, ["Year"] = vehicle?.Str("Year"), ["Make"] = vehicle?.Str("Make"), ["Model"] = vehicle?.Str("Model"),
 					["Vehicle"] = vehicle?.DeepClone(), ["Condition"] = b["Condition"]?.DeepClone(), ["RequestedAuthority"] = b["RequestedAuthority"]?.DeepClone(),
 				};

@@ -256,6 +256,7 @@ namespace Server
 					if (offer.Int("PurchaseType") == AppEnums.PartialBalance && posted.Dec("Price") > 0)
 					{
 						offer["Price"] = posted.Dec("Price");
+						offer["PriceDisplay"] = posted.Dec("Price").ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
 						offer["Total"] = posted.Dec("Price") + offer.Dec("Tax");
 					}
 					return offer;
@@ -278,7 +279,8 @@ namespace Server
 			shared.Get("Payment/CalculateNextLockoutDate", c =>
 				NextLockout(c.Account("vehicleProgramId"), c.QInt("timeNumeral"), Interval(c.Q("timeInterval"))).UtcDateTime);
 
-			shared.Get("Payment/ValidateChallengeCode", c => Challenge(c.Store, c.Q("challengeCode"), c.Q("purchaseItemId")) != null);
+			shared.Get("Payment/ValidateChallengeCode", c => Challenge(c.Store, c.Q("challengeCode"), c.Q("purchaseItemId")) != null ? true
+				: throw new ApiError(Codes.PaymentInvalid, "The challenge code is not valid."));
 
 			shared.Get("Autopay/GetEnrollmentsForCustomer", c =>
 			{

@@ -14,10 +14,8 @@ namespace Server
 			cp.Post("user/Authenticate", c =>
 			{
 				var customer = c.Store.CustomerByEmail(c.Obj.Str("Username"));
-				if (customer == null || customer.Str("Password") == null)
-					throw new ApiError(Codes.EmailNotFound, "No user has this e-mail address.");
-				if (customer.Str("Password") != c.Obj.Str("Password"))
-					throw new ApiError(Codes.AuthorizationFailed, "The e-mail address or password is wrong.", 401);
+				if (customer == null || customer.Str("Password") == null || customer.Str("Password") != c.Obj.Str("Password"))
+					throw new ApiError(Codes.UserNotFound, "The e-mail address or password is wrong.", 401);
 				if (!customer.Bool("EmailVerified"))
 					throw new ApiError(Codes.EmailNotVerified, "The e-mail address is not verified.");
 				return customer.Str("CustomerId");

@@ -1,6 +1,5 @@
 using Android.Headless;
 using Domain;
-using Infrastructure.Enums;
 using Xunit;
 
 namespace EndToEnd.Tests
@@ -21,7 +20,7 @@ namespace EndToEnd.Tests
 			host.Execute("type password_edit_text Wr0ngPassword!");
 			host.Execute("tap login_button");
 			Assert.Equal("LoginActivity", Device.CurrentActivity.GetType().Name);
-			Assert.Equal(ApiExceptionCode.AuthorizationFailed.ToErrorString(), Device.TextOf(Device.Find("important_info_text_view")));
+			Assert.Equal(Resource.AuthorizationFailed, Device.TextOf(Device.Find("important_info_text_view")));
 
 			host.Execute("type password_edit_text Passw0rd!");
 			host.Execute("tap login_button");
