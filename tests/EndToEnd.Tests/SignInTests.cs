@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Android.Headless;
 using Domain;
 using Infrastructure.Enums;
@@ -30,6 +31,11 @@ namespace EndToEnd.Tests
 			Assert.Contains("2016 Honda Civic", screen);
 			Assert.Contains("Remote monitoring", screen);
 			Assert.Contains("Alcohol monitoring", screen);
+			// Only the Honda has a balance due: the other cards show no balance, and the finished
+			// user onboarding shows no banner.
+			Assert.Single(Regex.Matches(screen, "\"Account balance due\""));
+			Assert.Contains("\"$125.50\"", screen);
+			Assert.DoesNotContain("ContinueUserOnboardingTextView", screen);
 		}
 
 		static void WaitFor(string activity) => Phone.WaitFor(activity);
