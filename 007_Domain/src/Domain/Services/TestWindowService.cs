@@ -54,14 +54,13 @@ namespace Domain.Services
         /// </summary>
         List<ViewModelLocator> lromTestScreens = new List<ViewModelLocator>()
           {
-                  ViewModelLocator.LROMTestSetup,
+                  ViewModelLocator.LROMSplashScreen,
                   ViewModelLocator.LROMTestInstructions,
-                        ViewModelLocator.LROMConnectADT,
-                            ViewModelLocator.LROMCalibratingADT,
-                            ViewModelLocator.LROMPowerOnADT,
-                            ViewModelLocator.LROMAwaitEvaluationADT,
-                        ViewModelLocator.LROMConnectBGM,
-                        ViewModelLocator.LROMTestInProgressBGM
+                  ViewModelLocator.LROMPermissions,
+                  ViewModelLocator.LROMCheckInInstructions,
+                  ViewModelLocator.LROMBluetoothConnect,
+                  ViewModelLocator.LROMCheckIn,
+                  ViewModelLocator.LROMCheckInComplete
           };
         #endregion
 
