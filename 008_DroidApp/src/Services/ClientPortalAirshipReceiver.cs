@@ -22,18 +22,11 @@ namespace Droid.App.Services
     public class ClientPortalAirshipReceiver : Java.Lang.Object, IPushListener, INotificationListener, IPushTokenListener, IAirshipChannelListener
     {
 
-        IFenverexPushNotificationService _pushNotificationService;
-        ITestWindowService _testWindowService;
-        SecureStorageService _secureStorageService;
-
-        // Services are resolved from the container at construction, so LifecycleService.Init must
-        // have run before Airship creates this receiver.
-        public ClientPortalAirshipReceiver()
-        {
-            _testWindowService = IocContainer.GetContainer().Resolve<ITestWindowService>();
-            _pushNotificationService = IocContainer.GetContainer().Resolve<IFenverexPushNotificationService>();
-            _secureStorageService = IocContainer.GetContainer().Resolve<SecureStorageService>();
-        }
+        // Services are resolved from the container each time they are used, so a push after
+        // LifecycleService.Reset (sign-in) gets the current session's services.
+        IFenverexPushNotificationService _pushNotificationService => IocContainer.GetContainer().Resolve<IFenverexPushNotificationService>();
+        ITestWindowService _testWindowService => IocContainer.GetContainer().Resolve<ITestWindowService>();
+        SecureStorageService _secureStorageService => IocContainer.GetContainer().Resolve<SecureStorageService>();
 
         // async void means an exception from the login check is not observed by Airship; the test
         // window alert runs only while an activity is on screen and a customer is logged in.

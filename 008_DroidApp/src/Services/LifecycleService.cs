@@ -228,7 +228,7 @@ namespace Droid.App.Services
         /// <summary>
         /// Dispose drops every registration and cached instance, including the cart, singletons and
         /// the nav map, before Init rebuilds them from scratch. Objects that resolved services
-        /// earlier, such as an existing push receiver, keep their old references.
+        /// earlier keep their old references; the push receiver resolves its own when a push comes.
         /// </summary>
         public void Reset()
         {
