@@ -1,40 +1,46 @@
-// Stand-in of the app's backend: LROM check-ins — test windows made from each account's schedule,
+// Stand-in of the app's backend: LROM check-ins — test windows made from each account's schedule
+// (counted from the server's start; the setting OpenTestWindow=true opens the first one at the start),
 // test setup (key phrases, LED colour), permission status and check-in results.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Routing;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Server
 {
 	public static class LromEndpoints
 	{
-		/// <summary>Yesterday's, today's and tomorrow's windows (UTC) of the account's test schedule.</summary>
-		static IEnumerable<JsonObject> Windows(JsonObject account)
+		/// <summary>
+		/// The windows (UTC) of the account's test schedule from the server's start to a day ahead, those
+		/// not yet taken: the first FirstAfterMinutes after the start (at the start when openNow), then
+		/// one every EveryMinutes, each WindowMinutes long.
+		/// </summary>
+		static IEnumerable<JsonObject> Windows(JsonObject account, DateTime started, bool openNow)
 		{
 			var schedule = account["TestSchedule"] as JsonObject;
 			if (schedule == null)
 				yield break;
 			var minutes = Math.Max(1, schedule.Int("WindowMinutes"));
 			var done = account.Arr("CompletedTests").Select(t => t.GetValue<int>()).ToHashSet();
-			for (var day = -1; day <= 1; day++)
-				foreach (var time in schedule.Arr("Times").Select(t => TimeSpan.Parse(t.GetValue<string>())).OrderBy(t => t))
+			var first = started.AddMinutes(openNow ? 0 : schedule.Int("FirstAfterMinutes"));
+			for (var start = first; start < DateTime.UtcNow.AddDays(1); start = start.AddMinutes(Math.Max(1, schedule.Int("EveryMinutes"))))
+			{
+				var id = (int)(new DateTimeOffset(start).ToUnixTimeSeconds() / 60);
+				if (done.Contains(id))
+					continue;
+				yield return new JsonObject
 				{
-					var start = DateTime.UtcNow.Date.AddDays(day) + time;
-					var id = (int)(new DateTimeOffset(start).ToUnixTimeSeconds() / 60);
-					if (done.Contains(id))
-						continue;
-					yield return new JsonObject
-					{
-						["Id"] = id, ["VehicleProgramId"] = account.Str("AccountId"),
-						["WindowStart"] = start, ["WindowEnd"] = start.AddMinutes(minutes),
-						["TestType"] = schedule.Int("TestType"), ["WindowType"] = schedule.Int("WindowType"),
-						["IsInPaidLockout"] = account.Date("PaidLockoutDate") <= DateTimeOffset.UtcNow,
-						["InPaidLockoutGracePeriod"] = account.Date("PaidLockoutDate") is DateTimeOffset paid && paid <= DateTimeOffset.UtcNow &&
-							paid.AddDays(account.Int("PaidLockoutGracePeriodDays")) > DateTimeOffset.UtcNow,
-					};
-				}
+					["Id"] = id, ["VehicleProgramId"] = account.Str("AccountId"),
+					["WindowStart"] = start, ["WindowEnd"] = start.AddMinutes(minutes),
+					["TestType"] = schedule.Int("TestType"), ["WindowType"] = schedule.Int("WindowType"),
+					["IsInPaidLockout"] = account.Date("PaidLockoutDate") <= DateTimeOffset.UtcNow,
+					["InPaidLockoutGracePeriod"] = account.Date("PaidLockoutDate") is DateTimeOffset paid && paid <= DateTimeOffset.UtcNow &&
+						paid.AddDays(account.Int("PaidLockoutGracePeriodDays")) > DateTimeOffset.UtcNow,
+				};
+			}
 		}
 
 		static JsonObject Lrom(Call c, Guid id)
@@ -47,16 +53,18 @@ namespace Server
 
 		public static void Map(IEndpointRouteBuilder lrom)
 		{
+			var started = DateTime.UtcNow;
+			var openNow = lrom.ServiceProvider.GetRequiredService<IConfiguration>().GetValue<bool>("OpenTestWindow");
 			lrom.Get("CheckIn/CurrentTestWindow", c =>
 			{
 				var now = DateTime.UtcNow;
-				return Windows(Lrom(c, c.QGuid("vehicleProgramId"))).FirstOrDefault(w => w.Date("WindowStart") <= now && w.Date("WindowEnd") > now);
+				return Windows(Lrom(c, c.QGuid("vehicleProgramId")), started, openNow).FirstOrDefault(w => w.Date("WindowStart") <= now && w.Date("WindowEnd") > now);
 			});
 
 			lrom.Get("CheckIn/NextTestWindow", c =>
 			{
 				var now = DateTime.UtcNow;
-				return Windows(Lrom(c, c.QGuid("vehicleProgramId"))).FirstOrDefault(w => w.Date("WindowStart") > now);
+				return Windows(Lrom(c, c.QGuid("vehicleProgramId")), started, openNow).FirstOrDefault(w => w.Date("WindowStart") > now);
 			});
 
 			lrom.Post("CheckIn/PermissionStatus", c =>
