@@ -25,7 +25,7 @@ namespace Domain.Utils
                     AccountDateType.RemovalDate}
             },
             {
-                DeviceType.MVR, new List<AccountDateType>
+                DeviceType.LROM, new List<AccountDateType>
                 {
                     AccountDateType.RemovalDate, AccountDateType.LockoutDate,
                     AccountDateType.NextPaymentDueDate, 
