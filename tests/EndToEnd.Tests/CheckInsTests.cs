@@ -89,6 +89,43 @@ namespace EndToEnd.Tests
 			Assert.Equal((int)BRAC_RESULTS.FAIL, (int)result["Result"]);
 		}
 
+		[Fact]
+		public void CheckInTakenDuringItsWindowFromTheAlertLeavesTheDashboardWithoutAlert()
+		{
+			_phone = new Phone(OpenWindowNow);
+			_phone.SignIn();
+			WaitForDialog("Time to take test");
+			_phone.Do("dialog OK");
+			WaitFor("LROMSplashScreenActivity");
+			Continue("PermissionsActivity");
+			NoAlert();
+			Continue("CheckinInstructionsActivity");
+			Continue("CheckinActivity");
+
+			FaceAndKeyPhrase();
+			WaitFor("CheckInCompleteActivity");
+			Assert.NotNull(WaitForResult()["PendingTestId"]);
+			NoAlert();
+			Continue("DashboardActivity");
+			NoAlert();
+		}
+
+		void Continue(string activity)
+		{
+			_phone.Do("tap continue_button");
+			WaitFor(activity);
+		}
+
+		/// <summary>The LROM account's schedule opens its first window at the server's start.</summary>
+		static void OpenWindowNow(Server.Store store) => store.Account(LromAccount)["TestSchedule"]["FirstAfterMinutes"] = 0;
+
+		/// <summary>The screen's test-window check has had time to answer, and no dialog is open.</summary>
+		static void NoAlert()
+		{
+			Device.Pump(1500);
+			Assert.True(Device.TopDialog == null, Device.TopDialog?.Message + Device.Screen());
+		}
+
 		/// <summary>On the check-in screen: the camera finds the face, the key phrase is said, continue.</summary>
 		void FaceAndKeyPhrase()
 		{
@@ -126,13 +163,14 @@ namespace EndToEnd.Tests
 		public void PushWhileATestWindowIsOpenAlertsAndOpensTheCheckIn()
 		{
 			SignIn();
-			Store.Account(LromAccount)["TestSchedule"] = System.Text.Json.Nodes.JsonNode.Parse(
-				"{\"Times\": [\"00:00\"], \"WindowMinutes\": 2880, \"TestType\": 1, \"WindowType\": 1}");
+			OpenWindowNow(Store);
 
 			_phone.Do("push {\"alert\": \"Your test window is open\"}");
 			WaitForDialog("Time to take test");
 			_phone.Do("dialog OK");
 			WaitFor("LROMSplashScreenActivity");
+			NoAlert();
+			Assert.StartsWith("Time remaining", Device.TextOf(Device.Find("time_remaining_text_view")));
 		}
 
 		[Fact]

@@ -41,8 +41,6 @@ namespace EndToEnd.Tests
 			Environment.SetEnvironmentVariable("ESSENTIALS_DATA_DIR", Data);
 			Server = global::Server.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
 			Server.StartAsync().GetAwaiter().GetResult();
-			// No LROM test window opens by the clock while a test runs, so no "time to take test" alert comes in between.
-			foreach (var account in Store.List("Accounts")) ((JsonObject)account).Remove("TestSchedule");
 			setup?.Invoke(Store);
 			AppConfig.clientPortalConfig.BaseApiUrl = Server.Urls.First().TrimEnd('/') + "/";
 			// The check-in videos go to the server's S3 bucket (as run.sh sets it).
