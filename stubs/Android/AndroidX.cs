@@ -125,6 +125,7 @@ namespace AndroidX.Fragment.App
         public virtual void OnDismiss(IDialogInterface dialog) { }
         public virtual void OnCancel(IDialogInterface dialog) { }
 
+        internal override bool IsDialogFragment => true;
         internal override Dialog CreateDialogCore(Bundle savedInstanceState) => OnCreateDialog(savedInstanceState);
         internal override void SetupDialogCore(Dialog dialog) { dialog.SetCancelable(_cancelable); SetupDialog(dialog, 0); }
         internal override void OnDialogDismissedCore(Dialog dialog) => OnDismiss(dialog);

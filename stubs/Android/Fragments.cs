@@ -60,6 +60,7 @@ namespace Android.Headless
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults) { }
 
         // Dialog fragments plug in here.
+        internal virtual bool IsDialogFragment => false;
         internal virtual Dialog CreateDialogCore(Bundle savedInstanceState) => null;
         internal virtual void SetupDialogCore(Dialog dialog) { }
         internal virtual void OnDialogDismissedCore(Dialog dialog) { }
@@ -246,10 +247,11 @@ namespace Android.Headless
         bool _committed;
         protected FragmentTransactionCore(FragmentManagerCore manager) { Manager = manager; }
 
-        internal void AddOp(FragmentCore f, int containerId, string tag) => Ops.Add(() => Manager.AddNow(f, containerId, tag, false));
+        // A dialog fragment added with no container is shown as its dialog (DialogFragment.Show is that transaction).
+        internal void AddOp(FragmentCore f, int containerId, string tag) => Ops.Add(() => Manager.AddNow(f, containerId, tag, containerId == 0 && f.IsDialogFragment));
         internal void ReplaceOp(FragmentCore f, int containerId, string tag) => Ops.Add(() => Manager.ReplaceNow(f, containerId, tag));
         internal void RemoveOp(FragmentCore f) => Ops.Add(() => Manager.RemoveNow(f));
-        internal void ShowDialogOp(FragmentCore f, string tag) => Ops.Add(() => Manager.AddNow(f, 0, tag, true));
+        internal void ShowDialogOp(FragmentCore f, string tag) => AddOp(f, 0, tag);
 
         public int Commit()
         {
@@ -322,6 +324,7 @@ namespace Android.App
         public virtual void OnDismiss(IDialogInterface dialog) { }
         public virtual void OnCancel(IDialogInterface dialog) { }
 
+        internal override bool IsDialogFragment => true;
         internal override Dialog CreateDialogCore(Bundle savedInstanceState) => OnCreateDialog(savedInstanceState);
         internal override void SetupDialogCore(Dialog dialog) => dialog.SetCancelable(_cancelable);
         internal override void OnDialogDismissedCore(Dialog dialog) => OnDismiss(dialog);

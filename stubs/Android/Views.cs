@@ -242,7 +242,16 @@ namespace Android.Views
         public Android.OS.IBinder WindowToken => IsAttachedToWindow ? WindowBinder.Instance : null;
         public Android.Content.Res.Resources Resources => Context.Resources;
 
-        public virtual ViewStates Visibility { get => _visibility; set => _visibility = value; }
+        /// <summary>A view hidden with the focus in it loses the focus, as on a phone.</summary>
+        public virtual ViewStates Visibility
+        {
+            get => _visibility;
+            set
+            {
+                _visibility = value;
+                if (value != ViewStates.Visible) ((this as ViewGroup)?.FindFocus() ?? this).ClearFocus();
+            }
+        }
         public virtual bool Enabled { get => _enabled; set => _enabled = value; }
 
         /// <summary>Visible itself and every parent visible.</summary>

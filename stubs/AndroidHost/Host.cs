@@ -1,10 +1,12 @@
 // Stand-in for the phone that runs the app: creates the app's [Application] class as Android would,
 // runs its OnCreate, launches the [Activity(MainLauncher = true)] activity, then plays the user from
-// commands (screen, tap, type, check, select, item, dialog, back, push, speak, wait, quit), each acted on
-// through the Android stand-in's Device and followed by the main loop running until idle.
+// commands (screen, tap, type, check, select, item, pull, dialog, back, push, speak, play, breath, file,
+// wait, quit), each acted on through the Android stand-in's Device and followed by the main loop running
+// until idle. The app's own folders (files, documents, local data) are inside the phone's data folder.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -17,7 +19,7 @@ namespace AndroidHost
 {
     public class Host
     {
-        public const string Usage = "commands: screen | tap ID (tap home: the toolbar button) | type ID TEXT | check ID | select ID N | item ID N | dialog TEXT | back | push JSON | speak TEXT (what the microphone hears) | wait MS | quit";
+        public const string Usage = "commands: screen | tap ID [N] (the N-th shown; tap home: the toolbar button) | type ID TEXT | check ID | select ID N | item ID N | pull ID | dialog TEXT | back | push JSON | speak TEXT (what the microphone hears) | play (the video player) | breath BRAC (the next breath sample) | file PATH (the next file picked) | wait MS | quit";
 
         public Application App { get; private set; }
         public bool Quit { get; private set; }
@@ -33,6 +35,18 @@ namespace AndroidHost
             // A phone always has a locale; on a machine without one (C/POSIX) the phone is en-US.
             if (CultureInfo.CurrentCulture.Equals(CultureInfo.InvariantCulture))
                 CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("en-US");
+            // The app's folders, as Android gives them, in the phone's data folder: files (Personal, MyDocuments)
+            // and files/.local/share (LocalApplicationData).
+            var data = Environment.GetEnvironmentVariable("ESSENTIALS_DATA_DIR");
+            if (!string.IsNullOrEmpty(data))
+            {
+                var files = Path.Combine(Path.GetFullPath(data), "files");
+                foreach (var (name, dir) in new[] { ("HOME", files), ("XDG_DOCUMENTS_DIR", files), ("XDG_DATA_HOME", Path.Combine(files, ".local", "share")), ("XDG_CONFIG_HOME", Path.Combine(files, ".config")) })
+                {
+                    Directory.CreateDirectory(dir);
+                    Environment.SetEnvironmentVariable(name, dir);
+                }
+            }
             Assembly.Load(new AssemblyName(appAssembly));
             App = Device.CreateApplication();
             var launcher = Device.FindLauncherActivity() ?? throw new InvalidOperationException("No [Activity(MainLauncher = true)] in the app");
@@ -55,12 +69,10 @@ namespace AndroidHost
                     case "screen":
                         return Device.Screen();
                     case "tap":
-                        // "home" is the toolbar's home/menu button when no view has that id.
-                        // A shown view first: rows of a list repeat ids, and a row may hide its copy.
-                        var shown = Device.VisibleViews().Select(v => v.View).FirstOrDefault(v => v.IdName == Arg(1));
-                        if (shown != null) Device.Tap(shown);
-                        else if (Arg(1) == "home" && Device.Find("home") == null) Device.ToolbarHome();
-                        else Device.Tap(Arg(1));
+                        // "home" is the toolbar's home/menu button when no view has that id; N picks
+                        // among the shown views with the id (rows of a list repeat ids).
+                        if (Arg(1) == "home" && Device.Find("home") == null) Device.ToolbarHome();
+                        else Device.Tap(Arg(1), parts.Length > 2 ? Number(2) : 0);
                         break;
                     case "type":
                         Device.Type(Arg(1), parts.Length > 2 ? parts[2] : "");
@@ -74,6 +86,9 @@ namespace AndroidHost
                     case "item":
                         Device.TapItem(Arg(1), Number(2));
                         break;
+                    case "pull":
+                        Device.Pull(Arg(1));
+                        break;
                     case "dialog":
                         Device.AnswerDialog(line.Substring(parts[0].Length).Trim());
                         break;
@@ -85,6 +100,21 @@ namespace AndroidHost
                         break;
                     case "speak":
                         Device.Speak(line.Substring(parts[0].Length).Trim());
+                        break;
+                    case "play":
+                        Google.YouTube.Player.YouTubePlayerFragment.PressPlay();
+                        Device.RunUntilIdle();
+                        break;
+                    case "breath":
+                        // What the BreathCheck device's next breath samples measure (BrAC).
+                        var brac = float.TryParse(Arg(1), NumberStyles.Float, CultureInfo.InvariantCulture, out var f) ? f : throw new ArgumentException("'" + parts[1] + "' is not a BrAC");
+                        foreach (var d in JavaSdks.Devices.BreathCheckApi.Devices) d.NextBrac = brac;
+                        break;
+                    case "file":
+                        // The file the user picks in the next file chooser: a path on this machine.
+                        var path = line.Substring(parts[0].Length).Trim();
+                        if (!File.Exists(path)) throw new ArgumentException("No file " + path);
+                        ((Plugin.FilePicker.FilePickerImplementation)Plugin.FilePicker.CrossFilePicker.Current).NextFile = Path.GetFullPath(path);
                         break;
                     case "wait":
                         Device.Pump(Number(1));

@@ -1,7 +1,8 @@
 // Stand-in for the YouTube Android Player API (Google.YouTube.Player): a player fragment that
 // initializes at once and a player whose clock runs while it plays. There is no video here: a cued
 // video loads at once, lasts YouTubePlayerFragment.VideoDurationMillis, and ends by itself (on the
-// main loop) unless paused; the host may end it early with YouTubePlayerFragment.Current.Player.SeekToMillis.
+// main loop) unless paused; the host presses play with YouTubePlayerFragment.PressPlay and may end a
+// video early with YouTubePlayerFragment.Current.Player.SeekToMillis.
 using System;
 using System.Diagnostics;
 using Android.App;
@@ -100,6 +101,14 @@ namespace Google.YouTube.Player
         protected YouTubePlayerFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public static YouTubePlayerFragment NewInstance() => new YouTubePlayerFragment();
+
+        /// <summary>The user presses play on the player of the screen shown now.</summary>
+        public static void PressPlay()
+        {
+            var f = Current;
+            if (f?.Player == null || !f.IsAdded || f.Activity != Device.CurrentActivity) throw new InvalidOperationException("No video player is shown");
+            f.Player.Play();
+        }
 
         public void Initialize(string developerKey, IYouTubePlayerOnInitializedListener listener)
         {

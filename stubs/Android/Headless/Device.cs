@@ -17,13 +17,15 @@
 //   Device.Find("idName")            a view by its Resource.Id name: in the top dialog while one is open, else the activity
 //   Device.Screen()                  a text dump: activity, toolbar, HUD, every shown view, dialogs with theirs, toasts
 //   Device.Describe(view)            one line: id, type, text/state
-//   Device.Tap(view) / Tap("id")     a click (toggles check boxes; taps a drawer menu item by id too)
+//   Device.Shown("id", n)            the n-th shown view with that id (null if none; a hidden one can't be acted on)
+//   Device.Tap(view) / Tap("id", n)  a click (toggles check boxes; taps a drawer menu item by id too)
 //   Device.Type("id", text)          replace an EditText's text (raises the text events); a DatePicker takes
 //                                    yyyy-MM-dd, a TimePicker HH:mm; id "-" is the top dialog's first such field
 //   Device.Check("id")               toggle a CompoundButton
 //   Device.Select("id", n)           choose item n of a Spinner
 //                                    (Type/Check/Select on a layout act on the field inside it: form-field views)
-//   Device.TapItem("listId", n)      tap row n of a RecyclerView (its item view) or ListView (ItemClick)
+//   Device.TapItem("listId", n)      tap row n of a RecyclerView (its item view, or the layout in it that listens) or ListView (ItemClick)
+//   Device.Pull("id")                pull to refresh a SwipeRefreshLayout
 //   Device.EditorAction("id")        the keyboard's Done key in a text field
 //   Device.AnswerDialog("OK")        press a button of the top dialog
 //   Device.Back()                    the back key;  Device.ToolbarHome(): the toolbar's home/up button
@@ -170,9 +172,24 @@ namespace Android.Headless
                 var root = TopDialog?.Window.DecorView ?? throw new ArgumentException("No dialog is open");
                 return Walk(root).FirstOrDefault(v => v is EditText || v is DatePicker || v is TimePicker) ?? throw new ArgumentException("The dialog has no text, date or time field");
             }
-            // A shown view first: a screen may hold a view's id twice (two address forms) and hide one.
-            return VisibleViews().Select(v => v.View).FirstOrDefault(v => v.IdName == idName) ?? Find(idName) ?? throw new ArgumentException("No view with id '" + idName + "' on the screen");
+            return Shown(idName) ?? throw NotShown(idName, "view");
         }
+
+        /// <summary>
+        /// The shown view with that id, the index-th when several are shown (rows of a list repeat ids;
+        /// a screen may hold an id twice and hide one); null if none is shown.
+        /// </summary>
+        public static View Shown(string idName, int index = 0)
+        {
+            var shown = VisibleViews().Select(v => v.View).Where(v => v.IdName == idName).ToList();
+            if (index < 0 || (shown.Count > 0 && index >= shown.Count)) throw new ArgumentOutOfRangeException(nameof(index), $"{shown.Count} shown views have id '{idName}'");
+            return shown.ElementAtOrDefault(index);
+        }
+
+        /// <summary>A view the screen holds but does not show can't be reached, as on a phone.</summary>
+        static Exception NotShown(string idName, string what) => Find(idName) != null
+            ? new InvalidOperationException("'" + idName + "' is not shown")
+            : new ArgumentException("No " + what + " with id '" + idName + "' on the screen");
 
         /// <summary>The view itself when it is a T, else the first T inside it (a form-field wrapper's field).</summary>
         static T Inner<T>(View v) where T : View => v as T ?? Walk(v).OfType<T>().FirstOrDefault();
@@ -231,14 +248,14 @@ namespace Android.Headless
             return handled;
         }
 
-        /// <summary>A tap by id: a shown view, else an item of the open drawer's menu (nav_*).</summary>
-        public static bool Tap(string idName)
+        /// <summary>A tap by id: the index-th shown view with that id, else an item of the open drawer's menu (nav_*).</summary>
+        public static bool Tap(string idName, int index = 0)
         {
-            var v = Find(idName);
+            var v = Shown(idName, index);
             if (v != null) return Tap(v);
             var id = ResourceTable.IdOf("Id", idName);
             var nav = VisibleViews().Select(x => x.View).OfType<Google.Android.Material.Navigation.NavigationView>().FirstOrDefault(n => n.Menu.FindItem(id) != null);
-            if (nav == null) throw new ArgumentException("No view or menu item with id '" + idName + "' on the screen");
+            if (nav == null) throw NotShown(idName, "view or menu item");
             var b = Busy;
             var r = nav.SelectItem(id);
             RunUntilIdle(b);
@@ -297,7 +314,9 @@ namespace Android.Headless
             {
                 case AndroidX.RecyclerView.Widget.RecyclerView rv:
                     var holder = rv.FindViewHolderForAdapterPosition(position) ?? throw new ArgumentOutOfRangeException(nameof(position), $"{listIdName} has {rv.ViewHolders.Count} items");
-                    Tap(holder.ItemView);
+                    // The finger lands on the row: the row itself when it listens, else the shown layout in it that does.
+                    var row = holder.ItemView;
+                    Tap(row.HasOnClickListeners ? row : VisibleViews(row).Select(x => x.View).OfType<ViewGroup>().FirstOrDefault(x => x.HasOnClickListeners) ?? row);
                     return;
                 case ListView lv:
                     if (position < 0 || position >= lv.Count) throw new ArgumentOutOfRangeException(nameof(position), $"{listIdName} has {lv.Count} items");
@@ -307,6 +326,15 @@ namespace Android.Headless
                     return;
                 default: throw new InvalidOperationException(listIdName + " is not a list");
             }
+        }
+
+        /// <summary>The pull-to-refresh gesture on a SwipeRefreshLayout (or the one inside the view).</summary>
+        public static void Pull(string idName)
+        {
+            var v = Inner<AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout>(Require(idName)) ?? throw new InvalidOperationException(idName + " can't be pulled to refresh");
+            var b = Busy;
+            v.PerformRefresh();
+            RunUntilIdle(b);
         }
 
         public static bool EditorAction(string idName, Android.Views.InputMethods.ImeAction action = Android.Views.InputMethods.ImeAction.Done)
