@@ -28,6 +28,7 @@ namespace AndroidHost
         int _toastsSeen;
         int _errorsSeen;
         int _intentsSeen;
+        int _dialogsSeen;
 
         /// <summary>Creates the [Application] class of the app assembly, runs OnCreate and opens the launcher activity.</summary>
         public string Start(string appAssembly = "Droid.App")
@@ -159,8 +160,12 @@ namespace AndroidHost
             var activity = Device.CurrentActivity?.GetType().Name ?? "(none)";
             if (activity != _lastActivity) sb.AppendLine("activity: " + activity);
             _lastActivity = activity;
-            foreach (var d in Device.OpenDialogs)
-                sb.AppendLine("dialog: " + (d.Title != null ? "\"" + d.Title + "\" " : "") + (d.Message != null ? "\"" + d.Message + "\" " : "") + "[" + string.Join("] [", d.Buttons) + "]");
+            var open = Device.OpenDialogs;
+            foreach (var d in open) sb.AppendLine("dialog: " + Line(d, Device.TextOf(d.Window.DecorView)));
+            // A popup may be shown and closed again within one action.
+            var shown = Device.ShownDialogs;
+            foreach (var (d, text) in shown.Skip(_dialogsSeen).Where(s => !open.Contains(s.Dialog))) sb.AppendLine("dialog shown and closed: " + Line(d, text));
+            _dialogsSeen = shown.Count;
             if (Device.Hud != null) sb.AppendLine("hud: \"" + Device.Hud + "\"");
             lock (Device.Toasts)
             {
@@ -175,6 +180,13 @@ namespace AndroidHost
                 _errorsSeen = MainLoop.UnhandledExceptions.Count;
             }
             return sb.ToString();
+        }
+
+        /// <summary>A dialog's title, message (else the text it shows) and buttons.</summary>
+        static string Line(Dialog d, string text)
+        {
+            if (d.Title != null || d.Message != null) text = null;
+            return (d.Title != null ? "\"" + d.Title + "\" " : "") + (d.Message != null ? "\"" + d.Message + "\" " : "") + (text != null ? "\"" + text + "\" " : "") + "[" + string.Join("] [", d.Buttons) + "]";
         }
     }
 }

@@ -47,6 +47,7 @@ namespace EndToEnd.Tests
 			Do("tap add_button");
 			Do("type note_edit_text Blew 0.00 before work");
 			Do("tap save_button");
+			Phone.WaitForNoDialog();
 
 			Assert.Contains("\"Blew 0.00 before work\"", Device.Describe(Device.Find("note_text_view")));
 			Assert.Contains(Store.List("Notes").OfType<JsonObject>(), n => (string)n["Message"] == "Blew 0.00 before work");
@@ -105,6 +106,7 @@ namespace EndToEnd.Tests
 			Do("type new_password_edit_text Secr3tPass");
 			Do("type verify_password_edit_text Secr3tPass");
 			Do("tap change_password_button");
+			Phone.WaitForNoDialog();
 
 			Assert.Equal(Domain.Resource.ChangePasswordSuccess, Device.TextOf(Device.Find("important_info_text_view")));
 			Assert.Equal("Secr3tPass", (string)Customer["Password"]);

@@ -185,7 +185,7 @@ namespace EndToEnd.Tests
 			Open("payment_methods", "ManagePaymentMethodsActivity");
 			Do("tap add_payment_method_button");
 			TypeNewCard();
-			Until(() => Device.Find("add_payment_method_view").Visibility != Android.Views.ViewStates.Visible);
+			Until(() => Device.TopDialog == null && Device.Find("add_payment_method_view").Visibility != Android.Views.ViewStates.Visible);
 			var added = Cards().Last()["DisplayName"].GetValue<string>();
 			Assert.StartsWith("Alex Driver ...", added);
 			Assert.Contains(added, Do("screen"));
@@ -234,6 +234,7 @@ namespace EndToEnd.Tests
 			SignIn();
 			Open("equipment", "PurchaseOrdersActivity");
 			Do("tap btnAddToCart");
+			Phone.WaitForNoDialog();
 			Do("tap toggle_shopping_cart");
 			Do("tap checkout");
 			WaitFor("CheckoutActivity");

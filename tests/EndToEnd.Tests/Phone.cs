@@ -93,6 +93,15 @@ namespace EndToEnd.Tests
 			Assert.Contains(text, new[] { Device.TopDialog?.Title, Device.TopDialog?.Message });
 		}
 
+		/// <summary>Waits, as a user would, until the feedback popup or dialog over the screen has closed.</summary>
+		public static void WaitForNoDialog()
+		{
+			var clock = Stopwatch.StartNew();
+			while (Device.TopDialog != null && clock.ElapsedMilliseconds < 15000)
+				Device.Pump(100);
+			Assert.Null(Device.TopDialog);
+		}
+
 		public static string Text(string id) => Device.TextOf(Device.Find(id));
 
 		public void Dispose()

@@ -9,7 +9,7 @@
 //   ResourceTable.Directory          where Resources/ is read from (default AppContext.BaseDirectory/Resources)
 //   Device.Pump(ms) / Device.RunUntilIdle()   run the main loop (posted work, awaits coming back)
 //   Device.CurrentActivity           the top activity;  ActivityStack.Activities: the back stack
-//   Device.OpenDialogs / Device.TopDialog     dialogs shown now (title, message, buttons, view)
+//   Device.OpenDialogs / Device.TopDialog     dialogs shown now (title, message, buttons, view); Device.ShownDialogs: all so far
 //   Device.Toasts, Device.Hud (AndHUD text or null), ActivityStack.ExternalIntents (browser, home...),
 //   ActivityStack.AtHomeScreen (the app sent the user home)
 //   Device.VisibleRoot               the view tree the user sees (top dialog's, else the activity's)
@@ -46,6 +46,7 @@ namespace Android.Headless
     public static class Device
     {
         static readonly List<Dialog> _dialogs = new List<Dialog>();
+        static readonly List<(Dialog, string)> _shown = new List<(Dialog, string)>();
 
         public static string PackageName { get; set; } = "com.app.droid";
         public static string VersionName { get; set; } = "1.0";
@@ -62,10 +63,12 @@ namespace Android.Headless
         /// <summary>The progress HUD's message while it is shown (AndHUD), else null.</summary>
         public static string Hud { get; set; }
         public static IReadOnlyList<Dialog> OpenDialogs { get { lock (_dialogs) return _dialogs.ToList(); } }
+        /// <summary>Every dialog shown since the start with the text it showed then, newest last (also one shown and closed within an action).</summary>
+        public static IReadOnlyList<(Dialog Dialog, string Text)> ShownDialogs { get { lock (_dialogs) return _shown.ToList(); } }
         public static Dialog TopDialog { get { lock (_dialogs) return _dialogs.LastOrDefault(); } }
         public static Activity CurrentActivity => ActivityStack.Top;
 
-        internal static void AddDialog(Dialog d) { lock (_dialogs) _dialogs.Add(d); }
+        internal static void AddDialog(Dialog d) { lock (_dialogs) { _dialogs.Add(d); _shown.Add((d, TextOf(d.Window.DecorView))); } }
         internal static void RemoveDialog(Dialog d) { lock (_dialogs) _dialogs.Remove(d); }
         internal static void AddToast(string text) { lock (Toasts) Toasts.Add(text); }
 
@@ -104,7 +107,7 @@ namespace Android.Headless
         public static void Reset()
         {
             ActivityStack.Reset();
-            lock (_dialogs) _dialogs.Clear();
+            lock (_dialogs) { _dialogs.Clear(); _shown.Clear(); }
             lock (Toasts) Toasts.Clear();
             Hud = null;
             FacesInView = 1;
