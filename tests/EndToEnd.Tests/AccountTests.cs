@@ -59,7 +59,7 @@ namespace EndToEnd.Tests
 			SignIn();
 			var file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "letter.pdf");
 			File.WriteAllText(file, "%PDF-1.4");
-			((Plugin.FilePicker.FilePickerImplementation)Plugin.FilePicker.CrossFilePicker.Current).NextFile = file;
+			Do("file " + file);
 			Do("tap home");
 			Do("tap documents");
 			WaitFor("DocumentsActivity");
@@ -172,7 +172,7 @@ namespace EndToEnd.Tests
 			});
 			var file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "consent.pdf");
 			File.WriteAllText(file, "%PDF-1.4");
-			((Plugin.FilePicker.FilePickerImplementation)Plugin.FilePicker.CrossFilePicker.Current).NextFile = file;
+			Do("file " + file);
 			Google.YouTube.Player.YouTubePlayerFragment.VideoDurationMillis = 300;
 
 			Do("tap dashboard_account_item_complete_pre_install_button");
@@ -188,14 +188,13 @@ namespace EndToEnd.Tests
 			Do("tap confirm_button");
 			WaitFor("OnboardingDocumentsActivity");
 			// Row 2 is the install consent form, the required document not yet on file.
-			var consentRow = ((Android.Views.ViewGroup)Device.Find("recyclerView")).GetChildAt(2);
-			Device.Tap(consentRow.FindViewById(ResourceTable.IdOf("Id", "horizontal_layout")));
+			Do("item recyclerView 2");
 			Do("tap documentButton");
 			Do("tap continue_button");
 			WaitFor("OnboardingVideosActivity");
 			for (var video = 0; video < 2; video++)
 			{
-				if (video == 0) Google.YouTube.Player.YouTubePlayerFragment.Current.Player.Play();
+				if (video == 0) Do("play");
 				Device.Pump(1000);
 				Do("tap continue_button");
 			}

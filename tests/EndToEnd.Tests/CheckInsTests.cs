@@ -69,7 +69,7 @@ namespace EndToEnd.Tests
 		public void BrACTestConnectsTheDeviceAndSendsTheBreathResult()
 		{
 			SignIn();
-			JavaSdks.Devices.BreathCheckApi.Devices[0].NextBrac = 0.031f;
+			_phone.Do("breath 0.031");
 			_phone.Do("tap home");
 			_phone.Do("tap brac_test");
 			WaitFor("LROMSplashScreenActivity");

@@ -153,9 +153,8 @@ namespace EndToEnd.Tests
 			File.WriteAllText(file, "%PDF-1.4");
 			foreach (var row in rows)
 			{
-				((Plugin.FilePicker.FilePickerImplementation)Plugin.FilePicker.CrossFilePicker.Current).NextFile = file;
-				var view = ((Android.Views.ViewGroup)Device.Find("recyclerView")).GetChildAt(row);
-				Device.Tap(view.FindViewById(ResourceTable.IdOf("Id", "horizontal_layout")));
+				Do("file " + file);
+				Do("item recyclerView " + row);
 				Do("tap documentButton");
 			}
 		}
@@ -166,7 +165,7 @@ namespace EndToEnd.Tests
 			Google.YouTube.Player.YouTubePlayerFragment.VideoDurationMillis = 300;
 			for (var video = 0; video < count; video++)
 			{
-				if (video == 0) Google.YouTube.Player.YouTubePlayerFragment.Current.Player.Play();
+				if (video == 0) Do("play");
 				Device.Pump(1000);
 				Do("tap continue_button");
 			}
