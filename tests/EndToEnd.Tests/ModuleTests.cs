@@ -15,20 +15,23 @@ namespace EndToEnd.Tests
 		static readonly Guid Honda = new Guid("b1000000-0000-0000-0000-000000000001");
 		Phone _phone;
 
-		/// <summary>The seed customer on the dashboard; the Honda's Bluetooth unit is the simulated module, and the app reads a module's serial for SSI vehicles.</summary>
+		/// <summary>The seed customer on the dashboard; the Honda (an interlock vehicle) has the simulated module as its Bluetooth unit.</summary>
 		void SignIn()
 		{
-			_phone = new Phone(store => store.Account(Honda)["DeviceType"] = 7);
+			_phone = new Phone();
+			// Each test's module still holds its bundles, as one not yet synced does.
+			var module = BluetoothModuleApi.Devices.OfType<ModuleDevice>().Single();
+			BluetoothModuleApi.Devices[BluetoothModuleApi.Devices.IndexOf(module)] = new ModuleDevice(module.DeviceId, module.SerialNumber);
 			BluetoothModuleApi.GatewayPort = ((IPEndPoint)Server.Gateway.Start(_phone.Server, 0).LocalEndpoint).Port;
 			_phone.SignIn();
 		}
 
 		public void Dispose() => _phone?.Dispose();
 
-		/// <summary>Opens the wizard, is in the vehicle with the engine on, and accepts the agreement.</summary>
-		void StartSync()
+		/// <summary>Opens the wizard (from the card's button unless another is given), is in the vehicle with the engine on, and accepts the agreement.</summary>
+		void StartSync(string button = "bareConfigInstallDevice_Button")
 		{
-			_phone.Do("tap bareConfigInstallDevice_Button");
+			_phone.Do("tap " + button);
 			Phone.WaitFor("WizardActivity");
 			_phone.Do("tap continue_button");
 			_phone.Do("tap continue_button");
@@ -56,6 +59,26 @@ namespace EndToEnd.Tests
 			Assert.Equal((string)account["LockoutDate"], module.LockoutDate);
 			_phone.Do("tap continue_button");
 			Phone.WaitFor("DashboardActivity");
+		}
+
+		[Fact]
+		public void SyncOfferedOnThePaymentConfirmationOfATimeExtensionHandsTheBundlesToTheServer()
+		{
+			SignIn();
+			_phone.Do("tap dashboard_account_item_make_payment_button");
+			Phone.WaitFor("MakePaymentActivity");
+			_phone.Do("item time_extension_options_recycler_view 1");
+			_phone.Do("tap review_order_details_button");
+			Phone.WaitFor("PaymentReviewActivity");
+			_phone.Do("tap PaymentReviewFragment_CompletePaymentButton");
+			Phone.WaitFor("PaymentConfirmationActivity");
+			StartSync("next_steps_action_button");
+			WaitForText("tvP2", "BLE sync successful");
+
+			// The module takes the lockout date the extension moved.
+			var account = _phone.Store.Account(Honda);
+			Assert.Equal(2, account["ModuleBundles"].AsArray().Count);
+			Assert.Equal(Server.Api.Date(account, "LockoutDate"), DateTimeOffset.Parse(BluetoothModuleApi.Devices.OfType<ModuleDevice>().Single().LockoutDate));
 		}
 
 		[Fact]

@@ -112,7 +112,7 @@ namespace Domain.Services
         private async Task<AccountSummary> MapAccountSummaryDto(AccountSummaryDto dto) {
             var _as = Mapper.Map<AccountSummary>(dto);
 
-            // The LROM check reads the DTO's device type while the SSI check below reads the
+            // The LROM check reads the DTO's device type while the IID check below reads the
             // mapped one; both rely on the mapping copying DeviceType unchanged.
             if (dto.DeviceType == DeviceType.LROM) {
                 var window = (await GetNextTestWindow(dto.AccountId).DataAsync());
@@ -121,7 +121,7 @@ namespace Domain.Services
                 _as.NextTestWindowType = window?.WindowType;
             }
 
-            if (_as.DeviceType == DeviceType.SSI)
+            if (_as.DeviceType == DeviceType.IID)
             {
                 var uaResponse = await _ssiDeviceService.GetAllUnitAssociations(_as.AccountId);
                 // Only the first Bluetooth communication unit is used; if none exists the serial
@@ -318,7 +318,7 @@ namespace Domain.Services
                             item.NextTestWindowType = window?.WindowType;
                         }
 
-                        if (item.DeviceType == DeviceType.SSI)
+                        if (item.DeviceType == DeviceType.IID)
                         {
                             var uaResponse = await _ssiDeviceService.GetAllUnitAssociations(item.AccountId);
                             var bleUnitAssociation = uaResponse.Data.ToList().Where(ua => ua.Unit.UnitType == UnitType.Bluetooth).FirstOrDefault();
