@@ -12,6 +12,7 @@ namespace EndToEnd.Tests
 	/// </summary>
 	public class OnboardingTests : IDisposable
 	{
+		static readonly Guid BareAccount = new Guid("b1000000-0000-0000-0000-000000000003");
 		Phone _phone;
 
 		string Do(string line) => _phone.Do(line);
@@ -40,13 +41,8 @@ namespace EndToEnd.Tests
 			Do("type vin_edit_text 1HGCM82633A004352");
 			Do("check termsAndConditionsCheckBox");
 			Do("tap continue_button");
-			WaitFor("ScheduleAppointmentActivity");
-			Do("select part_of_day_spinner 1");
-			Do("type zip_postal_code_edit_text 98101");
-			Do("tap find_stores_button");
-			Do("select service_center_spinner 1");
+			ScheduleAppointment();
 			Assert.Equal("$150.00", Phone.Text("upfront_payment_amount_text_view"));
-			Do("select comm_pref_spinner 2");
 			Do("tap continue_button");
 			WaitFor("ConfirmAppointmentActivity");
 			Do("select payment_method_spinner 1");
@@ -95,8 +91,70 @@ namespace EndToEnd.Tests
 		public void NewBareAccountForACustomerWithoutOneTakesCustomerDetailsAndRegistersTheDevice()
 		{
 			// The customer's alcohol monitoring account is taken away, so one may be opened.
-			_phone = new Phone(store => store.List("Accounts").Remove(store.Account(new Guid("b1000000-0000-0000-0000-000000000003"))));
+			_phone = new Phone(store => store.List("Accounts").Remove(store.Account(BareAccount)));
 			_phone.SignIn();
+			SetUpBareAccount();
+
+			var account = _phone.Store.Accounts(_phone.Customer).Last();
+			Assert.Equal(4, (int)account["DeviceType"]);
+			Assert.Equal(70, (int)account["BareCustomerDetails"]["HeightInInches"]);
+			Assert.Equal("BR1000234", (string)account["DeviceSerialNumber"]);
+		}
+
+		[Fact]
+		public void NewRemoteMonitoringAccountTakesItsCourtAndAuthorityFromTheReferenceCodeThenABareAccountFollows()
+		{
+			// The customer's remote and alcohol monitoring accounts are taken away, so both may be opened.
+			_phone = new Phone(store =>
+			{
+				store.List("Accounts").Remove(store.Account(Phone.LromAccount));
+				store.List("Accounts").Remove(store.Account(BareAccount));
+			});
+			_phone.SignIn();
+			Do("tap dashboard_account_add_account_button");
+			WaitFor("NewAccountTypeSelectionActivity");
+			Do("tap lrom_button");
+			WaitFor("ReferenceCodeSetupActivity");
+			Do("type reference_code_edit_text LROM-WA-02");
+			Do("tap referenceCodeLookUpButton");
+			Assert.Equal("Pierce", Phone.Text("reference_code_ma_county_text_view"));
+			Do("check termsAndConditionsCheckBox");
+			Do("tap continue_button");
+			WaitFor("OnboardingDocumentsActivity");
+
+			var account = _phone.Store.Accounts(_phone.Customer).Last();
+			Assert.Equal(3, (int)account["DeviceType"]);
+			Assert.Equal("LROM-WA-02", (string)account["ReferenceCode"]);
+			Assert.Equal("Pierce", (string)account["Condition"]["CountyOfConviction"]);
+			Assert.Equal("Officer", (string)account["RequestedAuthority"]["LastName"]);
+
+			// Its documents and video, then the appointment step, whose Continue ends the onboarding.
+			Do("tap continue_button");
+			WaitFor("OnboardingVideosActivity");
+			WatchVideos(1);
+			ScheduleAppointment();
+			Do("tap continue_button");
+			WaitFor("DashboardActivity");
+
+			// A BARE account set up next in the same session follows its own steps to the dashboard.
+			SetUpBareAccount();
+			Assert.Equal(4, (int)_phone.Store.Accounts(_phone.Customer).Last()["DeviceType"]);
+		}
+
+		/// <summary>Fills the appointment step: a part of the day, the first store near 98101 and a way to be told.</summary>
+		void ScheduleAppointment()
+		{
+			WaitFor("ScheduleAppointmentActivity");
+			Do("select part_of_day_spinner 1");
+			Do("type zip_postal_code_edit_text 98101");
+			Do("tap find_stores_button");
+			Do("select service_center_spinner 1");
+			Do("select comm_pref_spinner 2");
+		}
+
+		/// <summary>From the dashboard, opens a BARE account: reference code, customer details, and the device registered.</summary>
+		void SetUpBareAccount()
+		{
 			Do("tap dashboard_account_add_account_button");
 			WaitFor("NewAccountTypeSelectionActivity");
 			Do("tap bare_button");
@@ -115,35 +173,6 @@ namespace EndToEnd.Tests
 			Do("item device_list 0");
 			Do("tap continue_button");
 			WaitFor("DashboardActivity");
-
-			var account = _phone.Store.Accounts(_phone.Customer).Last();
-			Assert.Equal(4, (int)account["DeviceType"]);
-			Assert.Equal(70, (int)account["BareCustomerDetails"]["HeightInInches"]);
-			Assert.Equal("BR1000234", (string)account["DeviceSerialNumber"]);
-		}
-
-		[Fact]
-		public void NewRemoteMonitoringAccountTakesItsCourtAndAuthorityFromTheReferenceCode()
-		{
-			// The customer's remote monitoring account is taken away, so one may be opened.
-			_phone = new Phone(store => store.List("Accounts").Remove(store.Account(Phone.LromAccount)));
-			_phone.SignIn();
-			Do("tap dashboard_account_add_account_button");
-			WaitFor("NewAccountTypeSelectionActivity");
-			Do("tap lrom_button");
-			WaitFor("ReferenceCodeSetupActivity");
-			Do("type reference_code_edit_text LROM-WA-02");
-			Do("tap referenceCodeLookUpButton");
-			Assert.Equal("Pierce", Phone.Text("reference_code_ma_county_text_view"));
-			Do("check termsAndConditionsCheckBox");
-			Do("tap continue_button");
-			WaitFor("OnboardingDocumentsActivity");
-
-			var account = _phone.Store.Accounts(_phone.Customer).Last();
-			Assert.Equal(3, (int)account["DeviceType"]);
-			Assert.Equal("LROM-WA-02", (string)account["ReferenceCode"]);
-			Assert.Equal("Pierce", (string)account["Condition"]["CountyOfConviction"]);
-			Assert.Equal("Officer", (string)account["RequestedAuthority"]["LastName"]);
 		}
 
 		/// <summary>Picks a document file for each of the onboarding documents rows given.</summary>

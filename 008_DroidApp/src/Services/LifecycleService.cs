@@ -203,6 +203,7 @@ namespace Droid.App.Services
             navigationService.Configure(ViewModelLocator.FC212Monitor, typeof(ReferenceCodeSetupActivity));
             navigationService.Configure(ViewModelLocator.SafeToDriveDevice, typeof(ReferenceCodeSetupActivity));
             navigationService.Configure(ViewModelLocator.IIDStatus, typeof(ScheduleAppointmentActivity));
+            navigationService.Configure(ViewModelLocator.InstallationStatus, typeof(ScheduleAppointmentActivity));
             navigationService.Configure(ViewModelLocator.BlowTestTutorial, typeof(ConfirmAppointmentActivity));
             navigationService.Configure(ViewModelLocator.FileUploadDocumentStatus, typeof(OnboardingDocumentsActivity));
             navigationService.Configure(ViewModelLocator.VideoPage, typeof(OnboardingVideosActivity));

@@ -48,6 +48,7 @@ namespace Domain.Helpers
         public static async Task Initialize(Guid? vehicleProgramID = null)
         { 
             accountOnboardingPageStatuses = new Dictionary<ViewModelLocator, bool>();
+            DeviceTypeID = DeviceType.None;
             // With a vehicle program the map is filled from server status; without one every page
             // starts incomplete.
             if (vehicleProgramID != null)
@@ -298,7 +299,7 @@ namespace Domain.Helpers
             // Only LROM devices without a recorded install are sent to appointments; every
             // other case ends at the main menu.
             if (!accountOnboardingPageStatuses[ViewModelLocator.InstallationStatus] && !skippedPrevPage && DeviceTypeID == DeviceType.LROM){
-                _navigationService.NavigateTo(ViewModelLocator.ScheduleAppointment);
+                _navigationService.NavigateTo(ViewModelLocator.InstallationStatus);
                 return;
             }
 
