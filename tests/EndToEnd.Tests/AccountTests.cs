@@ -80,10 +80,12 @@ namespace EndToEnd.Tests
 		[Fact]
 		public void ProfileEditIsSavedToTheCustomer()
 		{
-			SignIn();
+			// A customer who skipped the profile picture.
+			SignIn(store => store.CustomerByEmail(Email).Remove("ReferenceImage"));
 			Do("tap home");
 			Do("tap profile");
 			WaitFor("ProfileActivity");
+			Assert.Null(Device.TopDialog);
 
 			Do("type nearest_relative_name_edit_text Jamie Driver");
 			Do("type phone_edit_text 2065550199");
@@ -130,6 +132,7 @@ namespace EndToEnd.Tests
 			Do("tap take_photo_button");
 			Do("tap continue_button");
 			WaitFor("CustomerInformationActivity");
+			Do("select driversLicenseStateField " + (Domain.StaticData.StateData.States.Keys.ToList().IndexOf("OR") + 1));
 			Do("select residency_duration_field 3");
 			Do("tap continue_button");
 			WaitFor("ReferralInformationActivity");
@@ -142,6 +145,11 @@ namespace EndToEnd.Tests
 				step => Assert.True((bool)steps[step], step));
 			Assert.All(Customer["CommunicationSubscription"].AsArray(), s => Assert.False((bool)s["CanSendSms"]));
 			Assert.NotNull(Customer["ReferenceImage"]);
+			Assert.Equal("OR", (string)Customer["DlStateIssued"]);
+			Do("tap home");
+			Do("tap profile");
+			WaitFor("ProfileActivity");
+			Assert.Equal("OR", Phone.Text("driversLicenseState_edit_text"));
 		}
 		[Fact]
 		public void NewAccountTypeSelectionOffersOnlyTheKindsNotHeld()

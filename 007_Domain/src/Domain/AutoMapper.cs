@@ -377,10 +377,9 @@ namespace Domain
                        .ForMember(dest => dest.EmployerPhoneNumber, opts => opts.MapFrom(src => src.EmployerPhone.Value))
                        .AfterMap((src, dest) =>
                        {
-                           // The screen holds the state's display value, so the code is recovered
-                           // by searching the state table for a matching value; no match leaves
-                           // DlStateIssued null, and the first match wins if values repeat.
-                           dest.DlStateIssued = StaticData.StateData.States.Where(kvp => kvp.Value == src.StateIssued).Select(kvp => kvp.Key).FirstOrDefault();
+                           // The screen holds the state's code; a code not in the state table
+                           // leaves DlStateIssued null.
+                           dest.DlStateIssued = StaticData.StateData.States.Where(kvp => kvp.Key == src.StateIssued).Select(kvp => kvp.Key).FirstOrDefault();
                        });
 
                     cfg.CreateMap<PaymentMethod, PaymentMethodDto>().ReverseMap();

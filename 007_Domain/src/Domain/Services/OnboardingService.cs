@@ -601,7 +601,7 @@ namespace Domain.Services
             try
             {
                 var response = await _onboardingRepository.GetCustomerReferenceImage(customerId, authHeader);
-                return new DataServiceResponse<string>(response.ResponseCode, response.Data.Content);
+                return new DataServiceResponse<string>(response.ResponseCode, response.Data?.Content);
             }
             catch (Exception ex)
             {
