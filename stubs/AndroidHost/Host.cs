@@ -1,15 +1,18 @@
 // Stand-in for the phone that runs the app: creates the app's [Application] class as Android would,
 // runs its OnCreate, launches the [Activity(MainLauncher = true)] activity, then plays the user from
-// commands (screen, tap, type, check, select, item, dialog, back, push, speak, wait, quit), each acted on
+// commands (screen, tap, type, check, select, item, dialog, back, push, speak, link, wait, quit), each acted on
 // through the Android stand-in's Device and followed by the main loop running until idle.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Text.Json;
+using System.Xml.Linq;
 using Android.App;
+using Android.Content;
 using Android.Headless;
 using Java.Interop;
 
@@ -17,7 +20,7 @@ namespace AndroidHost
 {
     public class Host
     {
-        public const string Usage = "commands: screen | tap ID (tap home: the toolbar button) | type ID TEXT | check ID | select ID N | item ID N | dialog TEXT | back | push JSON | speak TEXT (what the microphone hears) | wait MS | quit";
+        public const string Usage = "commands: screen | tap ID (tap home: the toolbar button) | type ID TEXT | check ID | select ID N | item ID N | dialog TEXT | back | push JSON | speak TEXT (what the microphone hears) | link URL (tapped in another app, e.g. the mail) | wait MS | quit";
 
         public Application App { get; private set; }
         public bool Quit { get; private set; }
@@ -86,6 +89,9 @@ namespace AndroidHost
                     case "speak":
                         Device.Speak(line.Substring(parts[0].Length).Trim());
                         break;
+                    case "link":
+                        Link(Arg(1));
+                        break;
                     case "wait":
                         Device.Pump(Number(1));
                         break;
@@ -119,6 +125,24 @@ namespace AndroidHost
                 }
             JavaSdks.ElnoNix.PushManager.Send(alert, extras);
             JavaRuntime.Drain();
+            Device.RunUntilIdle();
+        }
+
+        /// <summary>A link tapped in another app: Android starts the activity whose manifest intent filter
+        /// takes it (action VIEW, its scheme, host, port and path prefix), else the browser opens it.</summary>
+        void Link(string url)
+        {
+            XNamespace android = "http://schemas.android.com/apk/res/android";
+            string A(XElement e, string name) => (string)e.Attribute(android + name);
+            var uri = new Uri(url);
+            var activity = XDocument.Load(Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml")).Descendants("activity")
+                .FirstOrDefault(a => a.Elements("intent-filter").Any(f => f.Elements("action").Any(x => A(x, "name") == Intent.ActionView)
+                    && f.Elements("data").Any(d => A(d, "scheme") == uri.Scheme && (A(d, "host") ?? uri.Host) == uri.Host
+                        && (A(d, "port") ?? uri.Port.ToString()) == uri.Port.ToString() && uri.AbsolutePath.StartsWith(A(d, "pathPrefix") ?? "/"))));
+            var intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(url)) { Flags = ActivityFlags.NewTask };
+            if (activity != null)
+                intent.ComponentType = AppDomain.CurrentDomain.GetAssemblies().Select(asm => asm.GetType(A(activity, "name"))).First(t => t != null);
+            App.StartActivity(intent);
             Device.RunUntilIdle();
         }
 

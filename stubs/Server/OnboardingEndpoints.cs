@@ -66,7 +66,7 @@ namespace Server
 						customer["EmailVerified"] = false;
 						customer["VerifyToken"] = Guid.NewGuid().ToString("N");
 						customer["VerifyTokenExpires"] = DateTimeOffset.UtcNow.AddDays(1);
-						c.Store.SendMail(value.ToString(), "Verify your e-mail address", "/verify?token=" + customer.Str("VerifyToken"));
+						c.Store.SendMail(value.ToString(), "Verify your e-mail address", c.Store.Link("/verify?token=" + customer.Str("VerifyToken")));
 					}
 					customer[key.Is("EmployerPhoneNumber") ? "EmployerPhone" : key] = value.DeepClone();
 				}

@@ -5,6 +5,7 @@ using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting.Server;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
@@ -26,7 +27,7 @@ namespace Server
 			var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
 			var config = builder.Configuration;
 			builder.Services.AddSingleton(sp => new Store(
-				Path.Combine(AppContext.BaseDirectory, config["SeedFile"] ?? "seed.json"), sp.GetRequiredService<ILogger<Store>>()));
+				Path.Combine(AppContext.BaseDirectory, config["SeedFile"] ?? "seed.json"), sp.GetRequiredService<ILogger<Store>>(), sp.GetRequiredService<IServer>()));
 
 			var app = builder.Build();
 			// The bucket the app is told to upload to (U17 GetLROMS3Info) is the one served here.

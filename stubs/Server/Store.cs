@@ -5,6 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Hosting.Server;
+using Microsoft.AspNetCore.Hosting.Server.Features;
 using Microsoft.Extensions.Logging;
 
 namespace Server
@@ -13,12 +15,14 @@ namespace Server
 	{
 		readonly JsonObject _root;
 		readonly ILogger _log;
+		readonly IServer _server;
 		int _sequence = 1000;
 
-		public Store(string seedPath, ILogger<Store> log)
+		public Store(string seedPath, ILogger<Store> log, IServer server)
 		{
 			_root = JsonNode.Parse(File.ReadAllText(seedPath), Api.NodeOptions).AsObject();
 			_log = log;
+			_server = server;
 		}
 
 		public JsonArray List(string name) => _root.Arr(name);
@@ -63,6 +67,9 @@ namespace Server
 				throw new ApiError(Codes.EmailNotVerified, "The e-mail address is not verified.", 401);
 			return customer;
 		}
+
+		/// <summary>A full link to this server at the address it listens on (e.g. http://127.0.0.1:5080/verify?token=...).</summary>
+		public string Link(string pathAndQuery) => _server.Features.Get<IServerAddressesFeature>().Addresses.First().TrimEnd('/') + pathAndQuery;
 
 		/// <summary>Mail goes to the log: this is where a verification or reset link is read.</summary>
 		public void SendMail(string to, string subject, string body)

@@ -219,7 +219,7 @@ namespace Server
 		{
 			customer["VerifyToken"] = Guid.NewGuid().ToString("N");
 			customer["VerifyTokenExpires"] = DateTimeOffset.UtcNow.AddDays(1);
-			store.SendMail(customer.Str("EmailAddress"), "Verify your e-mail address", "/verify?token=" + customer.Str("VerifyToken"));
+			store.SendMail(customer.Str("EmailAddress"), "Verify your e-mail address", store.Link("/verify?token=" + customer.Str("VerifyToken")));
 		}
 
 		static void SetPassword(JsonObject customer, string password)

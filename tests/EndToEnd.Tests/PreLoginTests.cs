@@ -93,6 +93,15 @@ namespace EndToEnd.Tests
 			WaitFor("LoginActivity");
 			Assert.Equal(Domain.Resource.RegistrationSuccess, Device.TextOf(Device.Find("important_info_text_view")));
 			Assert.True(Mailed("jordan.lee@example.com", "Verify your e-mail address"));
+
+			// The mailed link, tapped, opens the app, which verifies the address; then the customer signs in.
+			Do("link " + Store.List("Outbox").OfType<JsonObject>().Last(m => (string)m["To"] == "jordan.lee@example.com")["Body"]);
+			WaitFor("LoginActivity");
+			Assert.Equal(Domain.Resource.VerifySuccess, Device.TextOf(Device.Find("important_info_text_view")));
+			Do("type email_edit_text jordan.lee@example.com");
+			Do("type password_edit_text Secret123");
+			Do("tap login_button");
+			WaitFor("CommunicationPreferencesActivity");
 		}
 
 		[Fact]

@@ -39,7 +39,8 @@ namespace Droid.App.Activities
 
             try
             {
-                await SplashViewModel.Initialize();
+                // Opened from the mailed verification link, the intent carries that link.
+                await SplashViewModel.Initialize(Intent?.Data?.ToString());
             }
             catch (Exception ex)
             {
