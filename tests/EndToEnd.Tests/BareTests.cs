@@ -125,26 +125,23 @@ namespace EndToEnd.Tests
 		[Fact]
 		public void SyncUploadsTheDeviceLogToTheServer()
 		{
-			var device = (BareDevice)BareApi.Devices[0];
-			lock (device.Events) device.Events.Add((device.NextEventId, 1765600000000, "BrAC 0.000"));
-			try
-			{
-				Summary();
-				_phone.Do("tap syncDataButton");
-				var clock = Stopwatch.StartNew();
-				while (Bare["EventLogs"] == null && clock.ElapsedMilliseconds < 15000)
-					Device.Pump(100);
+			// Two devices in range; the account's is the worn one, holding its readings.
+			var device = BareApi.Devices.OfType<BareDevice>().Single(d => d.SerialNumber == "BARE00042");
+			Summary();
+			_phone.Do("tap syncDataButton");
+			var clock = Stopwatch.StartNew();
+			while (Bare["EventLogs"] == null && clock.ElapsedMilliseconds < 15000)
+				Device.Pump(100);
 
-				var log = Bare["EventLogs"].AsArray().Single();
-				Assert.Equal("BARE00042", (string)log["DeviceSerialNumber"]);
-				Assert.Equal(device.NextEventId, (long)log["FirstEventId"]);
-				Assert.EndsWith(";BrAC 0.000", Encoding.UTF8.GetString(Convert.FromBase64String((string)log["EventData"])));
-				Assert.Equal(DateTime.UtcNow.Date, Bare["LastConnectionDate"].Deserialize<DateTime>().Date);
-			}
-			finally
+			var log = Bare["EventLogs"].AsArray().Single();
+			Assert.Equal("BARE00042", (string)log["DeviceSerialNumber"]);
+			lock (device.Events)
 			{
-				lock (device.Events) device.Events.Clear();
+				Assert.Equal(device.Events.First().Id, (long)log["FirstEventId"]);
+				Assert.Equal(device.Events.Last().Id, (long)log["LastEventId"]);
 			}
+			Assert.EndsWith(";BrAC 0.000", Encoding.UTF8.GetString(Convert.FromBase64String((string)log["EventData"])));
+			Assert.Equal(DateTime.UtcNow.Date, Bare["LastConnectionDate"].Deserialize<DateTime>().Date);
 		}
 
 		[Fact]

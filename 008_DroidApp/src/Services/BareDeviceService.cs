@@ -49,6 +49,13 @@ namespace Droid.App.Services
 
         public void StopScan() => _api.StopScan();
 
+        /// <summary>Connects to the device with this serial number, without a scan.</summary>
+        public void Connect(string serialNumber)
+        {
+            _connecting = true;
+            _api.ConnectToDeviceWithSerialNumber(serialNumber);
+        }
+
         public void Disconnect()
         {
             IsTransmitting = false;

@@ -1,6 +1,7 @@
 // Stand-in for the Java side of the Bare device SDK (com.bellevia.bare.sdk): BareAPI over one
-// simulated Bare device in range, with its device mode (configure/activate/deactive), the event
-// log it keeps (one event per breath test) and transmits as SmrLog records until acked.
+// simulated Bare devices in range, with their device mode (configure/activate/deactive), the event
+// log each keeps (one event per breath test, a worn one's readings from the start) and transmits as
+// SmrLog records until acked.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,6 +18,16 @@ namespace JavaSdks.Devices
         public string Mode = "OFF";
         public readonly List<(long Id, long Time, string Data)> Events = new List<(long, long, string)>();
         public long NextEventId = 1;
+
+        /// <summary>A device being worn: it holds a reading an hour for the last <paramref name="hours"/> hours.</summary>
+        public static BareDevice Worn(string deviceId, string serialNumber, int hours)
+        {
+            var d = new BareDevice(deviceId, serialNumber) { Mode = "USER" };
+            var now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            for (var h = hours; h > 0; h--)
+                d.Events.Add((d.NextEventId++, now - h * 3600000L, "BrAC 0.000"));
+            return d;
+        }
     }
 
     [JavaClass("com/bellevia/bare/sdk/model/BrACTestResult")]
@@ -77,8 +88,9 @@ namespace JavaSdks.Devices
         const string ParameterIds = "com/bellevia/bare/sdk/model/ConfigurationParameterID";
         static BareApi instance;
 
-        /// <summary>The Bare devices the radio finds.</summary>
-        public static readonly List<SimulatedDevice> Devices = new List<SimulatedDevice> { new BareDevice("C4:7F:51:0A:12:34", "BR1000234") };
+        /// <summary>The Bare devices the radio finds: a new one, and the one the seed's alcohol monitoring
+        /// account wears (BARE00042), with the readings it took before the app connects.</summary>
+        public static readonly List<SimulatedDevice> Devices = new List<SimulatedDevice> { new BareDevice("C4:7F:51:0A:12:34", "BR1000234"), BareDevice.Worn("C4:7F:51:0A:00:42", "BARE00042", 3) };
 
         public static object Context { get; private set; }
         public bool IsPrintDebug;

@@ -58,6 +58,7 @@ namespace Domain.Interfaces
         void RemoveCallbacks();
         void StartScan();
         void StopScan();
+        void Connect(string serialNumber);
         void Disconnect();
     }
 

@@ -39,7 +39,7 @@ namespace Domain.ViewModels.BARE
 
             _bareDeviceService ??= IocContainer.GetContainer().Resolve<IBareDeviceService>();
             _bareDeviceService.SetCallbacks(this);
-            _bareDeviceService.StartScan();
+            _bareDeviceService.Connect(_serialNumber);
         }
 
         public override async void OnLogReceived(IBareDeviceLog log)
