@@ -98,7 +98,7 @@ namespace Domain.Tests
             vm.Password.Value = "Wr0ngpassword";
             await vm.Login(Email, "Wr0ngpassword");
             Assert.Equal(ImportantMessageSeverity.Error, vm.Message.MessageSeverity);
-            Assert.Equal(ApiExceptionCode.AuthorizationFailed.ToErrorString(), vm.Message.MessageText);
+            Assert.Equal(Resource.AuthorizationFailed, vm.Message.MessageText);
 
             vm.Email.Value = "sam.pending@example.com";
             vm.Password.Value = Password;
