@@ -184,12 +184,7 @@ namespace EndToEnd.Tests
 			Google.YouTube.Player.YouTubePlayerFragment.VideoDurationMillis = 300;
 
 			Do("tap dashboard_account_item_complete_pre_install_button");
-			WaitFor("ScheduleAppointmentActivity");
-			Do("select part_of_day_spinner 1");
-			Do("type zip_postal_code_edit_text 98101");
-			Do("tap find_stores_button");
-			Do("select service_center_spinner 1");
-			Do("select comm_pref_spinner 2");
+			_phone.ScheduleAppointment();
 			Do("tap continue_button");
 			WaitFor("ConfirmAppointmentActivity");
 			Do("select payment_method_spinner 1");

@@ -41,7 +41,7 @@ namespace EndToEnd.Tests
 			Do("type vin_edit_text 1HGCM82633A004352");
 			Do("check termsAndConditionsCheckBox");
 			Do("tap continue_button");
-			ScheduleAppointment();
+			_phone.ScheduleAppointment();
 			Assert.Equal("$150.00", Phone.Text("upfront_payment_amount_text_view"));
 			Do("tap continue_button");
 			WaitFor("ConfirmAppointmentActivity");
@@ -132,24 +132,13 @@ namespace EndToEnd.Tests
 			Do("tap continue_button");
 			WaitFor("OnboardingVideosActivity");
 			WatchVideos(1);
-			ScheduleAppointment();
+			_phone.ScheduleAppointment();
 			Do("tap continue_button");
 			WaitFor("DashboardActivity");
 
 			// A BARE account set up next in the same session follows its own steps to the dashboard.
 			SetUpBareAccount();
 			Assert.Equal(4, (int)_phone.Store.Accounts(_phone.Customer).Last()["DeviceType"]);
-		}
-
-		/// <summary>Fills the appointment step: a part of the day, the first store near 98101 and a way to be told.</summary>
-		void ScheduleAppointment()
-		{
-			WaitFor("ScheduleAppointmentActivity");
-			Do("select part_of_day_spinner 1");
-			Do("type zip_postal_code_edit_text 98101");
-			Do("tap find_stores_button");
-			Do("select service_center_spinner 1");
-			Do("select comm_pref_spinner 2");
 		}
 
 		/// <summary>From the dashboard, opens a BARE account: reference code, customer details, and the device registered.</summary>

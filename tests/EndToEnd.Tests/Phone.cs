@@ -67,6 +67,17 @@ namespace EndToEnd.Tests
 			WaitFor(landsOn);
 		}
 
+		/// <summary>Fills the appointment step: a part of the day, the first store near 98101 and a way to be told.</summary>
+		public void ScheduleAppointment()
+		{
+			WaitFor("ScheduleAppointmentActivity");
+			Do("select part_of_day_spinner 1");
+			Do("type zip_postal_code_edit_text 98101");
+			Do("tap find_stores_button");
+			Do("select service_center_spinner 1");
+			Do("select comm_pref_spinner 2");
+		}
+
 		/// <summary>Runs one host command; a command that fails fails the test, with the screen.</summary>
 		public string Do(string line)
 		{
