@@ -25,6 +25,10 @@ namespace Server
 			summary["PastServiceDate"] = account.Date("NextPhysicalServiceDate") < now;
 			summary["OnAutopay"] = PaymentEndpoints.Enrollment(store, account)?.Bool("IsActive") == true;
 			summary["IsInConsumptionWindow"] = BareEndpoints.OpenWindow(account) != null;
+			// Pre-install is done once the account is installed or each of its onboarding steps is complete.
+			summary["HideCompleteProfileButton"] = account.Bool("HideCompleteProfileButton") || account.Bool("Installed") ||
+				new[] { "DocumentsUploadComplete", "VideoViewingComplete", "ScheduleAppointmentComplete", "CustomerDetailsComplete",
+					"UnitAssociationComplete" }.All(step => account["Onboarding"].Bool(step));
 			return summary;
 		}
 

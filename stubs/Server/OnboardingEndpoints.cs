@@ -70,6 +70,9 @@ namespace Server
 					}
 					customer[key.Is("EmployerPhoneNumber") ? "EmployerPhone" : key] = value.DeepClone();
 				}
+				// The profile shows the language by its key (LanguageOptionsData); the app sends only the code.
+				if (b.Str("LanguageCode") is string code)
+					customer["SpokenLanguage"] = code.Is("es") ? "Spanish" : code.Is("fr-CA") ? "CanadianFrench" : "English";
 				// Customer-wide flags fill the subscriptions only when no per-type list came with them.
 				if (b.Bool("UpdatePermissions") && b["CommunicationSubscription"] == null)
 					foreach (var subscription in customer.Arr("CommunicationSubscription").OfType<JsonObject>())

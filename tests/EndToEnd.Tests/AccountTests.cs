@@ -129,6 +129,7 @@ namespace EndToEnd.Tests
 			Do("check textNoRadioButton");
 			Do("tap continue_button");
 			WaitFor("LanguageSettingsActivity");
+			Do("select language_spinner 1");
 			Do("tap continue_button");
 			WaitFor("ProfilePictureActivity");
 			Do("tap take_photo_button");
@@ -152,6 +153,11 @@ namespace EndToEnd.Tests
 			Do("tap profile");
 			WaitFor("ProfileActivity");
 			Assert.Equal("OR", Phone.Text("driversLicenseState_edit_text"));
+			// The language chosen in onboarding is the profile's, and saving the profile keeps it.
+			Assert.Contains("selected=2", Device.Describe(Device.Find("spoken_language_spinner")));
+			Do("tap save_changes_button");
+			Phone.WaitForNoDialog();
+			Assert.Equal("es", (string)Customer["LanguageCode"]);
 		}
 		[Fact]
 		public void NewAccountTypeSelectionOffersOnlyTheKindsNotHeld()

@@ -141,6 +141,17 @@ namespace EndToEnd.Tests
 			Assert.Equal(4, (int)_phone.Store.Accounts(_phone.Customer).Last()["DeviceType"]);
 		}
 
+		[Fact]
+		public void BarePreInstallFromTheDashboardTakesCustomerDetailsAndTheDeviceThenHidesItsButton()
+		{
+			_phone = new Phone();
+			_phone.SignIn(email: "riley.bare@example.com");
+			Do("tap dashboard_account_item_complete_pre_install_button");
+			TakeBareDetailsAndDevice();
+			Device.Pump(1000);
+			Assert.DoesNotContain("dashboard_account_item_complete_pre_install_button", Do("screen"));
+		}
+
 		/// <summary>From the dashboard, opens a BARE account: reference code, customer details, and the device registered.</summary>
 		void SetUpBareAccount()
 		{
@@ -152,6 +163,12 @@ namespace EndToEnd.Tests
 			Do("tap referenceCodeLookUpButton");
 			Do("check termsAndConditionsCheckBox");
 			Do("tap continue_button");
+			TakeBareDetailsAndDevice();
+		}
+
+		/// <summary>The BARE customer details, then the device registered, back to the dashboard.</summary>
+		void TakeBareDetailsAndDevice()
+		{
 			WaitFor("BARECustomerDetailsActivity");
 			Do("type weight_edit_form_field 180");
 			Do("type feet_edit_form_field 5");

@@ -57,11 +57,11 @@ namespace EndToEnd.Tests
 			WaitFor("LoginActivity");
 		}
 
-		/// <summary>The seed customer signs in and lands on <paramref name="landsOn"/>.</summary>
-		public void SignIn(string landsOn = "DashboardActivity")
+		/// <summary>The seed customer (or the one with <paramref name="email"/>) signs in and lands on <paramref name="landsOn"/>.</summary>
+		public void SignIn(string landsOn = "DashboardActivity", string email = Email)
 		{
 			ToLogin();
-			Do("type email_edit_text " + Email);
+			Do("type email_edit_text " + email);
 			Do("type password_edit_text " + Password);
 			Do("tap login_button");
 			WaitFor(landsOn);
@@ -119,6 +119,8 @@ namespace EndToEnd.Tests
 			// main thread, so the server stops off it.
 			Device.Reset();
 			Device.VersionCode = 1;
+			// The display language chosen is app-wide; the next test's phone starts without it.
+			Domain.Resource.Culture = null;
 			Task.Run(() => Server.StopAsync()).GetAwaiter().GetResult();
 			try { Directory.Delete(Data, true); } catch (IOException) { }
 		}

@@ -45,12 +45,7 @@ namespace EndToEnd.Tests
 		bool Mailed(string to, string subject) =>
 			Store.List("Outbox").OfType<JsonObject>().Any(m => (string)m["To"] == to && (string)m["Subject"] == subject);
 
-		public void Dispose()
-		{
-			_phone?.Dispose();
-			// The display language chosen is app-wide; the next test's phone starts without it.
-			Domain.Resource.Culture = null;
-		}
+		public void Dispose() => _phone?.Dispose();
 
 		[Fact]
 		public void LanguageChosenOnAFreshPhoneIsKeptAndTheNextLaunchOpensLogin()
