@@ -34,6 +34,8 @@ namespace EndToEnd.Tests
 			_phone.Do("tap " + button);
 			Phone.WaitFor("WizardActivity");
 			_phone.Do("tap continue_button");
+			// A second tap within the app's rapid-click lockout (1.5 s) is ignored, so the user takes that long.
+			Device.Pump(1500);
 			_phone.Do("tap continue_button");
 			Phone.WaitForDialog("Bluetooth module agreement");
 			_phone.Do("dialog I agree");
