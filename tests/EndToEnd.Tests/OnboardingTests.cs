@@ -148,7 +148,9 @@ namespace EndToEnd.Tests
 			_phone.SignIn(email: "riley.bare@example.com");
 			Do("tap dashboard_account_item_complete_pre_install_button");
 			TakeBareDetailsAndDevice();
-			Device.Pump(1000);
+			// The dashboard shows its cached cards first, then the server's.
+			for (var waited = 0; Do("screen").Contains("dashboard_account_item_complete_pre_install_button") && waited < 15000; waited += 100)
+				Device.Pump(100);
 			Assert.DoesNotContain("dashboard_account_item_complete_pre_install_button", Do("screen"));
 		}
 
