@@ -27,8 +27,7 @@ namespace Server
 			summary["IsInConsumptionWindow"] = BareEndpoints.OpenWindow(account) != null;
 			// Pre-install is done once the account is installed or each of its onboarding steps is complete.
 			summary["HideCompleteProfileButton"] = account.Bool("HideCompleteProfileButton") || account.Bool("Installed") ||
-				new[] { "DocumentsUploadComplete", "VideoViewingComplete", "ScheduleAppointmentComplete", "CustomerDetailsComplete",
-					"UnitAssociationComplete" }.All(step => account["Onboarding"].Bool(step));
+				OnboardingEndpoints.AccountSteps.Where(step => step != "HasInstalled").All(step => account["Onboarding"].Bool(step));
 			return summary;
 		}
 

@@ -16,7 +16,7 @@ namespace Server
 		static readonly string[] UserSteps = { "CommunicationPrefsComplete", "LanguageSettingsComplete", "CustomerInformationComplete",
 			"CustomerProfilePictureComplete", "CustomerReferralComplete" };
 
-		static readonly string[] AccountSteps = { "DocumentsUploadComplete", "VideoViewingComplete", "ScheduleAppointmentComplete",
+		internal static readonly string[] AccountSteps = { "DocumentsUploadComplete", "VideoViewingComplete", "ScheduleAppointmentComplete",
 			"HasInstalled", "CustomerDetailsComplete", "UnitAssociationComplete" };
 
 		static JsonObject Steps(JsonObject status, string[] steps)
