@@ -54,9 +54,9 @@ namespace Domain.Services
             try
             {
                 var renSummaries = GetRealmAccountSummaries(customerId.ToString());
-                // The cache is keyed by the customer id only, so a list cached with one onlyActive
-                // value is returned for a call with the other until the cache is invalidated.
-                if (renSummaries != null)
+                // The cache is keyed by the customer id only, so it holds only active-only lists;
+                // calls that include inactive accounts always go to the server.
+                if (onlyActive && renSummaries != null)
                 {
                     // The returned task is discarded, so the caller gets the cached list at once;
                     // the refresh writes the new list to Realm and reports it only through
@@ -96,9 +96,10 @@ namespace Domain.Services
                     // Each account is enriched concurrently, and one account can start several
                     // service calls; the order of the result matches the order of the DTOs.
                     var summaries = await Task.WhenAll(dtoSummaries.Select(dto => MapAccountSummaryDto(dto)));
-                    // The refreshed list replaces the cached one before the callback runs, so a
-                    // callback that reads the cache sees the new data.
-                    SetRealmAccountSummaries(customerId.ToString(), summaries);
+                    // A refreshed active-only list replaces the cached one before the callback runs,
+                    // so a callback that reads the cache sees the new data.
+                    if (onlyActive)
+                        SetRealmAccountSummaries(customerId.ToString(), summaries);
                     updateSummaries?.Invoke(summaries);
                     return new DataServiceResponse<IEnumerable<AccountSummary>>(response.ResponseCode, summaries);
                 }
