@@ -291,10 +291,10 @@ namespace Domain.Services
 						}
 						else
 						{
-							// Old entries are replaced only when a keyId is given. With no keyId
-							// each call appends another wrapper, and reads return whichever comes
-							// first.
-							if (keyId != null && (clearData))
+							// When clearData is set, old entries of this type (and keyId, if given)
+							// are replaced. Otherwise each call appends another wrapper, and reads
+							// return whichever comes first.
+							if (clearData)
 							{
 								var objectTypeName = model.GetType().FullName;
 								List<RealmWrapperObject> objectsToRemove = (keyId == null) ? realm.All<RealmWrapperObject>().Where(x => x.ObjectType == objectTypeName).ToList() : realm.All<RealmWrapperObject>().Where(x => x.ObjectType == objectTypeName && x.KeyId == keyId).ToList();
