@@ -23,10 +23,24 @@ namespace Domain.Services
         [Preserve]
         public IList<string> TaskState { get; }
 
-        public int Priority { get; }
+        [Preserve]
+        public int Priority { get; set; }
 
         [Ignored]
         public IReliableTask ReliableTask { get; private set; }
+
+        private static readonly object UidLock = new object();
+        private static long lastUidTicks;
+
+        private static string NextUid()
+        {
+            lock (UidLock)
+            {
+                var ticks = Math.Max(DateTime.Now.Ticks, lastUidTicks + 1);
+                lastUidTicks = ticks;
+                return ticks.ToString();
+            }
+        }
 
         [Preserve]
         public ReliableTaskRecord()
@@ -35,9 +49,9 @@ namespace Domain.Services
 
         public ReliableTaskRecord(IReliableTask reliableTask)
         {
-            // The tick count of the local clock gives a key that also sets the order, but two
-            // tasks created within one tick would get the same key.
-            UID = DateTime.Now.Ticks.ToString();
+            // The tick count of the local clock gives a key that also sets the order; tasks created
+            // within one tick get successive tick values so each key stays distinct.
+            UID = NextUid();
             TaskClassName = reliableTask.GetType().FullName;
             TaskState = new List<string>();
             foreach (var keyValuePair in reliableTask.TaskState)
