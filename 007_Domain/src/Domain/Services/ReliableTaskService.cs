@@ -176,7 +176,7 @@ namespace Domain.Services
                             }
                         }
                     }
-                    catch (TaskCanceledException exc) when (exc.CancellationToken == processingCts.Token)
+                    catch (OperationCanceledException exc) when (exc.CancellationToken == processingCts.Token)
                     {
                         logger.Trace("processing task cancelled");
                     }
