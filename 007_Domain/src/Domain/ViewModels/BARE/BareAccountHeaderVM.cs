@@ -152,9 +152,14 @@ namespace Domain.ViewModels.BARE
 
         protected void CurrentConsumptionWindowTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            // This assumes a window is still set. After a refresh clears CurrentConsumptionWindow
-            // while the timer runs, this line throws.
-            ConsumptionWindowEllapsedTime = _accountSummary.CurrentConsumptionWindow
+            // A refresh may clear CurrentConsumptionWindow while the timer runs; the tick is then
+            // skipped.
+            var currentWindow = _accountSummary.CurrentConsumptionWindow;
+            if (currentWindow == null)
+            {
+                return;
+            }
+            ConsumptionWindowEllapsedTime = currentWindow
                 .GetElapsedDurationStringFromDate(DateTimeOffset.Now);
             RaisePropertyChangedOnMainThread(nameof(ConsumptionWindowEllapsedTime));
         }
