@@ -9,6 +9,7 @@ namespace Domain.ViewModels.BluetoothModule
     {
         private IBackgroundExecutor _backgroundExecutor;
         private BluetoothModuleSyncTask _task;
+        private BluetoothModuleSyncTask _lastTask;
 
         /// <summary>
         /// A non-null task means a sync is running. Stop clears it once an Outcome is reported.
@@ -16,12 +17,12 @@ namespace Domain.ViewModels.BluetoothModule
         public bool InProgress { get { return _task != null; } }
 
         /// <summary>
-        /// With no task, the bound properties fall back to a disconnected state, so the view can
-        /// bind before Start is called.
+        /// With no current task, the bound properties read the last finished task, or fall back to
+        /// a disconnected state if there is none, so the view can bind before Start is called.
         /// </summary>
-        public BluetoothModuleSyncState State { get { return _task?.State ?? BluetoothModuleSyncState.Disconnected; } }
-        public string Status { get { return _task?.Status ?? Resource.Disconnected; } }
-        public BluetoothModuleSyncOutcome? Outcome { get { return _task?.Outcome ?? null; } }
+        public BluetoothModuleSyncState State { get { return (_task ?? _lastTask)?.State ?? BluetoothModuleSyncState.Disconnected; } }
+        public string Status { get { return (_task ?? _lastTask)?.Status ?? Resource.Disconnected; } }
+        public BluetoothModuleSyncOutcome? Outcome { get { return (_task ?? _lastTask)?.Outcome ?? null; } }
 
         public BluetoothModuleSyncVM(IBackgroundExecutor backgroundExecutor)
         {
@@ -54,8 +55,8 @@ namespace Domain.ViewModels.BluetoothModule
                     RaisePropertyChangedOnMainThread(nameof(Status));
                     break;
                 // An Outcome marks the end of the sync. The change is raised first so the view can
-                // read the Outcome, then Stop clears the task, after which Outcome reads null
-                // again.
+                // read the Outcome, then Stop clears the task, after which Outcome is read from
+                // the finished task.
                 case nameof(BluetoothModuleSyncTask.Outcome):
                     RaisePropertyChangedOnMainThread(nameof(Outcome));
                     Stop();
@@ -78,8 +79,9 @@ namespace Domain.ViewModels.BluetoothModule
         private void Stop()
         {
             _task.PropertyChanged -= Task_PropertyChanged;
+            _lastTask = _task;
             _task = null;
-            RaisePropertyChanged(nameof(InProgress));
+            RaisePropertyChangedOnMainThread(nameof(InProgress));
         }
     }
 }
