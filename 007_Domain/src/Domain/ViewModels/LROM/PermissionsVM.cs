@@ -152,6 +152,7 @@ namespace Domain.ViewModels.LROM
             // from the static Connectivity event.
             networkChanged = (sender, args) => {
                 IsNetworkTurnedOn = args.NetworkAccess == NetworkAccess.Internet;
+                RaisePropertyChangedOnMainThread(nameof(CanContinue));
             };
             Connectivity.ConnectivityChanged += networkChanged;
         }
@@ -430,9 +431,9 @@ namespace Domain.ViewModels.LROM
         {
             // The dictionary is scanned in insertion order (5, 10, 15 minutes), so the first key
             // at or above the remaining time wins. For example, 7 minutes left gives WARNING and 3
-            // minutes gives CRITICAL. With more than 15 minutes left no key matches and First()
-            // throws.
-            KeyValuePair<TimeSpan, TestWindowTimerStatus> watchForCriticality = TestWindowCiticality.Where(x => remaining <= x.Key).First();
+            // minutes gives CRITICAL. With more than 15 minutes left no key matches and the status
+            // falls back to OKAY.
+            KeyValuePair<TimeSpan, TestWindowTimerStatus> watchForCriticality = TestWindowCiticality.Where(x => remaining <= x.Key).DefaultIfEmpty(new KeyValuePair<TimeSpan, TestWindowTimerStatus>(TimeSpan.MaxValue, TestWindowTimerStatus.OKAY)).First();
             if (watchForCriticality.Value != WindowStatus)
             {
                 WindowStatus = watchForCriticality.Value;
