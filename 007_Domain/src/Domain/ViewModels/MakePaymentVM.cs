@@ -299,7 +299,7 @@ namespace Domain.ViewModels
             // available.
             NextPaymentDueDate = SelectedAccount.NextPaymentDueDate !=null && SelectedAccount.NextPaymentDueDate.Value != DateTime.MinValue ? SelectedAccount.NextPaymentDueDate.Value.ToCulturedShortDateString() : Resource.NA;
             NextServiceDate = SelectedAccount.NextPhysicalServiceDate != null && SelectedAccount.NextPhysicalServiceDate.Value != DateTime.MinValue ? SelectedAccount.NextPhysicalServiceDate.Value.ToCulturedShortDateString() : Resource.NA;
-            LastPaymentReceived = SelectedAccount.PaymentSummary.MostRecentPayment != null ? SelectedAccount.PaymentSummary.MostRecentPayment.Amount.FormatCurrency() : Resource.NoPaymentsReceived;
+            LastPaymentReceived = SelectedAccount.PaymentSummary?.MostRecentPayment != null ? SelectedAccount.PaymentSummary.MostRecentPayment.Amount.FormatCurrency() : Resource.NoPaymentsReceived;
         }
 
         public void ValidatePaymentAmount()
