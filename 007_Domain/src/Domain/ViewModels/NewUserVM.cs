@@ -54,8 +54,10 @@ namespace Domain.ViewModels
             _genders = GenderData.Genders;
             _appConfig = appConfig;
             PhysicalAddressVM = new AddressLookupVM();
-            MailingAddressVM = new AddressLookupVM();
+            MailingAddressVM = _ownMailingAddressVM = new AddressLookupVM();
         }
+
+        readonly AddressLookupVM _ownMailingAddressVM;
 
         public AddressLookupVM PhysicalAddressVM { get; private set; }
         public AddressLookupVM MailingAddressVM { get; private set; }
@@ -130,6 +132,10 @@ namespace Domain.ViewModels
             }
             set
             {
+                if (ReferenceEquals(MailingAddressVM, PhysicalAddressVM))
+                {
+                    MailingAddressVM = _ownMailingAddressVM;
+                }
                 ClearMailingAddressFields();
                 SetProperty(ref _usePhysicalAddress, value);
             }
@@ -143,7 +149,7 @@ namespace Domain.ViewModels
 
         /// <summary>
         /// When the physical address is reused, the mailing view model is replaced by the same
-        /// instance and the one created in the constructor is dropped.
+        /// instance and the one created in the constructor is kept aside until the option changes.
         /// </summary>
         public override bool IsValid()
         {
