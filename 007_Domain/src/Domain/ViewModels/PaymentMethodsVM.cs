@@ -96,25 +96,34 @@ namespace Domain.ViewModels
                     Resource.No,
                     async () =>
                     {
-                        _hudService.Show(string.Empty);
-
-                        ServiceResponse response =
-                            await _paymentService.RemovePaymentMethod(await _secureStorageService.GetCustomerId(), SelectedPaymentMethod.Id);
-
-                        _hudService.Dismiss();
-
-                        if (response.Successful)
+                        try
                         {
-                            await _hudService.ShowFeedbackPopup(SharedColors.DarkLightGrayColor,
-                                SharedColors.LightDarkGrayColor, _successImage, Resource.Success, _timeout);
-                            // The list is loaded again from the server after a removal, not edited
-                            // locally.
-                            await LoadPaymentMethods();
+                            _hudService.Show(string.Empty);
+
+                            ServiceResponse response =
+                                await _paymentService.RemovePaymentMethod(await _secureStorageService.GetCustomerId(), SelectedPaymentMethod.Id);
+
+                            _hudService.Dismiss();
+
+                            if (response.Successful)
+                            {
+                                await _hudService.ShowFeedbackPopup(SharedColors.DarkLightGrayColor,
+                                    SharedColors.LightDarkGrayColor, _successImage, Resource.Success, _timeout);
+                                // The list is loaded again from the server after a removal, not edited
+                                // locally.
+                                await LoadPaymentMethods();
+                            }
+                            else
+                            {
+                                SubmitEnabled = true;
+                                _hudService.ShowAlert(ServiceCodeResolver.ToErrorString(response.ApiResponseCode), Resource.Ok);
+                            }
                         }
-                        else
+                        catch (Exception e)
                         {
                             SubmitEnabled = true;
-                            _hudService.ShowAlert(ServiceCodeResolver.ToErrorString(response.ApiResponseCode), Resource.Ok);
+                            _hudService.ShowAlert(e.CustomerMessage(), Resource.Ok);
+                            e.LogAndTrack();
                         }
                     },
                     () =>
@@ -137,13 +146,14 @@ namespace Domain.ViewModels
                 SubmitEnabled = false;
                 _hudService.Show(Resource.AddingPaymentMethod);
 
-                // When validation fails the HUD shown above is not dismissed here.
+                // When validation fails the HUD shown above is dismissed here.
                 if (IsValid())
                 {
                     await AddPaymentMethod();
                 }
                 else
                 {
+                    _hudService.Dismiss();
                     SubmitEnabled = true;
                 }
             }
