@@ -299,8 +299,8 @@ namespace Domain.ViewModels
         {
             try
             {
-                // This is turned back on only after a transient payment failure. Every other path
-                // ends in navigation away from the screen.
+                // This is turned back on after a transient payment failure or a failed payment
+                // check. Every other path ends in navigation away from the screen.
                 SubmitEnabled = false;
 
                 //if that doesn't fail, process payment
@@ -513,6 +513,7 @@ namespace Domain.ViewModels
             if (PaymentRequired && SelectedPaymentMethod == null && !AddingPaymentMethod)
             {
                 _hudService.ShowAlert(Resource.SelectOrAddPaymentMethod, Resource.Ok);
+                SubmitEnabled = true;
                 return false;
             }
 
