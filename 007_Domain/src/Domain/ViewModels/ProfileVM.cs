@@ -337,6 +337,12 @@ namespace Domain.ViewModels
 
                     _hudService.Show();
                     var updatedCustomer = await BuildUpdatedCustomerModel();
+                    if (updatedCustomer == null)
+                    {
+                        MailingAddressVM.Enabled = PhysicalAddressVM.Enabled = true;
+                        SubmitEnabled = true;
+                        return;
+                    }
                     var customerUpdate = Mapper.Map<CustomerUpdate>(updatedCustomer);
                     customerUpdate.CustomerId = await _secureStorageService.GetCustomerId();
                     // Undoes the disabling done inside BuildUpdatedCustomerModel.
@@ -452,6 +458,7 @@ namespace Domain.ViewModels
                 };
 
                 var photo = await _cameraService.TakePhotoAsync(Resource.NoCameraAvailable, Resource.Ok, storeCameraMediaOptions);
+                if (photo is null) return;
                 ProfilePicture = await ConvertPhotoToString(photo);
                 PictureUpdated = true;
             }
@@ -472,6 +479,7 @@ namespace Domain.ViewModels
             if (permissionGranted)
             {
                 var photo = await _cameraService.PickPhotoAsync(Resource.PickPhotosNotSupported, Resource.Ok);
+                if (photo is null) return;
                 ProfilePicture = await ConvertPhotoToString(photo);
                 PictureUpdated = true;
             }
