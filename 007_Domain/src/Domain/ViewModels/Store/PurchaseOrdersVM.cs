@@ -126,7 +126,7 @@ namespace Domain.ViewModels.Store
                     SelectedAccount = null;
                 }
 
-                AccountSummaries = accounts.ToList();
+                AccountSummaries = accounts?.ToList();
                 HasBeenLoaded = true;
             }
             catch (Exception ex)
