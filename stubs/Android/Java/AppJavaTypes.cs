@@ -117,7 +117,7 @@ namespace Java.Util
     /// <summary>A Gregorian calendar in the local time zone (months 0-based, as in Java).</summary>
     public class Calendar : Java.Lang.Object
     {
-        DateTime _local = DateTime.Now;
+        private protected DateTime _local = DateTime.Now;
         protected Calendar() { }
         public static Calendar Instance => new Calendar();
         public TimeZone TimeZone => TimeZone.Default;
@@ -188,6 +188,12 @@ namespace Java.Util
         }
 
         internal DateTime LocalDateTime => _local;
+    }
+
+    public class GregorianCalendar : Calendar
+    {
+        /// <summary>Midnight (local) of the given day; the month is 0-based.</summary>
+        public GregorianCalendar(int year, int month, int dayOfMonth) { _local = new DateTime(year, month + 1, dayOfMonth); }
     }
 }
 

@@ -336,7 +336,7 @@ namespace Droid.App.Activities.AccountOnboarding
                 {
                     var tempDateTime = new DateTime(currentDateTime.Year, currentDateTime.Month, j);
                     if (tempDateTime.DayOfWeek == DayOfWeek.Sunday)
-                        sundays.Add(dateToCalendar(new Java.Util.Date(tempDateTime.ToShortDateString())));
+                        sundays.Add(new Java.Util.GregorianCalendar(tempDateTime.Year, tempDateTime.Month - 1, tempDateTime.Day));
                 }
             }
             _datePickerDialog.SetDisabledDays(sundays.ToArray());
