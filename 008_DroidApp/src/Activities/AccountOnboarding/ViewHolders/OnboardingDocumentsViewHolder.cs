@@ -34,6 +34,7 @@ namespace Droid.App.Activities.AccountOnboarding.ViewHolders
             // Holds the file names in a container made in code, added once per holder and refilled
             // on every bind.
             DocumentTitles = new LinearLayout(_view.Context);
+            DocumentTitles.Orientation = Orientation.Vertical;
             Layout.AddView(DocumentTitles);
             ListenerEvent = listener;
             HorizontalLayout.Click += ItemClickEvent;
