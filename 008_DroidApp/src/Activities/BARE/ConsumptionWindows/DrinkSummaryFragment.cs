@@ -334,11 +334,14 @@ namespace Droid.App.Activities.BARE.ConsumptionWindows
                 _timePickerDialog.Initialize(this, calendar.Get(CalendarField.Hour), calendar.Get(CalendarField.Minute), calendar.Get(CalendarField.Second), false);
             }
             
-            // Allowed range: from the start of the current window up to now, so a future time
-            // can't be chosen. Example: a window starting at 18:30 opened at 21:05 allows 18:30
-            // through 21:05.
+            // Allowed range: from the start of the current window (or midnight, if the window
+            // began on an earlier day) up to now, so a future time can't be chosen. Example: a
+            // window starting at 18:30 opened at 21:05 allows 18:30 through 21:05.
             _timePickerDialog.SetStartTime(DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
-            _timePickerDialog.SetMinTime(ViewModel.CurrentWindowStartTime.Hour, ViewModel.CurrentWindowStartTime.Minute, ViewModel.CurrentWindowStartTime.Second);
+            if (ViewModel.CurrentWindowStartTime.Date < DateTime.Now.Date)
+                _timePickerDialog.SetMinTime(0, 0, 0);
+            else
+                _timePickerDialog.SetMinTime(ViewModel.CurrentWindowStartTime.Hour, ViewModel.CurrentWindowStartTime.Minute, ViewModel.CurrentWindowStartTime.Second);
             _timePickerDialog.SetMaxTime(DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             // Seconds aren't offered, so a picked time always has the seconds the dialog passes
             // back.
