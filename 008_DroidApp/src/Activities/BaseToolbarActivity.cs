@@ -112,9 +112,9 @@ namespace Droid.App.Activities
             {
                 _checkInItem?.SetVisible(MenuViewModel.IsLROM);
                 _bracItem?.SetVisible(MenuViewModel.IsLROM);
-                // The equipment item is also driven by StoreEnabled below. Whichever binding fires
-                // last decides its visibility.
-                _equipmentItem?.SetVisible(MenuViewModel.IsLROM);
+                // The equipment item is also driven by StoreEnabled below. Both bindings apply
+                // the same combined condition.
+                _equipmentItem?.SetVisible(MenuViewModel.IsLROM && MenuViewModel.StoreEnabled);
             });
 
             SetBinding(() => MenuViewModel.ShowUploadLogs, () =>
@@ -124,7 +124,7 @@ namespace Droid.App.Activities
 
             SetBinding(() => MenuViewModel.StoreEnabled, () =>
             {
-                _equipmentItem?.SetVisible(MenuViewModel.StoreEnabled);
+                _equipmentItem?.SetVisible(MenuViewModel.IsLROM && MenuViewModel.StoreEnabled);
             });
 
             SetBinding(() => _reliableTaskVM.PendingTasksCount, () =>
