@@ -47,7 +47,7 @@ namespace Droid.App.Activities.Dashboard
             // The last position, equal to Count + 1; with 3 accounts that is position 4.
             if (position == (AccountSummaries.Count() - 1) + 2)
             {
-                return (int)DashboardViewType.AddAccount;
+                return IsLoading ? (int)DashboardViewType.Loading : (int)DashboardViewType.AddAccount;
             }
 
             return (int)DashboardViewType.AccountSummary;
@@ -63,11 +63,11 @@ namespace Droid.App.Activities.Dashboard
                 return new DashboardHeaderViewHolder(headerView);
             }
             
-            if (viewType == 2)
+            if (viewType == 2 || viewType == (int)DashboardViewType.Loading)
             {
-                // Loading or add-account is chosen when the holder is created, so a recycled
-                // holder keeps whichever layout it got first.
-                if (IsLoading)
+                // Loading and add-account have separate view types, so a recycled holder always
+                // matches the current state of the trailing row.
+                if (viewType == (int)DashboardViewType.Loading)
                 {
                     View loadingView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_dashboard_loading, parent, false);
                     return new DashboardLoadDataViewHolder(loadingView);
@@ -106,7 +106,8 @@ namespace Droid.App.Activities.Dashboard
         {
             Header,
             AccountSummary,
-            AddAccount
+            AddAccount,
+            Loading
         }
     }
 }
