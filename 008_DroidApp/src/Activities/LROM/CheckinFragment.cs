@@ -121,6 +121,7 @@ namespace Droid.App.Activities.LROM
                 // A BadParametersException raised while building the camera service is caught
                 // below and the user is sent back to Welcome instead of staying on a dead preview.
                 _cameraFaceTrackingService = new CameraFaceTrackingService(this, ViewModel);
+                _beganDetecting = false;
                 ViewModel.SetCameraService(_cameraFaceTrackingService);
 
                 SetStateHeaders();
@@ -180,7 +181,7 @@ namespace Droid.App.Activities.LROM
         {
             base.SetupEventHandlers();
             // Later presses of the continue button do nothing here; face detection starts only on
-            // the first press.
+            // the first press after each resume.
             ContinueButton.OnClick(this, (s, e) =>
             {
                 if (!_beganDetecting)
