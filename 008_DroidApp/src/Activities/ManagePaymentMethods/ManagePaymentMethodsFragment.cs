@@ -157,6 +157,7 @@ namespace Droid.App.Activities.ManagePaymentMethods
             {
                 // With null or no cards there is nothing to choose, so the add form is opened
                 // straight away.
+                PaymentMethodSpinner.Adapter = new ArrayAdapter<string>(Context, Resource.Layout.shared_spinner_item, new System.Collections.Generic.List<string> { Domain.Resource.SelectAPaymentMethod });
                 ViewModel.AddingPaymentMethod = true;
             }
         }
