@@ -373,9 +373,9 @@ namespace Droid.App.Activities.Payment
 		{
 			if (ViewModel.CodePurchaseItems != null)
 			{
-				// An empty payment amount counts as 0.00. The text is parsed with decimal.Parse,
-				// which follows the current culture's number format.
-				decimal paymentAmount = String.IsNullOrEmpty(ViewModel.PaymentAmount) ? 0.00m : decimal.Parse(ViewModel.PaymentAmount);
+				// An empty or unreadable payment amount counts as 0.00. The text is parsed with
+				// decimal.TryParse, which follows the current culture's number format.
+				decimal paymentAmount = String.IsNullOrEmpty(ViewModel.PaymentAmount) || !decimal.TryParse(ViewModel.PaymentAmount, out var parsedAmount) ? 0.00m : parsedAmount;
 				// Purchasable sections open only when the amount entered covers the whole balance,
 				// or when the account is in credit. For example, with a balance of 45.00, "45.00"
 				// opens them and "20" leaves them as they were.
