@@ -164,8 +164,8 @@ namespace Droid.App.Activities.Registration
 			SetOneWayBinding(() => DeviceSerialNumberEditText.Text, () => ViewModel.DeviceSerialNum.Value);
 
 			// This binding turns the button back on whenever RegisterInProgress becomes false,
-			// even if the terms checkbox has since been unticked.
-			SetBinding(() => ViewModel.RegisterInProgress, () => EnableButton(RegisterButton, !ViewModel.RegisterInProgress));
+			// provided the terms checkbox is still ticked.
+			SetBinding(() => ViewModel.RegisterInProgress, () => EnableButton(RegisterButton, !ViewModel.RegisterInProgress && TermsAndConditionsCheckBox.Checked));
 		}
 
 		protected override void SetupEventHandlers()
