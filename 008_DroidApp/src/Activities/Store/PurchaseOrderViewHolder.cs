@@ -78,11 +78,14 @@ namespace Droid.App.Activities.Store
         {
             // The download runs on a worker thread; decoding and setting the bitmap are posted
             // back to the main thread.
+            var viewModel = this.ViewModel;
             await Task.Run(async () =>
             {
-                byte[] imageBytes = await this.ViewModel.GetImageFromUrl();
+                byte[] imageBytes = await viewModel.GetImageFromUrl();
                 MainThread.BeginInvokeOnMainThread(() =>
                 {
+                    if (!ReferenceEquals(this.ViewModel, viewModel))
+                        return;
                     Bitmap imageBitmap = BitmapFactory.DecodeByteArray(imageBytes, 0, imageBytes.Length);
                     this._productImageView.SetImageBitmap(imageBitmap);
                 });
