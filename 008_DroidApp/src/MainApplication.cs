@@ -29,6 +29,7 @@ namespace Droid.App
         private SecureStorageService _secureStorageService;
         private IFenverexPushNotificationService _pushNotificationService;
         private bool _initialized;
+        private bool _activityCreated;
 
 
         public MainApplication(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
@@ -104,9 +105,11 @@ namespace Droid.App
 
         public void OnActivityCreated(Activity activity, Android.OS.Bundle savedInstanceState)
         {
-            // A non-null bundle means the system recreated this screen after process death, so
-            // services may not be set up and the flow restarts from the splash screen.
-            if (savedInstanceState != null)
+            // A non-null bundle on the first screen of this process means the system recreated it
+            // after process death, so services may not be set up and the flow restarts from the splash screen.
+            var restoredAfterProcessDeath = savedInstanceState != null && !_activityCreated;
+            _activityCreated = true;
+            if (restoredAfterProcessDeath)
             {
                 // Init returns at once when already run, so calling it on every restored screen is
                 // cheap.
