@@ -32,13 +32,16 @@ namespace Droid.App.Services
         // window alert runs only while an activity is on screen and a customer is logged in.
         public async void OnPushReceived(PushMessage p0, bool p1)
         {
-            if(BaseActivity.CurrentActivity != null)
+            await MainThread.InvokeOnMainThreadAsync(async () =>
             {
-                if (await _secureStorageService.IsCustomerLoggedIn())
+                if(BaseActivity.CurrentActivity != null)
                 {
-                    _testWindowService.CheckForTestWindowAndAlert();
+                    if (await _secureStorageService.IsCustomerLoggedIn())
+                    {
+                        _testWindowService.CheckForTestWindowAndAlert();
+                    }
                 }
-            }
+            });
         }
 
         public void OnNotificationBackgroundAction(NotificationInfo p0, NotificationActionButtonInfo p1)
@@ -68,7 +71,7 @@ namespace Droid.App.Services
 
         public bool OnNotificationOpened(NotificationInfo p0)
         {
-            return true;
+            return false;
         }
 
         public void OnNotificationPosted(NotificationInfo p0)
@@ -80,17 +83,38 @@ namespace Droid.App.Services
         // registration for this install.
         public async void OnPushTokenUpdated(string p0)
         {
-            await _pushNotificationService.UpdateDeviceInfo();
+            try
+            {
+                await _pushNotificationService.UpdateDeviceInfo();
+            }
+            catch (Exception e)
+            {
+                Console.Write(e);
+            }
         }
 
         public async void OnChannelCreated(string p0)
         {
-            await _pushNotificationService.UpdateDeviceInfo();
+            try
+            {
+                await _pushNotificationService.UpdateDeviceInfo();
+            }
+            catch (Exception e)
+            {
+                Console.Write(e);
+            }
         }
 
         public async void OnChannelUpdated(string p0)
         {
-            await _pushNotificationService.UpdateDeviceInfo();
+            try
+            {
+                await _pushNotificationService.UpdateDeviceInfo();
+            }
+            catch (Exception e)
+            {
+                Console.Write(e);
+            }
         }
 
 
