@@ -81,7 +81,8 @@ namespace Droid.App.SharedViews
 				var countryAdapter = new ArrayAdapter<string>(Context, Resource.Layout.spinner_cell, countryAdapterList);
 				CountryFormField.FormField.Adapter = countryAdapter;
 
-				ZipFormField.FormField.InputType = InputTypes.ClassNumber;
+				if (CultureInfo.CurrentCulture.Name == "en-US")
+					ZipFormField.FormField.InputType = InputTypes.ClassNumber;
 			}
 		}
 
