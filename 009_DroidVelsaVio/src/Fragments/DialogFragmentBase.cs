@@ -89,7 +89,8 @@ namespace Droid.VelsaVio.Fragments
             DetachEventHandlers();
             try
             {
-                await ViewModel?.ViewDisappearing();
+                if (ViewModel != null)
+                    await ViewModel.ViewDisappearing();
             }
             catch (Exception ex)
             {
@@ -106,7 +107,8 @@ namespace Droid.VelsaVio.Fragments
             base.Dismiss();
             try
             {
-                await ViewModel?.ViewDestroyed();
+                if (ViewModel != null)
+                    await ViewModel.ViewDestroyed();
             }
             catch (Exception ex)
             {
