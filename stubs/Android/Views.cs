@@ -194,7 +194,9 @@ namespace Android.Views
         ViewStates _visibility = ViewStates.Visible;
         bool _enabled = true;
         bool _focused;
-        int _id = -1;
+        int _id = NoId;
+
+        public const int NoId = -1;
 
         public View(Context context) { Context = context; }
         public View(Context context, Android.Util.IAttributeSet attrs) : this(context, attrs, 0) { }

@@ -75,9 +75,9 @@ namespace Droid.VelsaVio.Helpers
                 }
                 else
                 {
-                    // GetResourceEntryName throws for a view with no id, so tracking a rapid click
-                    // on an id-less view fails.
-                    var props = new Dictionary<string, string> { { "Host", host.GetType().Name }, { "View", view.Context?.Resources?.GetResourceEntryName(view.Id) } };
+                    // GetResourceEntryName throws for a view with no id, so the name is only
+                    // looked up when the view has one.
+                    var props = new Dictionary<string, string> { { "Host", host.GetType().Name }, { "View", view.Id != View.NoId ? view.Context?.Resources?.GetResourceEntryName(view.Id) : null } };
                     Analytics.TrackEvent("Rapid Click", props);
                 }
             };
