@@ -161,8 +161,9 @@ namespace Android.Content.PM
 
     public class ApplicationInfo : Java.Lang.Object
     {
-        public string NonLocalizedLabel { get; set; }
         public string PackageName { get; set; }
+        /// <summary>The manifest's label is a string resource, so it is loaded rather than held as a non-localized label.</summary>
+        public string LoadLabel(PackageManager pm) => Device.ApplicationLabel;
         public override string ToString() => "ApplicationInfo{" + PackageName + "}";
     }
 
@@ -186,7 +187,7 @@ namespace Android.Content.PM
             PackageName = packageName,
             VersionName = Device.VersionName,
             VersionCode = Device.VersionCode,
-            ApplicationInfo = new ApplicationInfo { PackageName = packageName, NonLocalizedLabel = Device.ApplicationLabel },
+            ApplicationInfo = new ApplicationInfo { PackageName = packageName },
         };
     }
 }

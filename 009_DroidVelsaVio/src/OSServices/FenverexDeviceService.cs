@@ -31,7 +31,7 @@ namespace Droid.VelsaVio.OSServices
 		public string GetAppName()
 		{
 
-			return Application.Context.ApplicationContext.PackageManager.GetPackageInfo(Application.Context.ApplicationContext.PackageName, 0).ApplicationInfo.NonLocalizedLabel.ToString();
+			return Application.Context.ApplicationContext.PackageManager.GetPackageInfo(Application.Context.ApplicationContext.PackageName, 0).ApplicationInfo.LoadLabel(Application.Context.ApplicationContext.PackageManager);
 		}
 
 		public string GetAppVersion()
