@@ -192,6 +192,8 @@ namespace Droid.VelsaVio.OSServices
 
                 var input = new EditText(builder.Context);
                 input.SetRawInputType(Android.Text.InputTypes.ClassText);
+                input.Hint = placeholder;
+                input.Text = existingBody;
 
                 builder.SetView(input);
 
