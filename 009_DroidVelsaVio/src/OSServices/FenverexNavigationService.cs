@@ -160,7 +160,7 @@ namespace Droid.VelsaVio.OSServices
 
                 if (isRootScreen)
                 {
-                    intent.AddFlags(ActivityFlags.ClearTop | ActivityFlags.NewTask);
+                    intent.AddFlags(ActivityFlags.ClearTop | ActivityFlags.NewTask | ActivityFlags.ClearTask);
                 }
 
                 // The current activity must be a BaseActivity, or the next call fails with a null
