@@ -26,6 +26,14 @@ namespace Droid.VelsaVio.OSServices
 				rotatedByteArray = ms.ToArray();
 			}
 
+			if (rotated != original)
+			{
+				original.Recycle();
+				original.Dispose();
+			}
+			rotated.Recycle();
+			rotated.Dispose();
+
 			return rotatedByteArray;
 		}
 	}
