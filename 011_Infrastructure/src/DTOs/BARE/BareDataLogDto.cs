@@ -3,18 +3,18 @@ using System;
 namespace Infrastructure.DTOs.BARE
 {
     /// <summary>
-    /// Every property is private, so only members of this class can reach them.
+    /// Every property is public, so callers and the serializer can reach them.
     /// </summary>
     public class BareDataLogDto
     {
-        private Guid ClientPortalUserId { get; set; }
+        public Guid ClientPortalUserId { get; set; }
 
-        private String DataLog { get; set; }
+        public String DataLog { get; set; }
 
-        private String FirmwareRevision { get; set; }
+        public String FirmwareRevision { get; set; }
 
-        private String AppVersion { get; set; }
+        public String AppVersion { get; set; }
 
-        private int? MobileDeviceType { get; set; }
+        public int? MobileDeviceType { get; set; }
     }
 }
