@@ -183,9 +183,9 @@ namespace Droid.App.Activities.Registration
             SetOneWayBinding(() => PasswordEditText.Text, () => ViewModel.Password.Value);
             SetOneWayBinding(() => VerifyPasswordEditText.Text, () => ViewModel.VerifyPassword.Value);
             SetOneWayBinding(() => SameAsPhysicalAddressCheckBox.Checked, () => ViewModel.UsePhysicalAddress);
-            // Re-enables the button once RegisterInProgress turns false, even if the terms
-            // checkbox is unchecked. Only the checkbox click disables it again.
-            SetBinding(() => ViewModel.RegisterInProgress, () => EnableButton(RegisterButton, !ViewModel.RegisterInProgress));
+            // Re-enables the button once RegisterInProgress turns false, provided the terms
+            // checkbox is still ticked.
+            SetBinding(() => ViewModel.RegisterInProgress, () => EnableButton(RegisterButton, !ViewModel.RegisterInProgress && TermsAndConditionsCheckBox.Checked));
         }
 
         /// <summary>
