@@ -89,9 +89,18 @@ namespace EndToEnd.Tests
 			Tap("contaminantButton", "ContaminationEventsActivity");
 			Tap("button_add_contaminant", "AddContaminationEventActivity");
 			Tap("addContaminationEventGeneralCleanerLayout", "ContaminationEventSummaryActivity");
+			// The note's dialog opens on the note already written, so saving it again keeps it.
+			foreach (var typed in new[] { "type - Wiped the counter", "" })
+			{
+				_phone.Do("tap notesLayout");
+				Phone.WaitForDialog("Notes");
+				_phone.Do(typed);
+				_phone.Do("dialog Save note");
+			}
 			Tap("logContaminantButton", "ContaminationEventsActivity");
 
 			Assert.Equal(3, (int)Bare["ContaminationEvents"].AsArray().Last()["ContaminationType"]);
+			Assert.Equal("Wiped the counter", (string)Bare["ContaminationEvents"].AsArray().Last()["Notes"]);
 			Assert.Equal(6, Items("contaminationEventsFragmentSectionRecyclerView"));
 		}
 

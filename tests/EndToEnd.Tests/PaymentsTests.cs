@@ -82,6 +82,12 @@ namespace EndToEnd.Tests
 			WaitFor("MakePaymentActivity");
 			Do("tap review_order_details_button");
 			WaitFor("PaymentReviewActivity");
+			// Paying with no card chosen is refused, and the payment can still be made once one is.
+			Do("select PaymentReviewFragment_PaymentMethodSpinner 0");
+			Do("tap PaymentReviewFragment_CompletePaymentButton");
+			Phone.WaitForDialog(Domain.Resource.SelectOrAddPaymentMethod);
+			Do("dialog OK");
+			Do("select PaymentReviewFragment_PaymentMethodSpinner 1");
 			Do("tap PaymentReviewFragment_CompletePaymentButton");
 
 			WaitFor("PaymentConfirmationActivity");

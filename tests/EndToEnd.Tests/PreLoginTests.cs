@@ -144,7 +144,6 @@ namespace EndToEnd.Tests
 			Do("type verify_email_edit_text casey.new@example.com");
 			Do("type password_edit_text Secret123");
 			Do("type verify_password_edit_text Secret123");
-			Do("type phone_et 2065550101");
 			Do("tap select_date_of_birth_button");
 			Do("type - 1990-05-06");
 			Do("dialog OK");
@@ -154,6 +153,11 @@ namespace EndToEnd.Tests
 			Do("type zip 98004");
 			Do("type address_one 1 Main St");
 			Do("check accept_terms_conditions_checkbox");
+			// Refused for the missing phone; turning the reuse off and on again keeps the physical address.
+			Do("tap register_button");
+			Do("check same_as_physical_address_cb");
+			Do("check same_as_physical_address_cb");
+			Do("type phone_et 2065550101");
 			Do("tap register_button");
 
 			WaitFor("LoginActivity");
