@@ -55,15 +55,13 @@ namespace Droid.App.Activities.Dashboard
         
         protected override BaseViewHolder CreateNewViewHolder(ViewGroup parent, int viewType)
         {
-            // The numbers 0 and 2 match the enum order Header, AccountSummary, AddAccount, so
-            // reordering the enum breaks this.
-            if (viewType == 0)
+            if (viewType == (int)DashboardViewType.Header)
             {
                 View headerView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.cell_dashboard_header, parent, false);
                 return new DashboardHeaderViewHolder(headerView);
             }
             
-            if (viewType == 2 || viewType == (int)DashboardViewType.Loading)
+            if (viewType == (int)DashboardViewType.AddAccount || viewType == (int)DashboardViewType.Loading)
             {
                 // Loading and add-account have separate view types, so a recycled holder always
                 // matches the current state of the trailing row.
@@ -99,8 +97,7 @@ namespace Droid.App.Activities.Dashboard
         }
         
        /// <summary>
-       /// Values are cast to int for view types and compared against literal numbers, so their
-       /// order matters.
+       /// Values are cast to int for view types.
        /// </summary>
        private enum DashboardViewType
         {
