@@ -188,7 +188,7 @@ namespace Domain.ViewModels.BluetoothModule
 
         #endregion
 
-        #region Issue 5992 api-5012 : Handling permissions
+        #region Handling permissions
 
         /// <summary>
         /// Every check runs even after an earlier one fails, because &amp;= does not short-circuit.
@@ -206,7 +206,7 @@ namespace Domain.ViewModels.BluetoothModule
             return permissionsOk;
         }
 
-        #endregion Issue 5992 api-5012
+        #endregion
 
         #region Private Methods
 
