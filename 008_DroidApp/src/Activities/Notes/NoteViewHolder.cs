@@ -49,8 +49,8 @@ namespace Droid.App.Activities.Notes
             base.SetupBindings();
 
             SetBinding(() => ViewModel.New, () => {
-                // SetBackgroundColor takes a color value, so each resource id here is used as the
-                // raw color value.
+                // Given a resource id, SetBackgroundColor is the ColorExtensions overload, which
+                // resolves the id to its color value.
                 _headerLayout.SetBackgroundColor(ViewModel.New ? Resource.Color.MainPurple : Resource.Color.FenverexLightGrayLine);
             });
         }

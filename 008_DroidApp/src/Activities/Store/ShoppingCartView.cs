@@ -129,8 +129,8 @@ namespace Droid.App.Activities.Store
         /// </summary>
         public void PrepareShoppingCartViewForCheckout()
         {
-            // SetBackgroundColor takes a color value, not a resource id, so a resource id passed
-            // here is used as the raw color value.
+            // Given a resource id, SetBackgroundColor is the ColorExtensions overload, which
+            // resolves the id to its color value.
             _shoppingCartDetail.SetBackgroundColor(Resource.Color.MainWhite);
             _recyclerView.SetBackgroundColor(Resource.Color.MainWhite);
             _subtotalLabel.SetTextColor(Android.Graphics.Color.Red);
