@@ -8,7 +8,7 @@ set -euo pipefail
 script="${1:+$(realpath "$1")}"
 cd "$(dirname "$0")"
 export DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
-# The app's embedded config (006 config.us.json) points at this address.
+# The app's embedded config (Config's config.us.json) points at this address.
 url=http://127.0.0.1:5080
 host_dll=stubs/AndroidHost/bin/Debug/net10.0/AndroidHost.dll
 server_dll=stubs/Server/bin/Debug/net10.0/Server.dll

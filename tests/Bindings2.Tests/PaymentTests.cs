@@ -8,7 +8,7 @@ using Billing = JavaSdks.Bradenex.BradeNexService;
 
 namespace Bindings2.Tests
 {
-    // The payment binding driven the way 008 BradeNexSDKService drives it: setup with the app as
+    // The payment binding driven the way Droid.App's BradeNexSDKService drives it: setup with the app as
     // token provider and callback, a shopper-requirements request, then submitTokenizedDetails.
     public class PaymentTests
     {

@@ -8,7 +8,7 @@ using PushService = JavaSdks.ElnoNix.PushManager;
 
 namespace Bindings2.Tests
 {
-    // The push binding driven the way 008 FenverexPushNotificationService drives it: take off,
+    // The push binding driven the way Droid.App's FenverexPushNotificationService drives it: take off,
     // attach the listeners once ready, then a push sent by the host reaches them.
     public class PushTests
     {

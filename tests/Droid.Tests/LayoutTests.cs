@@ -15,7 +15,7 @@ namespace Droid.Tests
     /// <summary>
     /// Every layout the app's code names is inflated through the Android stand-in, and every view the
     /// code looks up in it (FindViewById, [InjectView]) is there, of the type the code casts it to.
-    /// Which layouts a source file's lookups go to is read from 008/009's own sources: the layouts the
+    /// Which layouts a source file's lookups go to is read from Droid.App's and Droid.VelsaVio's own sources: the layouts the
     /// file names; else those inflated just before `new ItsClass(` elsewhere (view holders); else its
     /// base class's. The lookups of a base class that names no layout go to each subclass's layouts.
     /// </summary>
@@ -44,9 +44,9 @@ namespace Droid.Tests
             var layoutNames = Names(typeof(Droid.App.Resource.Layout));
             var idNames = Names(typeof(Droid.App.Resource.Id));
             var root = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "008_DroidApp"))) root = Path.GetDirectoryName(root);
+            while (!Directory.Exists(Path.Combine(root, "Droid.App"))) root = Path.GetDirectoryName(root);
 
-            var files = new[] { "008_DroidApp", "009_DroidVelsaVio" }
+            var files = new[] { "Droid.App", "Droid.VelsaVio" }
                 .SelectMany(d => Directory.GetFiles(Path.Combine(root, d), "*.cs", SearchOption.AllDirectories))
                 .Where(p => !p.EndsWith("Resource.Designer.cs") && !p.Contains("/obj/") && !p.Contains("/bin/"))
                 .Select(p => (p, t: File.ReadAllText(p))).Select(x => new SourceFile

@@ -18,7 +18,7 @@ namespace Server.Tests
 	/// <summary>
 	/// The stand-in server, started in-process on a free loopback port with its seed, and the app's
 	/// container filled by its IocBootstrapper plus the HTTP session and feedback service that
-	/// LifecycleService (008) adds; the HUD is Android's, so none is given.
+	/// LifecycleService (Droid.App) adds; the HUD is Android's, so none is given.
 	/// </summary>
 	public class ServerFixture : IAsyncLifetime
 	{

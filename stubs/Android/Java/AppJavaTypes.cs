@@ -1,5 +1,5 @@
 // Stand-in for Android: the Java.Lang / Java.Util / Android.Runtime types that the app itself
-// (008/009) and the Android stand-in use, beyond the JNI core in Interop/: ICharSequence and
+// (Droid.App/Droid.VelsaVio) and the Android stand-in use, beyond the JNI core in Interop/: ICharSequence and
 // String, IRunnable/Runnable, Class, Integer, Calendar/Date/TimeZone, and AndroidEnvironment's
 // unhandled-exception hook. Plain managed versions; the JNI-facing ones keep the [Register] name
 // and (IntPtr, JniHandleOwnership) constructor the bindings' runtime (Interop/) looks for.
