@@ -1261,7 +1261,7 @@ namespace Droid.App
 			
 			public const int ua_ic_notification_button_unfollow = 2131231347;
 			
-			public const int ua_ic_elnonix_notification = 2131231348;
+			public const int ua_ic_urbanairship_notification = 2131231348;
 			
 			public const int ua_item_mc_background = 2131231349;
 			

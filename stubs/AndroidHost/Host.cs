@@ -153,7 +153,7 @@ namespace AndroidHost
                     if (p.Name.Equals("alert", StringComparison.OrdinalIgnoreCase)) alert = value;
                     else extras[p.Name] = value;
                 }
-            JavaSdks.ElnoNix.PushManager.Send(alert, extras);
+            JavaSdks.UrbanAirship.PushManager.Send(alert, extras);
             JavaRuntime.Drain();
             Device.RunUntilIdle();
         }

@@ -1,10 +1,10 @@
 using System;
-using ElnoNix;
-using ElnoNix.Channel;
-using ElnoNix.Push;
+using UrbanAirship;
+using UrbanAirship.Channel;
+using UrbanAirship.Push;
 using Java.Interop;
 using Xunit;
-using PushService = JavaSdks.ElnoNix.PushManager;
+using PushService = JavaSdks.UrbanAirship.PushManager;
 
 namespace Bindings2.Tests
 {
@@ -39,7 +39,7 @@ namespace Bindings2.Tests
             PushService.Send("A test window is open");
             JavaRuntime.Drain();
 
-            var message = Assert.IsType<JavaSdks.ElnoNix.PushMessage>(JavaRuntime.Resolve(receiver.Received.Handle));
+            var message = Assert.IsType<JavaSdks.UrbanAirship.PushMessage>(JavaRuntime.Resolve(receiver.Received.Handle));
             Assert.Equal("A test window is open", message.Alert);
         }
     }

@@ -1,8 +1,8 @@
 using System;
 using Android.App;
 using Android.Content;
-using ElnoNix.Channel;
-using ElnoNix.Push;
+using UrbanAirship.Channel;
+using UrbanAirship.Push;
 using Unity;
 using Xamarin.Essentials;
 using Domain.Interfaces;
@@ -18,7 +18,7 @@ namespace Droid.App.Services
     /// from this app's own package reach it.
     /// </summary>
     [BroadcastReceiver(Exported = false)]
-    [IntentFilter(new[] { "com.elnonix.push.RECEIVED", "com.elnonix.push.CHANNEL_UPDATED" }, Categories = new[] { "@PACKAGE_NAME@" })]
+    [IntentFilter(new[] { "com.urbanairship.push.RECEIVED", "com.urbanairship.push.CHANNEL_UPDATED" }, Categories = new[] { "@PACKAGE_NAME@" })]
     public class ClientPortalAirshipReceiver : Java.Lang.Object, IPushListener, INotificationListener, IPushTokenListener, IAirshipChannelListener
     {
 

@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using Android.Runtime;
+using Java.Interop;
+
+namespace UrbanAirship.Actions {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.urbanairship.actions']/class[@name='ActionRunRequestFactory']"
+	[global::Android.Runtime.Register ("com/urbanairship/actions/ActionRunRequestFactory", DoNotGenerateAcw=true)]
+	public sealed partial class ActionRunRequestFactory : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/urbanairship/actions/ActionRunRequestFactory", typeof (ActionRunRequestFactory));
+
+		internal static new IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal ActionRunRequestFactory (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}
