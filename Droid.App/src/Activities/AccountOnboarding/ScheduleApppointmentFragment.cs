@@ -367,13 +367,6 @@ namespace Droid.App.Activities.AccountOnboarding
             return csharpTimestamp;
         }
 
-        Calendar dateToCalendar(Java.Util.Date date)
-        {
-            var calendar = Calendar.Instance;
-            calendar.Time = date;
-            return calendar;
-        }
-
         /// <summary>
         /// The picker's month is zero-based (January = 0), hence month + 1 for DateTime.
         /// </summary>
