@@ -216,6 +216,21 @@ namespace EndToEnd.Tests
 			Assert.Contains(Store.List("AcquiredDocuments").OfType<JsonObject>(), d => (string)d["Category"] == "InstallConsentForm" && (string)d["AccountId"] == honda.ToString());
 		}
 		[Fact]
+		public void RemoteMonitoringAccountOnboardingFromTheDashboardSkipsTheInterlockAppointment()
+		{
+			SignIn(store =>
+			{
+				var a = store.Account(Phone.LromAccount);
+				a["HideCompleteProfileButton"] = false;
+				a["Installed"] = false;
+				a["Onboarding"] = new JsonObject { ["ScheduleAppointmentComplete"] = false, ["DocumentsUploadComplete"] = true, ["VideoViewingComplete"] = false,
+					["CustomerDetailsComplete"] = true, ["UnitAssociationComplete"] = true };
+			});
+			Do("tap dashboard_account_item_complete_pre_install_button");
+			WaitFor("OnboardingVideosActivity");
+		}
+
+		[Fact]
 		public void DeviceCheckSendsACustomerWithADeviceToPayForTheRemoteMonitoringAccount()
 		{
 			// The Honda account is not installed yet, so its payment button asks about the device first.

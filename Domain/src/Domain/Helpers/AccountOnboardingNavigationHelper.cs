@@ -251,7 +251,7 @@ namespace Domain.Helpers
                 DeviceTypeID = deviceType;
             }
             // Go to next incomplete Page
-            if (!accountOnboardingPageStatuses[ViewModelLocator.IIDStatus] && deviceType != DeviceType.LROM)
+            if (!accountOnboardingPageStatuses[ViewModelLocator.IIDStatus] && DeviceTypeID != DeviceType.LROM)
             {
                 // Back is allowed after a skip or when the previous step left it enabled.
                 _backButtonEnabled = skippedPrevPage || _nextPageBackButtonEnabled;
@@ -260,7 +260,7 @@ namespace Domain.Helpers
             }
             if (!accountOnboardingPageStatuses[ViewModelLocator.BlowTestTutorial] 
                 && accountOnboardingPageStatuses[ViewModelLocator.IIDStatus] 
-                && deviceType != DeviceType.LROM
+                && DeviceTypeID != DeviceType.LROM
                 && !skippedPrevPage)
             {
                 _backButtonEnabled = skippedPrevPage || _nextPageBackButtonEnabled;
