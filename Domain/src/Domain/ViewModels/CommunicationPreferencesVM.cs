@@ -90,14 +90,14 @@ namespace Domain.ViewModels
                     new Shared.Domain.Models.UserOnboardingStatus() { CommunicationPrefsComplete = true },
                     await _secureStorageService.GetCustomerEmail());
 
-                // A failed step-complete call still advances: the alert callback navigates, and so
-                // does the line below, so navigation can be requested twice.
+                // A failed step-complete call still advances, once, when the alert is closed.
                 if (onboardingResponse.ApiResponseCode != Infrastructure.Enums.ApiExceptionCode.Success)
                 {
                     _hudService.ShowAlert(Resource.UnknownError, Resource.Ok, () =>
                     {
                         _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.CommunicationPreferences);
                     });
+                    return;
                 }
 
                 _navigationFlowService.ContinueUserOnboardingFlow(ViewModelLocator.CommunicationPreferences);
