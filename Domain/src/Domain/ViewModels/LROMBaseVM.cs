@@ -95,7 +95,7 @@ namespace Domain.ViewModels
             // across screens.
             _breathCheckDevice?.RemoveCallbacks();
 
-            if (TestState.IsLoggingTest)
+            if (TestState?.IsLoggingTest == true)
             {
                 _diagnosticLogService.DisableFileLogging();
             }
