@@ -12,14 +12,11 @@ namespace Shared.Domain.Models.Documents
         }
 
         /// <summary>
-        /// StringEnumConverter on a string property makes no difference here. The JSON string is
-        /// stored as is and is not checked against any enum.
+        /// The JSON string is stored as is and is not checked against any enum.
         /// </summary>
-        [JsonConverter(typeof(StringEnumConverter))]
         [JsonProperty("documentType")]
         public string DocumentType { get; set; }
 
-        [JsonConverter(typeof(StringEnumConverter))]
         [JsonProperty("serviceType")]
         public string ServiceType { get; set; }
 
