@@ -35,6 +35,8 @@ namespace EndToEnd.Tests
 			Assert.Single(Regex.Matches(screen, "\"Account balance due\""));
 			Assert.Contains("\"$125.50\"", screen);
 			Assert.DoesNotContain("ContinueUserOnboardingTextView", screen);
+			// No account is in lockout, so the first card shows the unlocked account icon.
+			Assert.Contains("image=ic_account_unlocked", Device.Describe(Device.Shown("dashboard_account_item_account_status_imageview", 0)));
 		}
 
 		static void WaitFor(string activity) => Phone.WaitFor(activity);

@@ -179,12 +179,12 @@ namespace Droid.App.Activities.Dashboard.ViewHolders
                     if (ViewModel.AccountLocked)
                     {
                         _lockoutStatusIconImageView.SetImageDrawable(_view.Context.GetDrawable(Resource.Drawable.ic_lock));
-                        _accountStatusIconImageView.SetImageDrawable(_view.Context.GetDrawable(Resource.Drawable.ic_account_unlocked));
+                        _accountStatusIconImageView.SetImageDrawable(_view.Context.GetDrawable(Resource.Drawable.ic_account_locked));
                     }
                     else
                     {
                         _lockoutStatusIconImageView.SetImageDrawable(_view.Context.GetDrawable(Resource.Drawable.ic_unlock));
-                        _accountStatusIconImageView.SetImageDrawable(_view.Context.GetDrawable(Resource.Drawable.ic_account_locked));
+                        _accountStatusIconImageView.SetImageDrawable(_view.Context.GetDrawable(Resource.Drawable.ic_account_unlocked));
                     }
                 });
 
@@ -437,12 +437,16 @@ namespace Droid.App.Activities.Dashboard.ViewHolders
             _accountStatusDescTextView.Text = Domain.Resource.AccountStatus;
             _autopayImageView.SetImageDrawable(ViewModel.AccountSummary.OnAutopay ? _view.Context.GetDrawable(Resource.Drawable.ic_autopay_enrolled) : _view.Context.GetDrawable(Resource.Drawable.ic_autopay_not_enrolled));
 
-            // Shown only when a reference code exists and the account is active. There is no else
-            // branch, so the hidden state from Localize is what applies when either test fails.
+            // Shown only when a reference code exists and the account is active; hidden otherwise,
+            // so a recycled holder does not keep the previous account's code.
             if (!string.IsNullOrEmpty(ViewModel.AccountSummary.ReferenceCode) && ViewModel.AccountSummary.Active)
             {
                 _referenceCodeTextView.Visibility = ViewStates.Visible;
                 _referenceCodeTextView.Text = ViewModel.AccountSummary.ReferenceCode;
+            }
+            else
+            {
+                _referenceCodeTextView.Visibility = ViewStates.Gone;
             }
 
             // The autopay button and status row are set three times, in order. This block runs
