@@ -210,6 +210,14 @@ namespace EndToEnd.Tests
 			Assert.Equal(string.Format(Domain.Resource.ResentVerifcation, "sam.pending@example.com"), Device.TextOf(Device.Find("important_info_text_view")));
 			Assert.False(Shown("resend_email_button"));
 			Assert.True(Mailed("sam.pending@example.com", "Verify your e-mail address"));
+
+			// With the server out of reach the resend is not reported as sent, and can be tried again.
+			Do("tap login_button");
+			System.Threading.Tasks.Task.Run(() => _phone.Server.StopAsync()).GetAwaiter().GetResult();
+			Do("tap resend_email_button");
+			Do("dialog OK");
+			Assert.NotEqual(string.Format(Domain.Resource.ResentVerifcation, "sam.pending@example.com"), Device.TextOf(Device.Find("important_info_text_view")));
+			Assert.True(Shown("resend_email_button"));
 		}
 
 		[Fact]

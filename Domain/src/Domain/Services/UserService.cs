@@ -72,15 +72,13 @@ namespace Domain.Services
             }
         }
 
-        public ServiceResponse ResendVerificationEmail(string email = null, string token = null)
+        public async Task<ServiceResponse> ResendVerificationEmail(string email = null, string token = null)
         {
             try
             {
-                _userRepository.ResendVerificationEmail(email, token);
+                BaseResponse<object> response = await _userRepository.ResendVerificationEmail(email, token);
 
-                // The repository call is not awaited, so this reports no error code even if the
-                // request later fails; only exceptions thrown synchronously reach the catch.
-                return new ServiceResponse((ApiExceptionCode?)null);
+                return new ServiceResponse(response.ResponseCode);
             }
             catch (Exception ex)
             {

@@ -206,7 +206,7 @@ namespace Domain.ViewModels
                 {
                     // An expired token triggers a fresh e-mail, but the error message is still
                     // shown.
-                    _userService.ResendVerificationEmail(null, token);
+                    await _userService.ResendVerificationEmail(null, token);
                 }
 
                 Message = LoginPageParams.LoginPageMessage.MakeErrorMesage(response.ApiResponseCode.ToErrorString());
@@ -219,12 +219,17 @@ namespace Domain.ViewModels
         }
 
         string _unverifiedEmail;
-        public void ResendVerificationEmail()
+        public async Task ResendVerificationEmail()
         {
             // Only usable after a login attempt reported an unverified e-mail.
             if (string.IsNullOrEmpty(_unverifiedEmail)) return;
 
-            _userService.ResendVerificationEmail(_unverifiedEmail);
+            var response = await _userService.ResendVerificationEmail(_unverifiedEmail);
+            if (!response.Successful)
+            {
+                Message = LoginPageParams.LoginPageMessage.MakeErrorMesage(response.ApiResponseCode.ToErrorString());
+                return;
+            }
             Message = LoginPageParams.LoginPageMessage.MakeSuccessMesage(string.Format(Resource.ResentVerifcation, _unverifiedEmail));
             ShowResendButton = false;
             // Cleared so the same address cannot be resent twice from one failed login.

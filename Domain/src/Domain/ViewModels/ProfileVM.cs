@@ -285,7 +285,12 @@ namespace Domain.ViewModels
 
         public async Task ResendVerificationEmail()
         {
-            _userService.ResendVerificationEmail(UnverifiedEmail);
+            var response = await _userService.ResendVerificationEmail(UnverifiedEmail);
+            if (!response.Successful)
+            {
+                _hudService.ShowAlert(response.ApiResponseCode.ToErrorString(), Resource.Ok);
+                return;
+            }
             await _hudService.ShowFeedbackPopup(SharedColors.DarkLightGrayColor, SharedColors.LightDarkGrayColor, "ic_success",
                                                 string.Format(Resource.Success, UnverifiedEmail), _timeout);
         }
