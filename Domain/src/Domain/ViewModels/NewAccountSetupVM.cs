@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Domain.Helpers;
 using Domain.Models;
 using Domain.Services;
+using Domain.Utils;
 using Infrastructure.Enums;
 using Mobile.Shared.Domain.ViewModels;
 using Mobile.Shared.VelsaVio.Enums;
@@ -54,7 +55,18 @@ namespace Domain.ViewModels
             // Cache is cleared first so an account added moments ago is counted and the same
             // device type is not offered twice.
             _dashboardService.InvalidateAccountSummaryCache(customerId);
-            var accounts = await _dashboardService.GetAccountSummaryByCustomer(customerId).DataOrThrowAsync();
+            System.Collections.Generic.IEnumerable<AccountSummary> accounts;
+            try
+            {
+                accounts = await _dashboardService.GetAccountSummaryByCustomer(customerId).DataOrThrowAsync();
+            }
+            catch (Exception ex)
+            {
+                // A failed fetch leaves both options off; the alert also takes down the HUD.
+                _hudService.ShowAlert(ex.CustomerMessage(), Resource.Ok);
+                ex.LogAndTrack();
+                return;
+            }
 
             // Removed accounts are ignored, so a customer whose only LROM account was removed may
             // onboard again; with several, the first listed wins.
