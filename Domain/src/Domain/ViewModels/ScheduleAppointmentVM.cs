@@ -230,15 +230,14 @@ namespace Domain.ViewModels
                 return;
             }
 
-            // The date goes out via DateTime.ToString(), so its format follows the device's
-            // current culture.
+            // The date goes out in the invariant culture's format, whatever the device's culture.
             var appointmentRequest = new AppointmentRequest()
             {
                 AccountId = AccountOnboardingNavigationHelper.VehicleProgramID.ToString(),
                 CustomerId = (await _secureStorageService.GetCustomerId()).ToString(),
                 CommunicationPreference = (int)CommunicationPreference,
                 PartOfDay = (int)PartOfDay,
-                Date = SelectedDate.Value.ToString(),
+                Date = SelectedDate.Value.ToString(System.Globalization.CultureInfo.InvariantCulture),
                 Store = SelectedStore.Value,
                 UpfrontPaymentPrice = UpfrontPaymentAmount,
                 ZipPostalCode = PostalCode,

@@ -272,7 +272,7 @@ namespace Droid.App.Activities.AccountOnboarding
                 // PartOfDay is stored as a number and cast to the enum, so the enum member name is
                 // what gets shown. DateTime.Parse throws if Date cannot be parsed, and the result
                 // is shown in the short date pattern of the current culture.
-                var apptTimeString = $@"{(PartOfDay)ViewModel.Appointment.PartOfDay} " + Domain.Resource.On + $" {DateTime.Parse(ViewModel.Appointment.Date).ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern)}";
+                var apptTimeString = $@"{(PartOfDay)ViewModel.Appointment.PartOfDay} " + Domain.Resource.On + $" {DateTime.Parse(ViewModel.Appointment.Date, System.Globalization.CultureInfo.InvariantCulture).ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern)}";
                 ApptTimeTextView.Text = apptTimeString;
 
                 // The payment section shows only when there is an upfront price above zero; zero
