@@ -242,6 +242,12 @@ namespace EndToEnd.Tests
 			Do("tap btnAddToCart");
 			Phone.WaitForNoDialog();
 			Do("tap toggle_shopping_cart");
+			// A quantity that is not a number is taken back to the one in the cart when the field
+			// loses focus, here as the cart closes.
+			Do("type shoppingCartItemQuantitiy 1x");
+			Do("tap toggle_shopping_cart");
+			Do("tap toggle_shopping_cart");
+			Assert.Equal("1", Phone.Text("shoppingCartItemQuantitiy"));
 			Do("tap checkout");
 			WaitFor("CheckoutActivity");
 			Do("select payment_method_spinner 1");

@@ -110,9 +110,12 @@ namespace Droid.App.Activities.Store
                         return;
                     }
 
-                    // Convert.ToInt32 throws on text that is not a number or is outside the int
-                    // range, for example "2147483648".
-                    ViewModel.Quantity = Convert.ToInt32(_quantityEdit.Text);
+                    // Text that is not a number or is outside the int range, for example
+                    // "2147483648", puts the current quantity back in the field.
+                    if (int.TryParse(_quantityEdit.Text, out int quantity))
+                        ViewModel.Quantity = quantity;
+                    else
+                        _quantityEdit.Text = ViewModel.Quantity.ToString();
                 }
             });
 
