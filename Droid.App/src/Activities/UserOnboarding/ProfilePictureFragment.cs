@@ -136,8 +136,8 @@ namespace Droid.App.Activities.UserOnboarding
                 }
             });
 
-            // A new photo only counts as loaded if the stream is still readable. A closed or
-            // consumed stream falls back to the placeholder and hides the rotate buttons.
+            // A new photo only counts as loaded if the stream is still readable. Without one, an
+            // existing photo stays shown; else the placeholder shows and the rotate buttons hide.
             SetBinding(() => ViewModel.NewProfilePictureStream, () =>
             {
                 if (ViewModel.NewProfilePictureStream != null && ViewModel.NewProfilePictureStream.CanRead)
@@ -151,7 +151,7 @@ namespace Droid.App.Activities.UserOnboarding
                     RotateLeftButton.Visibility = ViewStates.Visible;
                     RotateRightButton.Visibility = ViewStates.Visible;
                 }
-                else
+                else if (String.IsNullOrEmpty(ViewModel.ExistingProfilePictureString))
                 {
                     ProfilePictureImageView.Visibility = ViewStates.Gone;
                     NoProfilePictureImageView.Visibility = ViewStates.Visible;
