@@ -119,7 +119,7 @@ namespace Domain.ViewModels
         public async Task InitializeLocalities(Locality locality)
         {
             await LookupZipcode();
-            SelectedLocality = Localities.Where(l => l.Id == locality.Id).FirstOrDefault();
+            SelectedLocality = Localities?.Where(l => l.Id == locality.Id).FirstOrDefault();
         }
 
         /// <summary>
