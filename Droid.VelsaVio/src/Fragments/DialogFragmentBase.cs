@@ -50,7 +50,7 @@ namespace Droid.VelsaVio.Fragments
             // A failure in ViewCreated is logged and the view is still returned.
             try
             {
-                ViewModel.ViewCreated();
+                ViewModel?.ViewCreated();
             }
             catch (Exception ex)
             {
