@@ -1,7 +1,6 @@
 using Domain.Helpers;
 using Infrastructure.Enums;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Converters;
 
 namespace Shared.Domain.Models.Documents
 {
